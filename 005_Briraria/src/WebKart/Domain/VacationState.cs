@@ -1,0 +1,13 @@
+using Briraria.WebKart.Context;
+using Briraria.WebKart.Debug;
+using System.Data.SqlClient;
+
+namespace Briraria.WebKart.Domain
+{
+    /// <summary>
+    /// Has no members, so nothing here reads or writes vacation data.
+    /// </summary>
+    class VacationState
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Briraria.WebKart.Domain;
+using WebKart.Common;
+
+namespace WebKart.ASCX
+{
+    /// <summary>
+    /// Footer control with no page logic of its own.
+    /// </summary>
+    public class footer : BaseControl
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Briraria.WebKart.Domain;
+
+namespace WebKart
+{
+    public class BaseControl : UserControl
+    {
+        public static string PersonnelNo
+        {
+            get
+            {
+                return Personels.PersonnelNo;
+            }
+        }
+
+        public static bool isWebKartAdmin(string perno)
+        {
+            return Personels.isWebKartAdmin(perno);
+        }
+        public static bool isWebKartAdmin()
+        {
+            return Personels.isWebKartAdmin();
+        }
+        public static bool isManager(string perno)
+        {
+            return Personels.isManager(perno);
+        }
+        public static bool isManager()
+        {
+            return Personels.isManager();
+        }
+    }
+}

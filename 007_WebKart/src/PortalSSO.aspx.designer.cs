@@ -1,0 +1,7 @@
+namespace WebKart
+{
+    public partial class PortalSSO
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

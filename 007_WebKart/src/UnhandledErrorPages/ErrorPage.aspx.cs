@@ -1,0 +1,6 @@
+namespace WebKart.UnhandledErrorPages
+{
+    public class ErrorPage : System.Web.UI.Page
+    {
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+namespace WinKartWebService.Infrastructure.Enums
+{
+    public class Enums
+    {
+        public Enums()
+        { }
+        public enum CalculationType
+        {
+            Periodic = 1,
+            Monthly = 2
+        }
+        public enum ErrorSavePage
+        {
+            TimingMission,
+            DailyMission,
+            TimingVacation,
+            DailyVacation,
+            InvalidRuleInfo,
+            ServiceDelay,
+            NegativeForPeriod,
+            NegativeForMonth,
+            BetweenHoliday,
+            YesterdayToday,
+            TomarrowToday,
+            EspecificExtraWork,
+            ExtraWorkPermission,
+            Ok
+        }
+        public enum ErrorType
+        {
+            Nothing = -1,
+            Unknown = 0,
+            WrongSelectedDates,
+            EDateLessThanBDate,
+            SelectedDateGreaterthanOneDay,
+            BTimeGreaterthanETime,
+            BtimeEqualEtime,
+            NoRuleInfo,
+            DuplicateTimingMission,
+            DuplicateDailyMission,
+            DuplicateTimingVacation,
+            DuplicateDailyVacation,
+            DuplicateServiceDelay,
+            PeriodIsNegative,
+            MonthIsNegative,
+            BetweenHoliday,
+            WrongEnteredData,
+            WrongSelectedTimes,
+            OperationFailed,
+            SelectedDateGreaterthanThreeDay,
+            DuplicatedRecord,
+            ErrorInDatabaseOperation,
+            DuplicateDaiyOvertime,
+            DuplicateMonthlyOvertime
+        }
+
+        [Flags]
+        public enum ExtraWorking
+        {
+            None = 0,
+
+            ExtraWork = 1 << 0,
+
+            Normal = 1 << 1,
+
+            InHoliday = 1 << 2,
+
+            InMission = 1 << 3,
+
+            Special = 1 << 4
+        }
+
+        [Flags]
+        public enum Operation
+        {
+            None = 0,
+
+            Vacation = 1 << 0,
+
+            Mission = 1 << 1,
+
+            Delay = 1 << 2,
+
+            Rush = 1 << 3,
+
+            Absent = 1 << 4,
+
+            Exit = 1 << 5,
+
+            Permmited = 1 << 6,
+
+            NonPermmited = 1 << 7,
+        }
+
+        public enum PageMode
+        {
+            Edit, Insert, Delete
+        }
+
+        public enum PageType
+        {
+            Introduction,
+            JobInfo,
+            WorkRule,
+            DailyVacation,
+            TimmingVacation,
+            DailyMission,
+            TimmingMission,
+            DailyOverTime,
+            MonthlyOverTime,
+            ExtraWork,
+            Io,
+            Login,
+            Default
+        }
+
+        public enum ShowMessageForNegVac
+        {
+            No, OnlyForPeriod, OnlyForMonth, Both
+        }
+
+        /// <summary>
+        /// نوع گروه های کاری
+        /// </summary>
+        public enum WorkGroupType
+        {
+            /// <summary>
+            /// شیفت کار
+            /// </summary>
+            ShitfKar = 5
+        }
+    }
+}
