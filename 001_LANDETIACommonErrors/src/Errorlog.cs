@@ -110,6 +110,7 @@ namespace LANDETIA.Common.Errors
             // still written, empty.
             xmlWriter.WriteString(e.StackTrace); //WriteStartElement does an indent.
             xmlWriter.WriteEndElement();
+            xmlWriter.WriteEndElement();
 
             // If there's an inner exception, write it out too
             if(e.InnerException != null) {

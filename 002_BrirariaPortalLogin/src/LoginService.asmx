@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="LoginService.asmx.cs" Class="Briraria.PortalLogin.LoginService" %>

@@ -1,0 +1,38 @@
+#!/usr/bin/env bash
+# Starts one program on this machine: builds it, then serves its site root with fastcgi-mono-server4 behind nginx
+# on 127.0.0.1 (xsp4 does not start on Debian 12's Mono). Stop everything with: ./start.sh stop
+# usage: ./start.sh portallogin|winkartservice|webkart|api
+set -euo pipefail
+cd "$(dirname "$0")"
+top=$PWD run=$PWD/run
+export MONO_IOMAP=all
+case "${1:-}" in
+  portallogin)    part=002_BrirariaPortalLogin port=8082 page=LoginService.asmx ;;
+  webkart)        part=007_WebKart port=8087 page=Config.aspx ;;
+  api)            part=008_WebKartApi port=8088 page= ;;
+  winkartservice) part=010_WinKartWebServiceInfrastructure port=8090 page=WinKartService.asmx ;;
+  stop) for p in "$run"/*.pid; do [ -e "$p" ] && kill "$(cat "$p")" 2>/dev/null; rm -f "$p"; done; exit 0 ;;
+  *) sed -n '2,5p' "$0"; exit 2 ;;
+esac
+mkdir -p "$run"
+dotnet build "$part" -nologo -v q
+site=$top/$part/src
+fport=$((port + 1000))
+fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$fport >"$run/$1-fastcgi.log" 2>&1 &
+echo $! > "$run/$1-fastcgi.pid"
+cat > "$run/$1-nginx.conf" <<CONF
+daemon off; pid $run/$1-nginx.nginxpid; error_log $run/$1-nginx.log;
+events {}
+http {
+  access_log off; client_body_temp_path $run/tmp-$1; fastcgi_temp_path $run/tmp-$1; proxy_temp_path $run/tmp-$1;
+  include /etc/nginx/mime.types;
+  server {
+    listen 127.0.0.1:$port; root $site; index Default.aspx default.aspx;
+    location / { fastcgi_pass 127.0.0.1:$fport; include /etc/nginx/fastcgi_params;
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; fastcgi_param PATH_INFO ""; }
+  }
+}
+CONF
+nginx -c "$run/$1-nginx.conf" >"$run/$1-nginx.out" 2>&1 &
+echo $! > "$run/$1-nginx.pid"
+echo "$1: http://127.0.0.1:$port/$page"
