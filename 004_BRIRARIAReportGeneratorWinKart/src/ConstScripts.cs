@@ -2666,7 +2666,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
         {
             var curDate = PersianDateEx.Grigorian2Persian(DateTime.Now, Enums.PersianDateFormatType.DateWithSlash);
 
-            if (CurYear != new PersianCalendar().GetYear(DateTime.Now).ToString(CultureInfo.InvariantCulture).Substring(2, 2))
+            if (CurYear != new PersianCalendar().GetYear(DateTime.Now).ToString(CultureInfo.InvariantCulture))
             {
                 return "'12/29'";
             }

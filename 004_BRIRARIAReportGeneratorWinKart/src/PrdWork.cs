@@ -62,6 +62,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private string _PERNO;
+        partial void OnPERNOChanging(string value);
+        partial void OnPERNOChanged();
         #endregion
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
@@ -94,6 +96,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private decimal _PERIOD;
+        partial void OnPERIODChanging(decimal value);
+        partial void OnPERIODChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -123,6 +127,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _DAYSPRESENT;
+        partial void OnDAYSPRESENTChanging(Nullable<decimal> value);
+        partial void OnDAYSPRESENTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -146,6 +152,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _DAYSWORKED;
+        partial void OnDAYSWORKEDChanging(Nullable<decimal> value);
+        partial void OnDAYSWORKEDChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -169,6 +177,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EARLYPERMAMOUNT;
+        partial void OnEARLYPERMAMOUNTChanging(Nullable<decimal> value);
+        partial void OnEARLYPERMAMOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -192,6 +202,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EARLYPERMCOUNT;
+        partial void OnEARLYPERMCOUNTChanging(Nullable<decimal> value);
+        partial void OnEARLYPERMCOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -215,6 +227,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_HOLIPERM;
+        partial void OnEW_HOLIPERMChanging(Nullable<decimal> value);
+        partial void OnEW_HOLIPERMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -238,6 +252,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_HOLINOTPERM;
+        partial void OnEW_HOLINOTPERMChanging(Nullable<decimal> value);
+        partial void OnEW_HOLINOTPERMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -261,6 +277,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_INMISSION;
+        partial void OnEW_INMISSIONChanging(Nullable<decimal> value);
+        partial void OnEW_INMISSIONChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -284,6 +302,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_NORMPERM;
+        partial void OnEW_NORMPERMChanging(Nullable<decimal> value);
+        partial void OnEW_NORMPERMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -307,6 +327,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_NORMNOTPERM;
+        partial void OnEW_NORMNOTPERMChanging(Nullable<decimal> value);
+        partial void OnEW_NORMNOTPERMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -330,6 +352,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_SPECIAL;
+        partial void OnEW_SPECIALChanging(Nullable<decimal> value);
+        partial void OnEW_SPECIALChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -353,6 +377,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EXTRAWORKTOTAL;
+        partial void OnEXTRAWORKTOTALChanging(Nullable<decimal> value);
+        partial void OnEXTRAWORKTOTALChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -376,6 +402,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _FORGIVEN_LATEAMOUNT;
+        partial void OnFORGIVEN_LATEAMOUNTChanging(Nullable<decimal> value);
+        partial void OnFORGIVEN_LATEAMOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -399,6 +427,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _FORGIVEN_LATECOUNT;
+        partial void OnFORGIVEN_LATECOUNTChanging(Nullable<decimal> value);
+        partial void OnFORGIVEN_LATECOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -422,6 +452,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _HG_MINUTES;
+        partial void OnHG_MINUTESChanging(Nullable<decimal> value);
+        partial void OnHG_MINUTESChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -445,6 +477,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _HG_DAYS;
+        partial void OnHG_DAYSChanging(Nullable<decimal> value);
+        partial void OnHG_DAYSChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -468,6 +502,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _HT_MINUTES;
+        partial void OnHT_MINUTESChanging(Nullable<decimal> value);
+        partial void OnHT_MINUTESChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -491,6 +527,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _HT_DAYS;
+        partial void OnHT_DAYSChanging(Nullable<decimal> value);
+        partial void OnHT_DAYSChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -514,6 +552,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _KASRMOR;
+        partial void OnKASRMORChanging(Nullable<decimal> value);
+        partial void OnKASRMORChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -537,6 +577,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _LATEPERMAMOUNT;
+        partial void OnLATEPERMAMOUNTChanging(Nullable<decimal> value);
+        partial void OnLATEPERMAMOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -560,6 +602,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _LATEPERMCOUNT;
+        partial void OnLATEPERMCOUNTChanging(Nullable<decimal> value);
+        partial void OnLATEPERMCOUNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -583,6 +627,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _LEAVEOFABSALLOTED;
+        partial void OnLEAVEOFABSALLOTEDChanging(Nullable<decimal> value);
+        partial void OnLEAVEOFABSALLOTEDChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -606,6 +652,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _LEAVEOFABSNOPAY;
+        partial void OnLEAVEOFABSNOPAYChanging(Nullable<decimal> value);
+        partial void OnLEAVEOFABSNOPAYChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -629,6 +677,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _LEAVEOFABSPAY;
+        partial void OnLEAVEOFABSPAYChanging(Nullable<decimal> value);
+        partial void OnLEAVEOFABSPAYChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -652,6 +702,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _MISSION;
+        partial void OnMISSIONChanging(Nullable<decimal> value);
+        partial void OnMISSIONChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -675,6 +727,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _MORKHASILEFT;
+        partial void OnMORKHASILEFTChanging(Nullable<decimal> value);
+        partial void OnMORKHASILEFTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -698,6 +752,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _MORKHASIRATION;
+        partial void OnMORKHASIRATIONChanging(Nullable<decimal> value);
+        partial void OnMORKHASIRATIONChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -721,6 +777,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NIGHTWORK;
+        partial void OnNIGHTWORKChanging(Nullable<decimal> value);
+        partial void OnNIGHTWORKChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -744,6 +802,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NONWORKTOTAL;
+        partial void OnNONWORKTOTALChanging(Nullable<decimal> value);
+        partial void OnNONWORKTOTALChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -767,6 +827,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_ABSENT;
+        partial void OnNW_ABSENTChanging(Nullable<decimal> value);
+        partial void OnNW_ABSENTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -790,6 +852,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_ABSENTCNT;
+        partial void OnNW_ABSENTCNTChanging(Nullable<decimal> value);
+        partial void OnNW_ABSENTCNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -813,6 +877,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_EARLY;
+        partial void OnNW_EARLYChanging(Nullable<decimal> value);
+        partial void OnNW_EARLYChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -836,6 +902,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_EARLYCNT;
+        partial void OnNW_EARLYCNTChanging(Nullable<decimal> value);
+        partial void OnNW_EARLYCNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -859,6 +927,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_LATE;
+        partial void OnNW_LATEChanging(Nullable<decimal> value);
+        partial void OnNW_LATEChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -882,6 +952,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_LATECNT;
+        partial void OnNW_LATECNTChanging(Nullable<decimal> value);
+        partial void OnNW_LATECNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -905,6 +977,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_LEAVENOTPERM;
+        partial void OnNW_LEAVENOTPERMChanging(Nullable<decimal> value);
+        partial void OnNW_LEAVENOTPERMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -928,6 +1002,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_LEAVENOTPERMCNT;
+        partial void OnNW_LEAVENOTPERMCNTChanging(Nullable<decimal> value);
+        partial void OnNW_LEAVENOTPERMCNTChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -951,6 +1027,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _NW_SPECIAL;
+        partial void OnNW_SPECIALChanging(Nullable<decimal> value);
+        partial void OnNW_SPECIALChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -974,6 +1052,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _ORDMOR;
+        partial void OnORDMORChanging(Nullable<decimal> value);
+        partial void OnORDMORChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -997,6 +1077,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PAYINGDAYS;
+        partial void OnPAYINGDAYSChanging(Nullable<decimal> value);
+        partial void OnPAYINGDAYSChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1020,6 +1102,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PRESENCEINDMAM;
+        partial void OnPRESENCEINDMAMChanging(Nullable<decimal> value);
+        partial void OnPRESENCEINDMAMChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1043,6 +1127,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PRESENCEINDMOR;
+        partial void OnPRESENCEINDMORChanging(Nullable<decimal> value);
+        partial void OnPRESENCEINDMORChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1066,6 +1152,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _SERVICELATE;
+        partial void OnSERVICELATEChanging(Nullable<decimal> value);
+        partial void OnSERVICELATEChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1089,6 +1177,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _WORKTOTAL;
+        partial void OnWORKTOTALChanging(Nullable<decimal> value);
+        partial void OnWORKTOTALChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1112,6 +1202,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _WWORK;
+        partial void OnWWORKChanging(Nullable<decimal> value);
+        partial void OnWWORKChanged();
         
 
         /// <summary>
@@ -1140,6 +1232,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _SERVICEPRICE;
+        partial void OnSERVICEPRICEChanging(Nullable<decimal> value);
+        partial void OnSERVICEPRICEChanged();
 
         [DisplayName("هزينه غذا")]
         [Browsable(true)]
@@ -1163,6 +1257,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _MEALPRICE;
+        partial void OnMEALPRICEChanging(Nullable<decimal> value);
+        partial void OnMEALPRICEChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1188,6 +1284,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EDITED;
+        partial void OnEDITEDChanging(Nullable<decimal> value);
+        partial void OnEDITEDChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1211,6 +1309,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _UseHoliday;
+        partial void OnUseHolidayChanging(Nullable<decimal> value);
+        partial void OnUseHolidayChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1234,6 +1334,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _KasrMorSpecial;
+        partial void OnKasrMorSpecialChanging(Nullable<decimal> value);
+        partial void OnKasrMorSpecialChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1257,6 +1359,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _ExtraMorSpecial;
+        partial void OnExtraMorSpecialChanging(Nullable<decimal> value);
+        partial void OnExtraMorSpecialChanged();
 
         /// <summary>
         /// WorkGroup is a code held as a decimal. Sorting is numeric, so 10 comes after 9.
@@ -1283,6 +1387,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _WorkGroup;
+        partial void OnWorkGroupChanging(Nullable<decimal> value);
+        partial void OnWorkGroupChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1309,6 +1415,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private string _Section;
+        partial void OnSectionChanging(string value);
+        partial void OnSectionChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1332,6 +1440,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _CalWork;
+        partial void OnCalWorkChanging(Nullable<decimal> value);
+        partial void OnCalWorkChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1355,6 +1465,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_HoliInMission;
+        partial void OnEW_HoliInMissionChanging(Nullable<decimal> value);
+        partial void OnEW_HoliInMissionChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1378,6 +1490,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_NormInMission;
+        partial void OnEW_NormInMissionChanging(Nullable<decimal> value);
+        partial void OnEW_NormInMissionChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1401,6 +1515,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_BreakNotPerm;
+        partial void OnEW_BreakNotPermChanging(Nullable<decimal> value);
+        partial void OnEW_BreakNotPermChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1424,6 +1540,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _EW_BreakPerm;
+        partial void OnEW_BreakPermChanging(Nullable<decimal> value);
+        partial void OnEW_BreakPermChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1447,6 +1565,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _Work_Over;
+        partial void OnWork_OverChanging(Nullable<decimal> value);
+        partial void OnWork_OverChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1470,6 +1590,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _Work_Less;
+        partial void OnWork_LessChanging(Nullable<decimal> value);
+        partial void OnWork_LessChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1493,6 +1615,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _WorkBound;
+        partial void OnWorkBoundChanging(Nullable<decimal> value);
+        partial void OnWorkBoundChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1516,6 +1640,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PYMorLeftUsed;
+        partial void OnPYMorLeftUsedChanging(Nullable<decimal> value);
+        partial void OnPYMorLeftUsedChanged();
 
         /// <summary>
         /// The four PPERCENT counters line up in order with the shift-work percentages in their
@@ -1543,6 +1669,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PPERCENT1Cnt;
+        partial void OnPPERCENT1CntChanging(Nullable<decimal> value);
+        partial void OnPPERCENT1CntChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1566,6 +1694,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PPERCENT2Cnt;
+        partial void OnPPERCENT2CntChanging(Nullable<decimal> value);
+        partial void OnPPERCENT2CntChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1589,6 +1719,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PPERCENT3Cnt;
+        partial void OnPPERCENT3CntChanging(Nullable<decimal> value);
+        partial void OnPPERCENT3CntChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1612,6 +1744,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _PPERCENT4Cnt;
+        partial void OnPPERCENT4CntChanging(Nullable<decimal> value);
+        partial void OnPPERCENT4CntChanged();
 
         /// <summary>
         /// CalCode is a numeric code with the same null and sort behaviour as WorkGroup.
@@ -1638,6 +1772,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private Nullable<decimal> _CalCode;
+        partial void OnCalCodeChanging(Nullable<decimal> value);
+        partial void OnCalCodeChanged();
 
         [ReportGeneratorAttribute(IsBrowsable = true, IsSystemProperty = true)]
         [SortableAttribute(true)]
@@ -1662,6 +1798,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private string _LastEditUserCode;
+        partial void OnLastEditUserCodeChanging(string value);
+        partial void OnLastEditUserCodeChanged();
 
         /// <summary>
         /// LastEditDate is stored as a string, so sorting compares text, not dates. Dates only sort
@@ -1690,6 +1828,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
         }
         private string _LastEditDate;
+        partial void OnLastEditDateChanging(string value);
+        partial void OnLastEditDateChanged();
 
     }
 

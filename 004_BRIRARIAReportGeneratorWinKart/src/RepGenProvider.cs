@@ -11,7 +11,7 @@ using BRIRARIA.ReportGenerator.Data.BussinessObjects;
 using BRIRARIA.ReportGenerator.Data.BussinessObjectsInterfaces;
 using BRIRARIA.ReportGenerator.Data.Helper;
 using BRIRARIA.ReportGenerator.Data.StiInterfaces;
-using BRIRARIA.ReportGenerator.Data.Helper.Enums;
+using static BRIRARIA.ReportGenerator.Data.Helper.Enums;
 using BRIRARIA.ReportGenerator.WinKart.Properties;
 
 namespace BRIRARIA.ReportGenerator.WinKart
@@ -962,7 +962,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
         {
             var curDate = PersianDateEx.Grigorian2Persian(DateTime.Now, PersianDateFormatType.Short);
 
-            var curYear = new PersianCalendar().GetYear(DateTime.Now).ToString(CultureInfo.InvariantCulture).Substring(2, 2);
+            var curYear = new PersianCalendar().GetYear(DateTime.Now).ToString(CultureInfo.InvariantCulture);
 
             if (CurYear != curYear)
             {

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using BRIRARIA.ReportGenerator.Data.CustomAttribute;
 using System.Drawing.Design;
-using BRIRARIA.ReportGenerator.Data.Entities;
 
 namespace BRIRARIA.ReportGenerator.WinKart
 {

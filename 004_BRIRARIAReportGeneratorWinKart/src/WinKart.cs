@@ -40,7 +40,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                     this.ReportPropertyChanging("id");
                     // For a non-nullable int, SetValidValue passes the value through unchanged.
                     // The name is only used in error messages.
-                    this._id = this.StructuralObject.SetValidValue(value, "id");
+                    this._id = StructuralObject.SetValidValue(value, "id");
                     this.ReportPropertyChanged("id");
                     this.idChanged();
                 }
@@ -67,7 +67,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 // The false argument marks the string as non-nullable. Assigning null makes
                 // SetValidValue throw a ConstraintException before the field or the change tracker
                 // is touched. An empty string is accepted.
-                this._KARTNO = this.StructuralObject.SetValidValue(value, false, "KARTNO");
+                this._KARTNO = StructuralObject.SetValidValue(value, false, "KARTNO");
                 this.ReportPropertyChanged("KARTNO");
                 this.KARTNOChanged();
             }
@@ -89,7 +89,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.CLOCKDATEChanging(value);
                 this.ReportPropertyChanging("CLOCKDATE");
                 // The value is non-nullable, just like KARTNO, so null throws here.
-                this._CLOCKDATE = this.StructuralObject.SetValidValue(value, false, "CLOCKDATE");
+                this._CLOCKDATE = StructuralObject.SetValidValue(value, false, "CLOCKDATE");
                 this.ReportPropertyChanged("CLOCKDATE");
                 this.CLOCKDATEChanged();
             }
@@ -111,7 +111,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.CLOCKTIMEChanging(value);
                 this.ReportPropertyChanging("CLOCKTIME");
                 // The value is non-nullable, so null throws a ConstraintException.
-                this._CLOCKTIME = this.StructuralObject.SetValidValue(value, false, "CLOCKTIME");
+                this._CLOCKTIME = StructuralObject.SetValidValue(value, false, "CLOCKTIME");
                 this.ReportPropertyChanged("CLOCKTIME");
                 this.CLOCKTIMEChanged();
             }
@@ -134,7 +134,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("PERNO");
                 // The true argument allows null. Only KARTNO, CLOCKDATE and CLOCKTIME reject null
                 // in this class.
-                this._PERNO = this.StructuralObject.SetValidValue(value, true, "PERNO");
+                this._PERNO = StructuralObject.SetValidValue(value, true, "PERNO");
                 this.ReportPropertyChanged("PERNO");
                 this.PERNOChanged();
             }
@@ -155,7 +155,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.IO_TYPEChanging(value);
                 this.ReportPropertyChanging("IO_TYPE");
-                this._IO_TYPE = this.StructuralObject.SetValidValue(value, true, "IO_TYPE");
+                this._IO_TYPE = StructuralObject.SetValidValue(value, true, "IO_TYPE");
                 this.ReportPropertyChanged("IO_TYPE");
                 this.IO_TYPEChanged();
             }
@@ -178,7 +178,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("status");
                 // For Nullable<int>, SetValidValue accepts null as well as any int. No range is
                 // enforced here, so any limit on the status values must be applied by callers.
-                this._status = this.StructuralObject.SetValidValue(value, "status");
+                this._status = StructuralObject.SetValidValue(value, "status");
                 this.ReportPropertyChanged("status");
                 this.statusChanged();
             }
@@ -204,7 +204,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.requestDateChanging(value);
                 this.ReportPropertyChanging("requestDate");
                 // The value is nullable. Null stays null and is not converted to an empty string.
-                this._requestDate = this.StructuralObject.SetValidValue(value, true, "requestDate");
+                this._requestDate = StructuralObject.SetValidValue(value, true, "requestDate");
                 this.ReportPropertyChanged("requestDate");
                 this.requestDateChanged();
             }
@@ -229,7 +229,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.requestTimeChanging(value);
                 this.ReportPropertyChanging("requestTime");
-                this._requestTime = this.StructuralObject.SetValidValue(value, true, "requestTime");
+                this._requestTime = StructuralObject.SetValidValue(value, true, "requestTime");
                 this.ReportPropertyChanged("requestTime");
                 this.requestTimeChanged();
             }
@@ -254,7 +254,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.lastChangeDateChanging(value);
                 this.ReportPropertyChanging("lastChangeDate");
-                this._lastChangeDate = this.StructuralObject.SetValidValue(value, true, "lastChangeDate");
+                this._lastChangeDate = StructuralObject.SetValidValue(value, true, "lastChangeDate");
                 this.ReportPropertyChanged("lastChangeDate");
                 this.lastChangeDateChanged();
             }
@@ -277,7 +277,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("isTransfer");
                 // Nullable<bool> has three states. Null is distinct from false, and filters
                 // testing "== false" will not match null rows.
-                this._isTransfer = this.StructuralObject.SetValidValue(value, "isTransfer");
+                this._isTransfer = StructuralObject.SetValidValue(value, "isTransfer");
                 this.ReportPropertyChanged("isTransfer");
                 this.isTransferChanged();
             }
@@ -298,7 +298,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.userDescriptionChanging(value);
                 this.ReportPropertyChanging("userDescription");
-                this._userDescription = this.StructuralObject.SetValidValue(value, true, "userDescription");
+                this._userDescription = StructuralObject.SetValidValue(value, true, "userDescription");
                 this.ReportPropertyChanged("userDescription");
                 this.userDescriptionChanged();
             }
@@ -319,7 +319,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.adminDescriptionChanging(value);
                 this.ReportPropertyChanging("adminDescription");
-                this._adminDescription = this.StructuralObject.SetValidValue(value, true, "adminDescription");
+                this._adminDescription = StructuralObject.SetValidValue(value, true, "adminDescription");
                 this.ReportPropertyChanged("adminDescription");
                 this.adminDescriptionChanged();
             }
@@ -340,7 +340,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.approvedByChanging(value);
                 this.ReportPropertyChanging("approvedBy");
-                this._approvedBy = this.StructuralObject.SetValidValue(value, true, "approvedBy");
+                this._approvedBy = StructuralObject.SetValidValue(value, true, "approvedBy");
                 this.ReportPropertyChanged("approvedBy");
                 this.approvedByChanged();
             }
@@ -373,7 +373,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 if ((this._id != value)) {
                     this.idChanging(value);
                     this.ReportPropertyChanging("id");
-                    this._id = this.StructuralObject.SetValidValue(value, "id");
+                    this._id = StructuralObject.SetValidValue(value, "id");
                     this.ReportPropertyChanged("id");
                     this.idChanged();
                 }
@@ -402,7 +402,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 // A nullable byte holds null or 0 through 255. Assigning a larger int needs an
                 // explicit cast, which wraps or throws depending on checked context before it ever
                 // reaches this setter.
-                this._showBirthDate = this.StructuralObject.SetValidValue(value, "showBirthDate");
+                this._showBirthDate = StructuralObject.SetValidValue(value, "showBirthDate");
                 this.ReportPropertyChanged("showBirthDate");
                 this.showBirthDateChanged();
             }
@@ -425,7 +425,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("showStatement");
                 // This is the same nullable-byte rule: null or 0 to 255, with no range check
                 // beyond the type.
-                this._showStatement = this.StructuralObject.SetValidValue(value, "showStatement");
+                this._showStatement = StructuralObject.SetValidValue(value, "showStatement");
                 this.ReportPropertyChanged("showStatement");
                 this.showStatementChanged();
             }
@@ -449,7 +449,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 // The string "shoEvents" must match the property name exactly as spelled,
                 // including its odd spelling. Renaming the property without updating this literal,
                 // and the model, breaks change reporting.
-                this._shoEvents = this.StructuralObject.SetValidValue(value, "shoEvents");
+                this._shoEvents = StructuralObject.SetValidValue(value, "shoEvents");
                 this.ReportPropertyChanged("shoEvents");
                 this.shoEventsChanged();
             }
@@ -472,7 +472,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("showCalandar");
                 // The literal "showCalandar" must match the property name and the model spelling
                 // exactly.
-                this._showCalandar = this.StructuralObject.SetValidValue(value, "showCalandar");
+                this._showCalandar = StructuralObject.SetValidValue(value, "showCalandar");
                 this.ReportPropertyChanged("showCalandar");
                 this.showCalandarChanged();
             }
@@ -493,7 +493,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.adminUserNameChanging(value);
                 this.ReportPropertyChanging("adminUserName");
-                this._adminUserName = this.StructuralObject.SetValidValue(value, true, "adminUserName");
+                this._adminUserName = StructuralObject.SetValidValue(value, true, "adminUserName");
                 this.ReportPropertyChanged("adminUserName");
                 this.adminUserNameChanged();
             }
@@ -519,7 +519,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.adminPWDChanging(value);
                 this.ReportPropertyChanging("adminPWD");
                 // The value is stored exactly as assigned. Nothing in this setter transforms it.
-                this._adminPWD = this.StructuralObject.SetValidValue(value, true, "adminPWD");
+                this._adminPWD = StructuralObject.SetValidValue(value, true, "adminPWD");
                 this.ReportPropertyChanged("adminPWD");
                 this.adminPWDChanged();
             }
@@ -541,7 +541,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.defaultCityCodeChanging(value);
                 this.ReportPropertyChanging("defaultCityCode");
                 // This nullable int has no range check, and null is allowed.
-                this._defaultCityCode = this.StructuralObject.SetValidValue(value, "defaultCityCode");
+                this._defaultCityCode = StructuralObject.SetValidValue(value, "defaultCityCode");
                 this.ReportPropertyChanged("defaultCityCode");
                 this.defaultCityCodeChanged();
             }
@@ -563,7 +563,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.defaultPermissionChanging(value);
                 this.ReportPropertyChanging("defaultPermission");
                 // This is a free-form nullable string. Its format is not checked here.
-                this._defaultPermission = this.StructuralObject.SetValidValue(value, true, "defaultPermission");
+                this._defaultPermission = StructuralObject.SetValidValue(value, true, "defaultPermission");
                 this.ReportPropertyChanged("defaultPermission");
                 this.defaultPermissionChanged();
             }
@@ -590,7 +590,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("signCountforVacation");
                 // The value is written as given. Any minimum count must be enforced by the code
                 // that reads it.
-                this._signCountforVacation = this.StructuralObject.SetValidValue(value, "signCountforVacation");
+                this._signCountforVacation = StructuralObject.SetValidValue(value, "signCountforVacation");
                 this.ReportPropertyChanged("signCountforVacation");
                 this.signCountforVacationChanged();
             }
@@ -611,7 +611,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.signCountforMissionChanging(value);
                 this.ReportPropertyChanging("signCountforMission");
-                this._signCountforMission = this.StructuralObject.SetValidValue(value, "signCountforMission");
+                this._signCountforMission = StructuralObject.SetValidValue(value, "signCountforMission");
                 this.ReportPropertyChanged("signCountforMission");
                 this.signCountforMissionChanged();
             }
@@ -632,7 +632,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.signCountforIOChanging(value);
                 this.ReportPropertyChanging("signCountforIO");
-                this._signCountforIO = this.StructuralObject.SetValidValue(value, "signCountforIO");
+                this._signCountforIO = StructuralObject.SetValidValue(value, "signCountforIO");
                 this.ReportPropertyChanged("signCountforIO");
                 this.signCountforIOChanged();
             }
@@ -653,7 +653,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.signCountforExtraWorkChanging(value);
                 this.ReportPropertyChanging("signCountforExtraWork");
-                this._signCountforExtraWork = this.StructuralObject.SetValidValue(value, "signCountforExtraWork");
+                this._signCountforExtraWork = StructuralObject.SetValidValue(value, "signCountforExtraWork");
                 this.ReportPropertyChanged("signCountforExtraWork");
                 this.signCountforExtraWorkChanged();
             }
@@ -678,7 +678,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.vacationPreDayChanging(value);
                 this.ReportPropertyChanging("vacationPreDay");
-                this._vacationPreDay = this.StructuralObject.SetValidValue(value, "vacationPreDay");
+                this._vacationPreDay = StructuralObject.SetValidValue(value, "vacationPreDay");
                 this.ReportPropertyChanged("vacationPreDay");
                 this.vacationPreDayChanged();
             }
@@ -700,7 +700,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.vacationEndDayChanging(value);
                 this.ReportPropertyChanging("vacationEndDay");
                 // There is no cross-check against vacationPreDay.
-                this._vacationEndDay = this.StructuralObject.SetValidValue(value, "vacationEndDay");
+                this._vacationEndDay = StructuralObject.SetValidValue(value, "vacationEndDay");
                 this.ReportPropertyChanged("vacationEndDay");
                 this.vacationEndDayChanged();
             }
@@ -721,7 +721,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.ioPreDayChanging(value);
                 this.ReportPropertyChanging("ioPreDay");
-                this._ioPreDay = this.StructuralObject.SetValidValue(value, "ioPreDay");
+                this._ioPreDay = StructuralObject.SetValidValue(value, "ioPreDay");
                 this.ReportPropertyChanged("ioPreDay");
                 this.ioPreDayChanged();
             }
@@ -743,7 +743,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ioEndDayChanging(value);
                 this.ReportPropertyChanging("ioEndDay");
                 // There is no cross-check against ioPreDay.
-                this._ioEndDay = this.StructuralObject.SetValidValue(value, "ioEndDay");
+                this._ioEndDay = StructuralObject.SetValidValue(value, "ioEndDay");
                 this.ReportPropertyChanged("ioEndDay");
                 this.ioEndDayChanged();
             }
@@ -764,7 +764,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.portalAccessUserNameChanging(value);
                 this.ReportPropertyChanging("portalAccessUserName");
-                this._portalAccessUserName = this.StructuralObject.SetValidValue(value, true, "portalAccessUserName");
+                this._portalAccessUserName = StructuralObject.SetValidValue(value, true, "portalAccessUserName");
                 this.ReportPropertyChanged("portalAccessUserName");
                 this.portalAccessUserNameChanged();
             }
@@ -789,7 +789,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.portalAccessPasswordChanging(value);
                 this.ReportPropertyChanging("portalAccessPassword");
-                this._portalAccessPassword = this.StructuralObject.SetValidValue(value, true, "portalAccessPassword");
+                this._portalAccessPassword = StructuralObject.SetValidValue(value, true, "portalAccessPassword");
                 this.ReportPropertyChanged("portalAccessPassword");
                 this.portalAccessPasswordChanged();
             }
@@ -813,7 +813,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.portalHomePageChanging(value);
                 this.ReportPropertyChanging("portalHomePage");
-                this._portalHomePage = this.StructuralObject.SetValidValue(value, true, "portalHomePage");
+                this._portalHomePage = StructuralObject.SetValidValue(value, true, "portalHomePage");
                 this.ReportPropertyChanged("portalHomePage");
                 this.portalHomePageChanged();
             }
@@ -834,7 +834,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.portalErrorPageChanging(value);
                 this.ReportPropertyChanging("portalErrorPage");
-                this._portalErrorPage = this.StructuralObject.SetValidValue(value, true, "portalErrorPage");
+                this._portalErrorPage = StructuralObject.SetValidValue(value, true, "portalErrorPage");
                 this.ReportPropertyChanged("portalErrorPage");
                 this.portalErrorPageChanged();
             }
@@ -857,7 +857,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("LogOutMode");
                 // A nullable byte holds null or 0 through 255. Which values are meaningful is not
                 // defined in this class.
-                this._LogOutMode = this.StructuralObject.SetValidValue(value, "LogOutMode");
+                this._LogOutMode = StructuralObject.SetValidValue(value, "LogOutMode");
                 this.ReportPropertyChanged("LogOutMode");
                 this.LogOutModeChanged();
             }
@@ -890,7 +890,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 if ((this._id != value)) {
                     this.idChanging(value);
                     this.ReportPropertyChanging("id");
-                    this._id = this.StructuralObject.SetValidValue(value, "id");
+                    this._id = StructuralObject.SetValidValue(value, "id");
                     this.ReportPropertyChanged("id");
                     this.idChanged();
                 }
@@ -912,7 +912,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.sectionCodeChanging(value);
                 this.ReportPropertyChanging("sectionCode");
-                this._sectionCode = this.StructuralObject.SetValidValue(value, true, "sectionCode");
+                this._sectionCode = StructuralObject.SetValidValue(value, true, "sectionCode");
                 this.ReportPropertyChanged("sectionCode");
                 this.sectionCodeChanged();
             }
@@ -933,7 +933,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.sectionNameChanging(value);
                 this.ReportPropertyChanging("sectionName");
-                this._sectionName = this.StructuralObject.SetValidValue(value, true, "sectionName");
+                this._sectionName = StructuralObject.SetValidValue(value, true, "sectionName");
                 this.ReportPropertyChanged("sectionName");
                 this.sectionNameChanged();
             }
@@ -958,7 +958,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.pernoChanging(value);
                 this.ReportPropertyChanging("perno");
-                this._perno = this.StructuralObject.SetValidValue(value, true, "perno");
+                this._perno = StructuralObject.SetValidValue(value, true, "perno");
                 this.ReportPropertyChanged("perno");
                 this.pernoChanged();
             }
@@ -984,7 +984,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.MorApproveCodeChanging(value);
                 this.ReportPropertyChanging("MorApproveCode");
                 // The value is written unchanged, with null allowed.
-                this._MorApproveCode = this.StructuralObject.SetValidValue(value, "MorApproveCode");
+                this._MorApproveCode = StructuralObject.SetValidValue(value, "MorApproveCode");
                 this.ReportPropertyChanged("MorApproveCode");
                 this.MorApproveCodeChanged();
             }
@@ -1005,7 +1005,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.MamApproveCodeChanging(value);
                 this.ReportPropertyChanging("MamApproveCode");
-                this._MamApproveCode = this.StructuralObject.SetValidValue(value, "MamApproveCode");
+                this._MamApproveCode = StructuralObject.SetValidValue(value, "MamApproveCode");
                 this.ReportPropertyChanged("MamApproveCode");
                 this.MamApproveCodeChanged();
             }
@@ -1026,7 +1026,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.IOApproveCodeChanging(value);
                 this.ReportPropertyChanging("IOApproveCode");
-                this._IOApproveCode = this.StructuralObject.SetValidValue(value, "IOApproveCode");
+                this._IOApproveCode = StructuralObject.SetValidValue(value, "IOApproveCode");
                 this.ReportPropertyChanged("IOApproveCode");
                 this.IOApproveCodeChanged();
             }
@@ -1047,7 +1047,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.ExtraWorkApproveCodeChanging(value);
                 this.ReportPropertyChanging("ExtraWorkApproveCode");
-                this._ExtraWorkApproveCode = this.StructuralObject.SetValidValue(value, "ExtraWorkApproveCode");
+                this._ExtraWorkApproveCode = StructuralObject.SetValidValue(value, "ExtraWorkApproveCode");
                 this.ReportPropertyChanged("ExtraWorkApproveCode");
                 this.ExtraWorkApproveCodeChanged();
             }
@@ -1069,7 +1069,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.adminPermissionChanging(value);
                 this.ReportPropertyChanging("adminPermission");
                 // This is a nullable string. Its content format is not interpreted here.
-                this._adminPermission = this.StructuralObject.SetValidValue(value, true, "adminPermission");
+                this._adminPermission = StructuralObject.SetValidValue(value, true, "adminPermission");
                 this.ReportPropertyChanged("adminPermission");
                 this.adminPermissionChanged();
             }
@@ -1093,7 +1093,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.isManagerChanging(value);
                 this.ReportPropertyChanging("isManager");
-                this._isManager = this.StructuralObject.SetValidValue(value, "isManager");
+                this._isManager = StructuralObject.SetValidValue(value, "isManager");
                 this.ReportPropertyChanged("isManager");
                 this.isManagerChanged();
             }
@@ -1129,7 +1129,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                     this.webSectionIDChanging(value);
                     this.ReportPropertyChanging("webSectionID");
                     // For a non-nullable int, SetValidValue returns the value as is.
-                    this._webSectionID = this.StructuralObject.SetValidValue(value, "webSectionID");
+                    this._webSectionID = StructuralObject.SetValidValue(value, "webSectionID");
                     this.ReportPropertyChanged("webSectionID");
                     this.webSectionIDChanged();
                 }
@@ -1154,7 +1154,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.pageKindChanging(value);
                 this.ReportPropertyChanging("pageKind");
-                this._pageKind = this.StructuralObject.SetValidValue(value, "pageKind");
+                this._pageKind = StructuralObject.SetValidValue(value, "pageKind");
                 this.ReportPropertyChanged("pageKind");
                 this.pageKindChanged();
             }
@@ -1178,7 +1178,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             set {
                 this.CodeChanging(value);
                 this.ReportPropertyChanging("Code");
-                this._Code = this.StructuralObject.SetValidValue(value, "Code");
+                this._Code = StructuralObject.SetValidValue(value, "Code");
                 this.ReportPropertyChanged("Code");
                 this.CodeChanged();
             }
@@ -1204,7 +1204,7 @@ namespace BRIRARIA.ReportGenerator.WinKart {
                 this.ReportPropertyChanging("statusCode");
                 // The value is written without an equality check, so repeated assignment still
                 // marks the entity modified.
-                this._statusCode = this.StructuralObject.SetValidValue(value, "statusCode");
+                this._statusCode = StructuralObject.SetValidValue(value, "statusCode");
                 this.ReportPropertyChanged("statusCode");
                 this.statusCodeChanged();
             }

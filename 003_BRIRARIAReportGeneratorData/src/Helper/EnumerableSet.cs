@@ -20,7 +20,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
             // Enum.GetValues returns values in ascending numeric order, which sets the item order
             // as long as the consumer keeps insertion order; if two member names share one value,
             // the second Add throws.
-            foreach (var filterConditionDateTime in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.FilterConditionDateTimeType)))
+            foreach (var filterConditionDateTime in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionDateTimeType)))
             {
                 convertCollection.Add((Enums.FilterConditionDateTimeType)filterConditionDateTime, EnumToStringConvertor.FilterConditionDateTimeToString((Enums.FilterConditionDateTimeType)filterConditionDateTime));
             }
@@ -37,7 +37,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
             // Text operator combo source; every member gets an entry, even one whose text is
             // empty.
             var convertCollection = new Dictionary<Enums.FilterConditionStringType, string>();
-            foreach (var filterConditionString in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.FilterConditionStringType)))
+            foreach (var filterConditionString in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionStringType)))
             {
                 convertCollection.Add((Enums.FilterConditionStringType)filterConditionString, EnumToStringConvertor.FilterConditionStringToString((Enums.FilterConditionStringType)filterConditionString));
             }
@@ -53,7 +53,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Numeric operator combo source, in the numeric order of the members.
             var convertCollection = new Dictionary<Enums.FilterConditionNumericType, string>();
-            foreach (var filterConditionNumeric in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.FilterConditionNumericType)))
+            foreach (var filterConditionNumeric in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionNumericType)))
             {
                 convertCollection.Add((Enums.FilterConditionNumericType)filterConditionNumeric, EnumToStringConvertor.FilterConditionNumericToString((Enums.FilterConditionNumericType)filterConditionNumeric));
             }
@@ -70,7 +70,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
             // Boolean operator combo source; only members with a case in the converter get
             // non-empty text.
             var convertCollection = new Dictionary<Enums.FilterConditionBooleanType, string>();
-            foreach (var filterConditionBoolean in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.FilterConditionBooleanType)))
+            foreach (var filterConditionBoolean in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionBooleanType)))
             {
                 convertCollection.Add((Enums.FilterConditionBooleanType)filterConditionBoolean, EnumToStringConvertor.FilterConditionBooleanToString((Enums.FilterConditionBooleanType)filterConditionBoolean));
             }
@@ -86,7 +86,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Expression operator combo source, built from FilterConditionExpressionToString.
             var convertCollection = new Dictionary<Enums.FilterConditionExpressionType, string>();
-            foreach (var filterConditionExpression in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.FilterConditionExpressionType)))
+            foreach (var filterConditionExpression in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionExpressionType)))
             {
                 convertCollection.Add((Enums.FilterConditionExpressionType)filterConditionExpression, EnumToStringConvertor.FilterConditionExpressionToString((Enums.FilterConditionExpressionType)filterConditionExpression));
             }
@@ -102,7 +102,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Sort direction combo source.
             var convertCollection = new Dictionary<Enums.SortType, string>();
-            foreach (var sortType in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.SortType)))
+            foreach (var sortType in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.SortType)))
             {
                 convertCollection.Add((Enums.SortType)sortType, EnumToStringConvertor.FilterSortTypeToString((Enums.SortType)sortType));
             }
@@ -118,7 +118,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Join cardinality combo source.
             var convertCollection = new Dictionary<Enums.RelationType, string>();
-            foreach (var relationType in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.RelationType)))
+            foreach (var relationType in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.RelationType)))
             {
                 convertCollection.Add((Enums.RelationType)relationType, EnumToStringConvertor.FilterRelationTypeToString((Enums.RelationType)relationType));
             }
@@ -134,7 +134,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Page orientation combo source.
             var convertCollection = new Dictionary<Enums.PageOrientaionType, string>();
-            foreach (var pageOrientation in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.PageOrientaionType)))
+            foreach (var pageOrientation in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.PageOrientaionType)))
             {
                 convertCollection.Add((Enums.PageOrientaionType)pageOrientation, EnumToStringConvertor.PageOrientaionToString((Enums.PageOrientaionType)pageOrientation));
             }
@@ -151,7 +151,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
             // Uses PageNumberPosition, not PageNumberPositionToString, so NoPageNumber shows its
             // own text and any other unlisted value shows as bottom center.
             var convertCollection = new Dictionary<Enums.PageNumberPositionType, string>();
-            foreach (var pageNumberPosition in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.PageNumberPositionType)))
+            foreach (var pageNumberPosition in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.PageNumberPositionType)))
             {
                 convertCollection.Add((Enums.PageNumberPositionType)pageNumberPosition, EnumToStringConvertor.PageNumberPosition((Enums.PageNumberPositionType)pageNumberPosition));
             }
@@ -167,7 +167,7 @@ namespace BRIRARIA.ReportGenerator.Data.Helper
         {
             // Paper size combo source; members without a case show the A4 text.
             var convertCollection = new Dictionary<Enums.PaperSizeType, string>();
-            foreach (var paperSize in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Enums.PaperSizeType)))
+            foreach (var paperSize in Enum.GetValues(typeof(BRIRARIA.ReportGenerator.Data.Helper.Enums.PaperSizeType)))
             {
                 convertCollection.Add((Enums.PaperSizeType)paperSize, EnumToStringConvertor.PaperSize((Enums.PaperSizeType)paperSize));
             }

@@ -8,9 +8,9 @@ using System.Linq;
 using BRIRARIA.ReportGenerator.Data.BussinessObjects;
 using BRIRARIA.ReportGenerator.Data.BussinessObjectsInterfaces;
 using BRIRARIA.ReportGenerator.Data.Helper;
-using BRIRARIA.ReportGenerator.Data.Helper.Enums;
+using static BRIRARIA.ReportGenerator.Data.Helper.Enums;
 
-namespace BRIRARIA.ReportGenerator.DordeNo
+namespace BRIRARIA.ReportGenerator.WinKart
 {
     /// <summary>
     /// Stores report definitions in SQL Server tables, creates or upgrades those tables, and loads,
