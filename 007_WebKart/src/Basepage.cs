@@ -8,7 +8,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using WebKart.talriVan.masterPage;
 using Briraria.WebKart.Domain;
 using Briraria.WebKart.Domain.LockControl;
 using Briraria.Diagnostics;

@@ -257,7 +257,7 @@ namespace WebKart
         }
         private void loadConfig()
         {
-            var config = BrirariaDbConnection.loadConfig(Server.MapPath(@"~\Web.config"));
+            var config = BrirariaDbConnection.loadConfig(Server.MapPath(@"~/Web.config"));
             txtServerName.Text = config.ServerName;
             txtDBName.Text = config.DBName;
             txtDBUserName.Text = config.DBUserName;
@@ -281,9 +281,9 @@ namespace WebKart
         private void UpdateConfig()
         {
             var rs = string.Empty;
-            var config = BrirariaDbConnection.loadConfig(Server.MapPath(@"~\Web.config"));
+            var config = BrirariaDbConnection.loadConfig(Server.MapPath(@"~/Web.config"));
             var winPrspass = string.IsNullOrEmpty(txtWinPrsPassword.Text.Trim()) ? config.WinPrsPassword : txtWinPrsPassword.Text;
-            bool saved = BrirariaDbConnection.saveConfig(Server.MapPath(@"~\Web.config"), HttpContext.Current,
+            bool saved = BrirariaDbConnection.saveConfig(Server.MapPath(@"~/Web.config"), HttpContext.Current,
                                         txtServerName.Text, txtDBName.Text, txtDBUserName.Text, 
                                         radTabs.Tabs.FindTabByValue("Config").Tabs.FindTabByValue("DBConfig").Selected ? txtDBPassWord.Text : config.DBPassWord,
                                         txtWinPrsDBName.Text, txtWinPrsUserName.Text, winPrspass,
@@ -508,7 +508,7 @@ namespace WebKart
             try
             {
                 string sqlText;
-                using (var r = File.OpenText(Server.MapPath(String.Format(@"~\DBupdate\{0}.sql", file))))
+                using (var r = File.OpenText(Server.MapPath(String.Format(@"~/DBupdate/{0}.sql", file))))
                 {
                     if(fromApi) 
                         sqlText = r.ReadToEnd().Replace("@DBNAMEYEAR", BrirariaDbConnection.CreatedWinkartDbYearName(updateYear)).Replace("@DBNAME", dBName).Replace("@pernoLenght", pernoLenght);
@@ -560,7 +560,7 @@ namespace WebKart
             lblSystemNameActive.Text = "وب کارت";
             if (result == DongleErrorType.NOT_ACTIVE)
             {
-                var serialKey = lockAdaptor.ComputerId.ConevertFarsiNumberToLatin();
+                var serialKey = BrirariaUtility.ConevertFarsiNumberToLatin(lockAdaptor.ComputerId);
                 lblComputerIdActive.Text = serialKey.Substring(0, 5) + "-" + serialKey.Substring(5, 5) + "-" + serialKey.Substring(10, 5) + "-" + serialKey.Substring(15, 5) + "-" + serialKey.Substring(20, 5);
                 btnActive.Visible = true;
             }
@@ -615,7 +615,7 @@ namespace WebKart
 
             if (result == DongleErrorType.NOT_ACTIVE)
             {
-                var serialKey = this.lockAdaptor.ComputerId.ConevertFarsiNumberToLatin();
+                var serialKey = BrirariaUtility.ConevertFarsiNumberToLatin(this.lockAdaptor.ComputerId);
                 computerId = serialKey.Substring(0, 5) + "-" + serialKey.Substring(5, 5) + "-" + serialKey.Substring(10, 5) + "-" + serialKey.Substring(15, 5) + "-" + serialKey.Substring(20, 5);
             }
             else
@@ -671,7 +671,7 @@ namespace WebKart
                         SetPromptSuccess(talriVanResource.ResourceManager.GetString(result.ToString()));
             if (result == DongleErrorType.LICENSE_INVALID)
             {
-                SetPromptSuccess("<br />کاربر گرامی: اعتبار تاریخ پشتیبانی از " + Convert.ToDateTime(lockAdaptor.SupportBeginTime).ConvertMiladiToShamsi()[0] + " تا " + Convert.ToDateTime(lockAdaptor.SupportEndTime).ConvertMiladiToShamsi()[0] + " می باشد");
+                SetPromptSuccess("<br />کاربر گرامی: اعتبار تاریخ پشتیبانی از " + BrirariaUtility.ConvertMiladiToShamsi(Convert.ToDateTime(lockAdaptor.SupportBeginTime))[0] + " تا " + BrirariaUtility.ConvertMiladiToShamsi(Convert.ToDateTime(lockAdaptor.SupportEndTime))[0] + " می باشد");
             }
             Session.RemoveAll();
             var lockManager = (ApplicationLockManager)Application["appLockManager"];

@@ -1,4 +1,3 @@
-using WebKart.Common;
 
 namespace WebKart.ASCX
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Web;
 using System.Web.Caching;
 using System.Web.Hosting;
-using ASP;
 using System;
 
 namespace WebKart.ASCX

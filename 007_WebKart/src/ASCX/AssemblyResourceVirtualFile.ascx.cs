@@ -2,7 +2,6 @@ using System.IO;
 using System.Reflection;
 using System.Web;
 using System.Web.Hosting;
-using ASP;
 using System;
 
 namespace WebKart.ASCX

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Briraria.WebKart.Domain;
-using WebKart.Common;
 
 namespace WebKart.ASCX
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using Briraria.WebKart.Domain;
 using Telerik.Web.UI;
-using WebKart.Common;
 
 namespace WebKart.ASCX
 {

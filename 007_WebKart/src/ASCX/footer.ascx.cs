@@ -2,7 +2,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Briraria.WebKart.Domain;
-using WebKart.Common;
 
 namespace WebKart.ASCX
 {

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Briraria.WebKart.Domain;
 using Briraria.WebKart.AddOnsProvider;
-using WebKart.Common;
 using System.IO;
 using Telerik.Web.UI;
 

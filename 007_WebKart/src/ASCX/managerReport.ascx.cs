@@ -1,5 +1,4 @@
 using Briraria.WebKart.Domain;
-using WebKart.Common;
 using Briraria.WebKart.Domain.LockControl;
 
 namespace WebKart.ASCX

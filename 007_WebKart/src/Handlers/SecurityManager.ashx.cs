@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Web.Script.Serialization;
 using Briraria.WebKart.Domain;
-using Briraria.WebKart.Domain.Enum;
+using static Briraria.WebKart.Domain.Enum;
 using System.Data.SqlClient;
 
 namespace WebKart.Handlers

@@ -1,7 +1,5 @@
 using System.Web.Services;
 using System.ComponentModel;
-using WebKart.WebService.Domain;
-using WebKart.Common;
 using Briraria.WebKart.Domain;
 using System.Configuration;
 

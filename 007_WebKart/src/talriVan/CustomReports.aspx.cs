@@ -415,7 +415,7 @@ namespace WebKart.talriVan
             if (!string.IsNullOrEmpty(ddlZone.SelectedValue))
             {
                 int zoneId = Convert.ToInt32(ddlZone.SelectedValue);
-                var reportIdList = ReportPermission.GetPermission(PersonnelNo);
+                var reportIdList = Briraria.WebKart.Domain.ReportPermission.GetPermission(PersonnelNo);
                 var reportList = GetReportList(zoneId);
                 // The list is kept only for reports whose id appears in the user's permission
                 // list. Each permission entry must parse as a long or this throws.
@@ -454,7 +454,7 @@ namespace WebKart.talriVan
             repGenProvider = new BRIRARIA.ReportGenerator.WinKart.RepGenPersistanceProvider();
             repGenProvider.ConnectionString = iprovider.ConnectionString;
 
-            var list = ReportPermission.GetReportPermissionIds(PersonnelNo.PadLeft(10)).Tables[0];
+            var list = Briraria.WebKart.Domain.ReportPermission.GetReportPermissionIds(PersonnelNo.PadLeft(10)).Tables[0];
             long[] reportIdsArray = new long[] { };
             if (list.Rows.Count > 0)
             {

@@ -8,7 +8,7 @@ using Briraria.WebKart.Domain;
 
 namespace WebKart.talriVan
 {
-    public partial class PersonelReportAccess
+    public partial class PersonelReportAccess : BasePage
     {
     }
 }

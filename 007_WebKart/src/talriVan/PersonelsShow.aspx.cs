@@ -108,7 +108,7 @@ namespace WebKart.talriVan
         {
             if (!isWebKartAdmin())
             {
-                DataSet dtUserPermission = Personels.BrirariaPersonelDetail(this.PersonnelNo, null, null).AdminPermission;
+                DataSet dtUserPermission = Personels.BrirariaPersonelDetail(PersonnelNo, null, null).AdminPermission;
                 foreach (DataRow dr in dtUserPermission.Tables[0].Rows)
                 {
                     // Only the first permission row is inspected; break runs after it either way.

@@ -15,7 +15,7 @@ using BRIRARIA.ReportGenerator.Data.BussinessObjectsInterfaces;
 
 namespace WebKart.talriVan
 {
-    public class ShowReport
+    public class ShowReport : BasePage
     {
         protected StiWebViewer StiReport;
 

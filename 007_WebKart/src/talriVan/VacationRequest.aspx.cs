@@ -699,7 +699,7 @@ namespace WebKart.talriVan
                         {
                             //Check If Admin Has Additional Hierarchy Persimission then Show Approve And Deny Buttons
                             
-                            if (Request.HasHierarchy(PersonnelNo, (int)BrirariaEnum.AllTransactionTypes.Vacation, Section))
+                            if (Briraria.WebKart.Domain.Request.HasHierarchy(PersonnelNo, (int)BrirariaEnum.AllTransactionTypes.Vacation, Section))
                             {
                                 if (Convert.ToInt32(Status) + 1 == Convert.ToInt32(AdminStatus))
                                 {
@@ -725,7 +725,7 @@ namespace WebKart.talriVan
                             VisibleButtom();
                             if (Personels.IsFreeOFGroupManager(perno))
                             {
-                                if (Request.HasHierarchy(PersonnelNo,(int) BrirariaEnum.AllTransactionTypes.Vacation,"-1"))
+                                if (Briraria.WebKart.Domain.Request.HasHierarchy(PersonnelNo,(int) BrirariaEnum.AllTransactionTypes.Vacation,"-1"))
                                 {
                                     if (Convert.ToInt32(Status) + 1 == Convert.ToInt32(AdminStatus))
                                     {
@@ -891,7 +891,7 @@ namespace WebKart.talriVan
                 if (r["ISDAILY"].ToString().Trim() == "0" && r["status"].ToString().Trim() == "10")
                 {
                     nBartar++;
-                    nBartarMin += Request.CalcHourlyRequestLenght(
+                    nBartarMin += Briraria.WebKart.Domain.Request.CalcHourlyRequestLenght(
                         BrirariaUtility.ConevertFarsiNumberToLatin(r["beginDate"].ToString().Substring(5, 5)),
                         BrirariaUtility.ConevertFarsiNumberToLatin(r["endDate"].ToString().Substring(5, 5)),
                         BrirariaUtility.ConevertFarsiNumberToLatin(r["beginTime"].ToString()),

@@ -128,7 +128,7 @@ namespace WebKart.talriVan
                     // otherwise; only a numeric result is approved automatically.
                     if (int.TryParse(result, out page))
                     {
-                        string approvedNo = Sections.PageApproveCodeStatus(PersonnelNo, 4);
+                        string approvedNo = Sections.PageApproveCodeStatus(PersonnelNo, 4, null);
                         Briraria.WebKart.Domain.ExtraWork.ApproveExtraRequest(page.ToString(), approvedNo, PersonnelNo, txtDescript.Text, txtbeginDate.Text.Substring(0, 4), PersonnelNo);
                         lblError.Text = WebKart.Properties.talriVanResource.requestRegister;
                     }
@@ -145,7 +145,7 @@ namespace WebKart.talriVan
                     int pagenoResult;
                     if ((dbPagenoResult[0] != null) && int.TryParse(dbPagenoResult[0], out pagenoResult))
                     {
-                        string approvedNo = Sections.PageApproveCodeStatus(PersonnelNo, 4);
+                        string approvedNo = Sections.PageApproveCodeStatus(PersonnelNo, 4, null);
                         Briraria.WebKart.Domain.ExtraWork.ApproveExtraRequest(pagenoResult.ToString(), approvedNo, PersonnelNo, txtDescript.Text, txtbeginDate.Text.Substring(0, 4), PersonnelNo);
                     }
                 }

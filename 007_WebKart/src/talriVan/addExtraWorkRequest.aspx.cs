@@ -141,7 +141,7 @@ namespace WebKart.talriVan
                 }
                 // Dates outside the configured allowed range for overtime are rejected; otherwise
                 // the request is added when there is no page number and updated when there is one.
-                if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), perno, txtbeginDate.Text, txtEndDate.Text, BrirariaUtility.requestTypeEnum.extraWork))
+                if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), perno, txtbeginDate.Text, txtEndDate.Text, BrirariaUtility.requestTypeEnum.ExtraWork))
                     lblError.Text = talriVanResource.vacationNotinRange;
                 
                 else if (string.IsNullOrEmpty(_pageno))

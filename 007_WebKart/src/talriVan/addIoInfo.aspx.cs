@@ -177,7 +177,7 @@ namespace WebKart.talriVan
             // The range check uses the same date for both the start and the end, because one punch
             // covers a single day.
             if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), PersonnelNo, txtbeginDate.Text,
-                txtbeginDate.Text, BrirariaUtility.requestTypeEnum.ioinfo))
+                txtbeginDate.Text, BrirariaUtility.requestTypeEnum.IO))
             {
                 lblError.Text = talriVanResource.IoNotInRange;
                 return;

@@ -309,7 +309,7 @@ namespace WebKart.talriVan
                                     return;
                                 }
                                 WebSetting webSetting = WebSetting.ReadWebKartSetting();
-                                if (!BrirariaUtility.checkInvalidRange(webSetting, PersonnelNo, txtbeginDate.Text, txtEndDate.Text, BrirariaUtility.requestTypeEnum.mission))
+                                if (!BrirariaUtility.checkInvalidRange(webSetting, PersonnelNo, txtbeginDate.Text, txtEndDate.Text, BrirariaUtility.requestTypeEnum.Mission))
                                 {
                                     lblError.Text = talriVanResource.vacationNotinRange;
                                     return;

@@ -7,8 +7,6 @@ using System.Web.UI.WebControls;
 using WebKart.Properties;
 using Briraria.WebKart.Domain;
 using Telerik.Web.UI;
-using Briraria.WebKart.Domain.Sql;
-using WebKart.brirariaWinKartReports;
 using System.Web.Services;
 using Stimulsoft.Report.Web;
 using Stimulsoft.Report;

@@ -111,18 +111,18 @@ namespace WebKart.talriVan
         protected void lnkPreDate_Click(object sender, EventArgs e)
         {
             int diff = 0;
-            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(diff - 1)).ElementAt(0).ToString()));
+            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(diff - 1))[0].ToString()));
         }
 
         protected void imgBtnNextDay_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(1)).ElementAt(0).ToString()));
+            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(1))[0].ToString()));
         }
 
         protected void imgBtnPreDay_Click(object sender, ImageClickEventArgs e)
         {
             int diff = -1;
-            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(diff)).ElementAt(0).ToString()));
+            Response.Redirect("brirariaDayWorkDetail.aspx?PID=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(inputPerno) + "&DT=" + Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(Briraria.WebKart.Domain.BrirariaUtility.ConvertMiladiToShamsi(Briraria.WebKart.Domain.BrirariaUtility.ConvertShamsiToMiladi(inputDate).AddDays(diff))[0].ToString()));
         }
 
         private void loadIoInfoGridView(string iPerno, string iDate)

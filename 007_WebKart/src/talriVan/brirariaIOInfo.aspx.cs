@@ -52,7 +52,7 @@ namespace WebKart.talriVan
                     this.grdIOInfo.DataBind();
                     if (!isWebKartAdmin())
                     {
-                        BrirariaPersonel _person = Personels.BrirariaPersonelDetail(PersonnelNo, null, null);
+                        Personels _person = Personels.BrirariaPersonelDetail(PersonnelNo, null, null);
                         string statusPM = _person.Permission;
                         if (statusPM.Substring(19, 1) == "1")
                         {

@@ -84,7 +84,7 @@ namespace WebKart.talriVan
           
             if (!isWebKartAdmin())
             {
-                BrirariaPersonel _person = Personels.BrirariaPersonelDetail(BasePage.PersonnelNo, null, null);
+                Personels _person = Personels.BrirariaPersonelDetail(BasePage.PersonnelNo, null, null);
                 string statusPM = _person.Permission;
                 if (statusPM.Substring(19, 1) == "1")
                     GetPrintUrl();

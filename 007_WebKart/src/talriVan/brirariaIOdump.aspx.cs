@@ -28,8 +28,8 @@ namespace WebKart.talriVan
 
             if (!IsPostBack)
             {
-                txtbeginDate.Text = Briraria.WebKart.Domain.BrirariaUtility.TodayDate().ElementAt(3).ToString();
-                txtEndDate.Text = Briraria.WebKart.Domain.BrirariaUtility.TodayDate().ElementAt(3).ToString();
+                txtbeginDate.Text = Briraria.WebKart.Domain.BrirariaUtility.TodayDate()[3].ToString();
+                txtEndDate.Text = Briraria.WebKart.Domain.BrirariaUtility.TodayDate()[3].ToString();
             }
 
             if (!String.IsNullOrEmpty(txtbeginDate.Text) && !String.IsNullOrEmpty(txtEndDate.Text))

@@ -44,7 +44,7 @@ namespace WebKart.talriVan
             {
                 pnlSections.Visible = false;
                 chkResetAll.Visible = false;
-                string perno = Request.QueryString["pid"].DecodeContent();
+                string perno = BrirariaUtility.DecodeContent(Request.QueryString["pid"]);
                 this.lblMsg.Text = " تغییر دسترسی " + Personels.BrirariaPersonelDetail(perno).PersonName;
                 if (string.IsNullOrEmpty(Personels.BrirariaPersonelDetail(perno).PersonName))
                 {
@@ -202,14 +202,14 @@ namespace WebKart.talriVan
                         Personels.UpdateSectionsPersonPermission(
                            newPermission.ToString(), 
                            this.grdPersonel.SelectedItems.OfType<GridDataItem>().ToList().Select(
-                              x => ((System.Collections.Hashtable)this.grdPersonel.MasterTableView.DataKeyValues[x.ItemIndex])["PerNo"].ToString().ConevertFarsiNumberToLatin())
+                              x => BrirariaUtility.ConevertFarsiNumberToLatin(((System.Collections.Hashtable)this.grdPersonel.MasterTableView.DataKeyValues[x.ItemIndex])["PerNo"].ToString()))
                               .ToList().Aggregate(
                                  string.Empty, 
                                  (current, itmX) => current + string.Format("{0}'{1}'", !string.IsNullOrEmpty(current) ? "," : string.Empty, itmX)));
                 }
                 else
                 {
-                    Personels.UpdatePermission(perno.DecodeContent(), newPermission.ToString());
+                    Personels.UpdatePermission(BrirariaUtility.DecodeContent(perno), newPermission.ToString());
                     lblChangeMsg.Text = Properties.talriVanResource.functionDone;
                 }
 
@@ -244,7 +244,7 @@ namespace WebKart.talriVan
                .Tables[0].Rows.OfType<DataRow>().ToList().Select(
                   x => new
                           {
-                             PERNO = x["PERNO"].ToString().ConevertLatinNumberToFarsi(), 
+                             PERNO = BrirariaUtility.ConevertLatinNumberToFarsi(x["PERNO"].ToString()), 
                              person_name = x["PersonName"].ToString(), 
                              havePermission = x["havePermission"].ToString()
                           }).ToList();

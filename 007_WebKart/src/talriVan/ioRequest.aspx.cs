@@ -410,7 +410,7 @@ namespace WebKart.talriVan
                     lblError.Text = talriVanResource.IoNotInRange;
                     return;
                 }
-                if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), ViewState["Perno1"].ToString(), TextBox11.Text, TextBox11.Text, BrirariaUtility.requestTypeEnum.Io))
+                if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), ViewState["Perno1"].ToString(), TextBox11.Text, TextBox11.Text, BrirariaUtility.requestTypeEnum.IO))
                 {
                     lblError.Visible = true;
                     lblError.Text = talriVanResource.IoNotInRange;

@@ -6,12 +6,7 @@ using Briraria.WebKart.Domain;
 using System.Data;
 using System.Globalization;
 using Telerik.Web.UI;
-using Briraria.WebKart.Report;
-using Briraria.ReportGenerator.WinKart;
-using Briraria.WebKart.Domain.FlexFilter;
 using System.Data.OleDb;
-using Briraria.WebKart.Admin.Security;
-using Briraria.WebKart.Web;
 
 namespace WebKart.talriVan
 {

@@ -7,10 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
 using Telerik.Web.UI;
 using Briraria.WebKart.Domain;
-using Briraria.WebKart.Domain.FlexFilter;
-using Briraria.WebKart.Admin.Security;
-using Briraria.ReportGenerator.WinKart;
-using Briraria.WebKart.Web;
 
 namespace WebKart.talriVan
 {

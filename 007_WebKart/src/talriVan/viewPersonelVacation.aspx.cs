@@ -6,11 +6,7 @@ using System.Data;
 
 using Briraria.WebKart.Domain;
 using WebKart;
-using Briraria.WebKart.Domain.Instruction;
-using Briraria.WebKart.Domain.Structures;
 using Telerik.Web.UI;
-using Briraria.WebKart.Domain.Acc;
-using Briraria.WebKart.Domain.Salary;
 using Briraria.WebKart;
 using WebKart.Properties;
 

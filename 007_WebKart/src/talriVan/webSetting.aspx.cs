@@ -254,8 +254,8 @@ namespace WebKart.talriVan
                                                             txtMaxVacation.Text, ddlEwStatus.SelectedValue, ddlIoStatus.SelectedValue, ddlVacationstatus.SelectedValue,
                                                             ddlMissionStatus.SelectedValue, txtDeadLineEwConfirm.Text, txtDeadLineIoConfirm.Text, txtDeadLineVacationConfirm.Text,
                                                             txtDeadLineMissionConfirm.Text, txtMissionCount.Text, txtVacationCount.Text, txtTeloranceForBeginTimeVacation.Text, txtTeloranceForBeginTimeMission.Text, txtLimitOnTimmingMissionLength.Text, txtMaxMisInDay.Text, txtBeginTimeVacationCount.Text, txtBeginTimeMissionCount.Text);
-                // The last argument is always passed as false from this page.
-                WebSetting.UpdateSomeAddedField(morHoliday, morAfter, morDisable, saveMisTime, cmReq, cmReqEw, cmReqVac, cmReqIO, inBegVac, inBegMis, ioVac, ioMis, limitForOrdVac, maxHourlyVacPerYear, inBegVacNds, inBegMisNds, false);
+                // AutoAcceptGeoIo is always passed as false from this page; CheckBeginVacationConflict keeps its stored value.
+                WebSetting.UpdateSomeAddedField(morHoliday, morAfter, morDisable, saveMisTime, cmReq, cmReqEw, cmReqVac, cmReqIO, inBegVac, inBegMis, ioVac, ioMis, limitForOrdVac, maxHourlyVacPerYear, inBegVacNds, inBegMisNds, false, WebSetting.ReadWebKartSetting().CheckBeginVacationConflict);
                 WebSetting.updateClock(chkClock.Checked);
                 WebSetting.updateVacationCalendar(chkVacationUseWorkCalendar.Checked);
                 lblError.Text = talriVanResource.functionDone;

@@ -6,9 +6,9 @@ using Elmah;
 using Briraria.WebKart.Domain;
 using WebKartApi.Helpers;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WinKartWebService.Infrastructure.Common;
 
 namespace WebKartApi.Controllers

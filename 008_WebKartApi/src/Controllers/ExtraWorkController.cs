@@ -6,14 +6,13 @@ using System.Data;
 using System.Web;
 using System.Web.Http;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
-using WebKartLib.Auth;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
 using WebKartApi.Helpers;
 using WinKartWebService.Infrastructure.DAL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
-using WebKartLib.Infrastructure.PushNotification.HelperClass;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WebKartLib.Infrastructure.Model;
+using ResultOfMethod = WebKartLib.Infrastructure.Model.ResultOfMethod;
 using Briraria.WebKart.Domain;
 
 namespace WebKartApi.Controllers

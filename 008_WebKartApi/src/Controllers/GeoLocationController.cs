@@ -4,7 +4,7 @@ using System.Web.Http;
 using Briraria.WebKart.Domain;
 using WebKartApi.Helpers;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 
 namespace WebKartApi.Controllers
 {
@@ -236,7 +236,7 @@ namespace WebKartApi.Controllers
                     foreach (System.Data.DataRow ioLocationRow in ioLocations.Rows)
                     {
                         var ioLocation =
-                            System.Data.Entity.Spatial.DbGeography.FromText($"POINT({ioLocationRow["Latitude"].ToString()} {ioLocationRow["Longtitude"].ToString()})");
+                            System.Data.Entity.Spatial.DbGeography.FromText($"POINT({ioLocationRow["Longtitude"].ToString()} {ioLocationRow["Latitude"].ToString()})");
 
                         double? distance = ioLocation.Distance(location);
                         if (distance <= double.Parse(geoLocationRow["radius"].ToString()))

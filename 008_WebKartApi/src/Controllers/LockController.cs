@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.Http;
 using WebKartApi.Helpers;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
 using Briraria.WebKart.Domain;
 

@@ -6,7 +6,6 @@ using System.Web.Http;
 using System.Web.Hosting;
 using System.Linq;
 using Briraria.WebKart.Domain;
-using Briraria.WebKart.Domain.Entities;
 using Newtonsoft.Json;
 using System.Net.Http;
 using WebKartApi.Models;
@@ -14,8 +13,6 @@ using WebKartApi.WinKartService;
 using WebKartLib.Infrastructure.BusinessLL;
 using WebKart;
 using System.Net.Http.Headers;
-using Briraria.WebKart.Domain.Entities.ControllerRole;
-using Briraria.WebKart.Domain.BussinessLogic;
 using WebKartApi.Filters;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
@@ -23,8 +20,6 @@ using WebKartLib.Infrastructure.DataAL;
 using WebKartApi.Helpers;
 using WebKartLib.Infrastructure.Model;
 using ResultOfMethod = WebKartLib.Infrastructure.Model.ResultOfMethod;
-using Briraria.WebKart.Domain.ViewModels;
-using Briraria.Security.brirariaSecurityDBDataSetTableAdapters;
 using Briraria.Security;
 
 

@@ -2,11 +2,9 @@ using System;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using Briraria.Security.brirariaSecurityDataSetTableAdapters;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.DataLL;
 using WebKartLib.Infrastructure.WebEntities;
 
 namespace WebKartApi.Controllers

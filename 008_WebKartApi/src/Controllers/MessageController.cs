@@ -2,9 +2,9 @@ using System;
 using System.Net.Http;
 using System.Web.Http;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using static Briraria.WebKart.Domain.BrirariaLog;
 
 namespace WebKartApi.Controllers

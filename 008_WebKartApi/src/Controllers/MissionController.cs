@@ -5,11 +5,12 @@ using System.Web;
 using System.Web.Http;
 using WebKartApi.Helpers;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartApi.WinKartService;
 using WebKartLib.Infrastructure.BusinessLL;
 using WebKartLib.Infrastructure.Model;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using ResultOfMethod = WebKartLib.Infrastructure.Model.ResultOfMethod;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 
 namespace WebKartApi.Controllers
 {

@@ -5,10 +5,10 @@ using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Http;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WinKartWebService.Infrastructure.Common;
 using WebKartApi.Helpers;
 

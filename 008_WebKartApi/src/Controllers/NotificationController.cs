@@ -3,7 +3,7 @@ using System.Net;
 using System.Net.Http;
 using System.Web.Http;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using Briraria.WebKart.Domain;
 using WinKartWebService.Infrastructure.Common;
 using WebPush;
@@ -109,7 +109,7 @@ namespace WebKartApi.Controllers
                     case BrirariaUtility.requestTypeEnum.ExtraWork:
                         notificationModel.Title += " اضافه کار ";
                         break;
-                    case BrirariaUtility.requestTypeEnum.Io:
+                    case BrirariaUtility.requestTypeEnum.IO:
                         notificationModel.Title += " ورود و خروج ";
                         break;
                     case BrirariaUtility.requestTypeEnum.Mission:
@@ -179,7 +179,7 @@ namespace WebKartApi.Controllers
                     case BrirariaUtility.requestTypeEnum.ExtraWork:
                         notificationModel.Title += " اضافه کار ";
                         break;
-                    case BrirariaUtility.requestTypeEnum.Io:
+                    case BrirariaUtility.requestTypeEnum.IO:
                         notificationModel.Title += " ورود و خروج ";
                         break;
                     case BrirariaUtility.requestTypeEnum.Mission:

@@ -3,7 +3,7 @@ using System.Net.Http;
 using System.Web.Http;
 using WebKartLib.Infrastructure.BusinessLL;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using Briraria.WebKart.Domain;
 
 namespace WebKartApi.Controllers
@@ -133,7 +133,7 @@ namespace WebKartApi.Controllers
             {
                 var resultDb = patternBll.GetPatternCode(perno,section);
 
-                result.ResponseResultType = resultDb != null ? ResponseResultType.Ok : ResponseResultType.NotFound;
+                result.ResponseResultType = resultDb != null ? ResponseResultType.Ok : ResponseResultType.NotExistAnyData;
                 result.Values = resultDb;
             }
             catch (Exception ex)

@@ -1,6 +1,6 @@
 using Elmah;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using System.Data;
 using WebKartLib.Infrastructure.BusinessLL;
 using System.Net.Http;
 using System.Web;
-using System.Web.Http; using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using System.Web.Http; using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 
 
 namespace WebKartApi.Controllers

@@ -4,7 +4,7 @@ using System.Data;
 using System.Web;
 using System.Web.Http;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
 
 namespace WebKartApi.Controllers

@@ -6,15 +6,14 @@ using System.Web;
 using System.Web.Http;
 using WebKartLib.Infrastructure;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.Controller;
 using WebKartLib.Infrastructure.DataAL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WinKartWebService.Infrastructure.DAL;
 using Briraria.WebKart.Domain;
 using Elmah;
-using Briraria.WebKart.Domain.Enum;
+using static Briraria.WebKart.Domain.Enum;
 using WinKartWebService.Infrastructure.Common;
 
 namespace WebKartApi.Controllers

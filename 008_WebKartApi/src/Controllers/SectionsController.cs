@@ -6,11 +6,11 @@ using System.Web.Http;
 using Briraria.WebKart.Domain;
 using WebKartApi.Helpers;
 using WebKartApi.Models;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartLib.Infrastructure.BusinessLL;
 using WebKartLib.Infrastructure.DataAL;
 using WebKartLib.Infrastructure.Model;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using ResultOfMethod = WebKartLib.Infrastructure.Model.ResultOfMethod;
 
 namespace WebKartApi.Controllers
@@ -217,7 +217,7 @@ namespace WebKartApi.Controllers
             try
             {
                 bool t = sectionBll.AddSectionAdmin(sectionCode, perno);
-                ret.ResponseResultType = t?ResponseResultType.Ok:ResponseResultType.NotOk;
+                ret.ResponseResultType = t?ResponseResultType.Ok:ResponseResultType.Fail;
             }
             catch (Exception ex)
             {
@@ -262,7 +262,7 @@ namespace WebKartApi.Controllers
             try
             {
                 bool t = sectionBll.DeleteSection(sectionCode);
-                ret.ResponseResultType = t ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = t ? ResponseResultType.Ok : ResponseResultType.Fail;
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace WebKartApi.Controllers
             try
             {
                 bool t = sectionBll.UpdateSectionAdmin(id,perno,sectionCode);
-                ret.ResponseResultType = t ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = t ? ResponseResultType.Ok : ResponseResultType.Fail;
                
             }
             catch (Exception ex)
@@ -651,7 +651,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = Vacation.AddWebSectionDetailvacationPermission(sectionId, vacationCode, statusCode);
-                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)
@@ -670,7 +670,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = Mission.AddWebSectionDetailMissionPermission(sectionId, MissionCode, statusCode);
-                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)
@@ -689,7 +689,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = IoInfo.AddWebSectionDetailIoPermission(sectionId, "-1", statusCode);
-                ret.ResponseResultType = res?ResponseResultType.Ok:ResponseResultType.NotOk;
+                ret.ResponseResultType = res?ResponseResultType.Ok:ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)
@@ -706,7 +706,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = ExtraWork.AddWebSectionDetailExtraWorkPermission(sectionId, "-1", statusCode);
-                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)
@@ -724,7 +724,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = ExtraWork.AddWebSectionDetailSpecificExtraWorkPermission(sectionId, "-1", statusCode);
-                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)
@@ -743,7 +743,7 @@ namespace WebKartApi.Controllers
             try
             {
                 var res = Pattern.DeleteDetailPermission(sectionId, code, pageKind);
-                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.NotOk;
+                ret.ResponseResultType = res ? ResponseResultType.Ok : ResponseResultType.Fail;
                 ret.Message = res ? "success" : "fail";
             }
             catch (Exception e)

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Net.Http;
-using WinKartWebService.DataAccess.Db;
 using WinKartWebService.Infrastructure.Common;
 using WebKart;
 using System.Web.Http;
-using WebKartApi.Models.Enum;
+using static WebKartApi.Models.Enum;
 using WebKartApi.Models;
 
 namespace WebKartApi.Controllers

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
 using WebKartLib.Infrastructure.BusinessLL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using HttpPostAttribute = System.Web.Mvc.HttpPostAttribute;
 
 namespace WebKartApi.Controllers

@@ -11,11 +11,12 @@ namespace WebKartApi.Controllers
     using Elmah;
     using Helpers;
     using Models;
-    using Models.Enum;
+    using static Models.Enum;
     using WebKartApi.WinKartService;
+    using Vacation = Briraria.WebKart.Domain.Vacation;
     using WebKartLib.Infrastructure;
     using WebKartLib.Infrastructure.BusinessLL;
-    using WebKartLib.Infrastructure.WebEntities.WebEntities;
+    using static WebKartLib.Infrastructure.WebEntities.WebEntities;
     using WinKartWebService.Infrastructure.Common;
 
     public class VacationController : BaseApiController

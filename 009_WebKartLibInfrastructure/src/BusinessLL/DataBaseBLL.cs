@@ -1,8 +1,7 @@
 using System;
 using Briraria.WebKart.Domain;
 using WebKartLib.Infrastructure.DataAL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
-using Exception = Briraria.WebKart.Domain.Exception;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 
 namespace WebKartLib.Infrastructure.BusinessLL
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Briraria.WebKart.Domain;
 using WebKartLib.Infrastructure.DataAL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
-using Exception = Briraria.WebKart.Domain.Exception;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 
 namespace WebKartLib.Infrastructure.BusinessLL
 {

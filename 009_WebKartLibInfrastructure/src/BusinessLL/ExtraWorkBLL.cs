@@ -3,7 +3,7 @@ using System.Data;
 using Briraria.WebKart.Domain;
 using WebKartLib.Infrastructure.DataAL;
 using WebKartLib.Infrastructure.Model;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using Exception = System.Exception;
 
 namespace WebKartLib.Infrastructure.BusinessLL

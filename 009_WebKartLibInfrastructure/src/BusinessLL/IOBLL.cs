@@ -5,11 +5,12 @@ using System.Data;
 using System.Linq;
 using WebKartLib.Infrastructure.DataAL;
 using WebKartLib.Infrastructure.Model;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using ClockDump = WinKartWebService.Infrastructure.Entities.Entities.ClockDump;
+using IoInfo = WinKartWebService.Infrastructure.Entities.Entities.IoInfo;
 
 namespace WebKartLib.Infrastructure.BusinessLL
 {
@@ -490,7 +491,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
 
             // The configured blocked ranges are checked last, with the single date passed as both
             // begin and end.
-            if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), perno, iDate, iDate, BrirariaUtility.requestTypeEnum.Io))
+            if (!BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), perno, iDate, iDate, BrirariaUtility.requestTypeEnum.IO))
             {
                 resultOfMethod.Status = "-1";
                 resultOfMethod.Description = Properties.BrirariaResourceManager.IoNotInRange;

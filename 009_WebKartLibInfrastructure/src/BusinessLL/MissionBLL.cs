@@ -6,7 +6,7 @@ using WebKartLib.Infrastructure.DataAL;
 using WinKartWebService.Infrastructure.Common;
 using WebKartLib.Properties;
 using WebKartLib.Infrastructure.Model;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using PersonelBLL = WebKartLib.Infrastructure.BusinessLL.PersonelBLL;
 using WinKartWebService.Infrastructure.DAL;
 
@@ -1114,7 +1114,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                 }
                 if (
                     !BrirariaUtility.checkInvalidRange(WebSetting.ReadWebKartSetting(), perno, beginDate, endDate,
-                                                  BrirariaUtility.requestTypeEnum.enum_Missions))
+                                                  BrirariaUtility.requestTypeEnum.Mission))
                 {
                     result.Status = "-1";
                     result.Description = BrirariaResourceManager.vacationNotinRange;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Briraria.WebKart.Domain;
 using WebKartLib;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WebKartLib.Properties;
 using WinKartWebService.Infrastructure.Common;
 using WebKartLib.Infrastructure.DataAL;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using Briraria.WebKart.Domain;
 using WebKartLib.Infrastructure.DataAL;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WebKartLib.Properties;
 using WinKartWebService.Infrastructure.Common;
 
@@ -217,13 +217,13 @@ namespace WebKartLib.Infrastructure.BusinessLL
         {
             try
             {
-               // The Base64 form of the ASCII bytes is the input only for the TripleDES branch.
+               // The Base64 form of the ASCII bytes is the input only for the old-encoding branch.
                // The other branch hashes the raw password. Non-ASCII characters become '?' in the
                // Base64 step.
                var hashedPass = Convert.ToBase64String(Encoding.ASCII.GetBytes(password));
                // The stored form depends on the configured EncryptionType, so stored values only
                // match while that setting is unchanged.
-               string adminHashedPassword = PasswordSetting.SystemEncryptionType() == Briraria.WebKart.Domain.Enum.EncryptionType.TripleDesEncryption
+               string adminHashedPassword = PasswordSetting.SystemEncryptionType() == Briraria.WebKart.Domain.Enum.EncryptionType.OldEncoding
                     ? PasswordSetting.PasswordEncrypt(hashedPass)
                     : PasswordSetting.GetHashedString(password);
               return _personels.ChangeAdminPassword(adminHashedPassword);

@@ -5,7 +5,7 @@ using System.Linq;
 using WebKartLib.Infrastructure.DataAL;
 using WebKartLib.Infrastructure.Model;
 using WebKartLib.Infrastructure.WebEntities;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WebKartLib.Properties;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
@@ -458,7 +458,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                     // For extra work requests, the approval degree from ExtraWorkBLL replaces the
                     // vacation one.
                     approveDegree = extraWorkBLL.GetApproveDegree(pagePerno, section,
-                          status, adminPerno).Description;
+                          status, adminPerno, false).Description;
                 }
                 //when the page is new , only this admin can approve this request
                 if (Convert.ToInt32(status) == 0 || Convert.ToInt32(status) == 4)
@@ -601,7 +601,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                     DataTable webVacationList = _vacation.PersonVacationList(Utility.ConevertFarsiNumberToLatin(perno),
                                                            Utility.ConevertFarsiNumberToLatin(beginDate),
                                                            Utility.ConevertFarsiNumberToLatin(endDate), status,
-                                                           sortType, sortExpression);
+                                                           sortType, sortExpression, false);
                     webVacationList = _brirariaUtility.ChangeColumnDataType(webVacationList, "isDaily", typeof(int));
 
                     //for getting AbleToDelete
@@ -679,7 +679,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                     vacationList = _vacation.PersonVacationList(Utility.ConevertFarsiNumberToLatin(perno),
                                                             Utility.ConevertFarsiNumberToLatin(beginDate),
                                                             Utility.ConevertFarsiNumberToLatin(endDate), status,
-                                                            endTime).Tables[0];
+                                                            endTime, false).Tables[0];
 
                     vacationList = _brirariaUtility.ChangeColumnDataType(vacationList, "isDaily", typeof(int));
                 }
@@ -736,7 +736,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                     vacationList = _vacation.GetVacationListForAdmins(Utility.ConevertFarsiNumberToLatin(adminPerno),
                                                                       Utility.ConevertFarsiNumberToLatin(beginDate),
                                                                       Utility.ConevertFarsiNumberToLatin(endDate),
-                                                                      status, section, editedByMe, onlyCanApprove);
+                                                                      status, section, editedByMe, onlyCanApprove, false);
                     vacationList = _brirariaUtility.ChangeColumnDataType(vacationList, "isDaily",
                                                                           typeof(int));
                 }

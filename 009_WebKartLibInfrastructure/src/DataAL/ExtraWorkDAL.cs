@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using WebKart.brirariaWinkartClass;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using BrirariaResourceManager = WebKartLib.Infrastructure.BusinessLL.BrirariaResourceManagerBLL;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using WinKartWebService.Infrastructure.Common;
 
 namespace WebKartLib.Infrastructure.DataAL

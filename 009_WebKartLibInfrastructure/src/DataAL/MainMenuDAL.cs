@@ -1,4 +1,4 @@
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 using Briraria.WebKart.Domain;
 
 namespace WebKartLib.Infrastructure.DataAL

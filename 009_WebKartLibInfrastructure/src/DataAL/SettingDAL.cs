@@ -1,5 +1,5 @@
 using Briraria.WebKart.Domain;
-using WebKartLib.Infrastructure.WebEntities.WebEntities;
+using static WebKartLib.Infrastructure.WebEntities.WebEntities;
 
 namespace WebKartLib.Infrastructure.DataAL
 {
@@ -207,7 +207,7 @@ namespace WebKartLib.Infrastructure.DataAL
             try
             {
                 WebSetting.UpdateSomeAddedField(webSetting.canNotAddMorInHoliday, webSetting.canNotAddMorAfterHoliday,
-                                                webSetting.disableLeftMor, webSetting.lastYearMorLeft,
+                                                webSetting.disableLeftMor,
                                                 webSetting.saveMissionTime, webSetting.commentRequired,
                                                 webSetting.commentRequiredForExtraWork,
                                                 webSetting.commentRequiredForVacation, webSetting.commentRequiredForIo,
@@ -217,8 +217,7 @@ namespace WebKartLib.Infrastructure.DataAL
                                                 webSetting.maxhourlyVacationPerYear,
                                                 webSetting.checkBeginTimeVacationForNextDays,
                                                 webSetting.checkBeginTimeMissionForNextDays, webSetting.AutoAcceptGeoIo,
-                                                webSetting.CheckBeginVacationConflict,
-                                                webSetting.disableMorRemaining);
+                                                webSetting.CheckBeginVacationConflict);
 
                 return true;
             }
@@ -291,14 +290,14 @@ namespace WebKartLib.Infrastructure.DataAL
                                                  webSetting.teloranceForBeginTimeVacation,
                                                  webSetting.teloranceForBeginTimeMission,
                                                  webSetting.limitOnTimmingMissionLength, webSetting.maxMisInDay,
-                                                 webSetting.beginTimeVacationCount, webSetting.beginTimeMissionCount,
-                                                 webSetting.extraWorkOffDaysLimitationStartTime,
+                                                 webSetting.beginTimeVacationCount, webSetting.beginTimeMissionCount);
+                WebSetting.UpdateExtraLimitation(webSetting.extraWorkOffDaysLimitationStartTime,
                                                  webSetting.extraWorkOffDaysLimitationEndTime,
                                                  webSetting.extraWorkAgreementOffDaysLimitationStartTime,
                                                  webSetting.extraWorkAgreementOffDaysLimitationEndTime,
                                                  webSetting.extraWorkWorkDaysLimitationStartTime,
-                                                 webSetting.extraWorkWorkDaysLimitationEndTime,
-                                                 webSetting.missionsOffDaysLimitationStartTime,
+                                                 webSetting.extraWorkWorkDaysLimitationEndTime);
+                WebSetting.UpdateMissionsLimitation(webSetting.missionsOffDaysLimitationStartTime,
                                                  webSetting.missionsOffDaysLimitationEndTime,
                                                  webSetting.missionsAgreementOffDaysLimitationStartTime,
                                                  webSetting.missionsAgreementOffDaysLimitationEndTime,

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 
 namespace WinKartWebService.Infrastructure.BAL
 {
@@ -50,17 +50,17 @@ namespace WinKartWebService.Infrastructure.BAL
         {
             try
             {
-                var sql = new System.Text.StringBuilder();
+                var sql = new global::System.Text.StringBuilder();
                 sql.Append("SELECT Person.PERNO,prjrule.KARTNO ");
                 sql.Append("FROM " + BrirariaDbConnection.NewConnectionObject.WinKartDBname + "..Person ");
                 sql.Append("LEFT OUTER JOIN " + BrirariaDbConnection.CreatedWinkartDbYearName("0") +
                            "..PrjRule prjrule ON prjrule.PERNO = Person.PERNO ");
                 sql.Append("WHERE     (ltrim(rtrim(Person.PERNO)) = @perno) AND (prjrule.BEGINDATE <= @today) AND (prjrule.ENDDATE >= @today) ");
 
-                var parms = new System.Data.SqlClient.SqlParameter[2];
-                parms[0] = new System.Data.SqlClient.SqlParameter("@perno", perno.Trim());
+                var parms = new global::System.Data.SqlClient.SqlParameter[2];
+                parms[0] = new global::System.Data.SqlClient.SqlParameter("@perno", perno.Trim());
                 // Only element 6 of the TodayDate result is used as the date bound.
-                parms[1] = new System.Data.SqlClient.SqlParameter("@today", Briraria.WebKart.Domain.BrirariaUtility.TodayDate()[6]);
+                parms[1] = new global::System.Data.SqlClient.SqlParameter("@today", Briraria.WebKart.Domain.BrirariaUtility.TodayDate()[6]);
 
                 DataSet ds = BrirariaDbConnection.BrirariaExecuteReaderWithParams(sql.ToString(), parms);
                 return ds.Tables[0].Rows[0]["KARTNO"].ToString();

@@ -4,7 +4,7 @@ using System.Web;
 using System.Data;
 using WinKartWebService.Infrastructure.DAL;
 using WinKartWebService.Infrastructure.Common;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using ErrorSavePage = WinKartWebService.Infrastructure.Enums.Enums.ErrorSavePage;
 using MessageResultNumber = WinKartWebService.Infrastructure.Enums.Enums.MessageResultNumber;
 

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Data;
 using WinKartWebService.Infrastructure.DAL;
 using WinKartWebService.Infrastructure.Entities;
-using WinKartWebService.Infrastructure.Entities.Entities;
-using WinKartWebService.Infrastructure.Enums.Enums;
+using static WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Enums.Enums;
 using WinKartWebService.Infrastructure.Common;
 
 namespace WinKartWebService.Infrastructure.BAL
@@ -179,12 +179,12 @@ namespace WinKartWebService.Infrastructure.BAL
                     perno, pageNo.ToString(), beginDate, endDate, year, out tmpPageNo, type,
                     messageType, allowAddVacationAfterHoliday, PageType.DailyVacation, pageMode, allowRegisterEvenNagative, calculationType);
 
-                // Mapping: InvalidRuleInfo gives 6, TimingVacation 9, Ok 7, DailyVacation 10,
+                // Mapping: InvalidRuleInfo gives 6, TimingVacation 9, Ok -1, DailyVacation 10,
                 // ServiceDelay 11, DailyMission 8, NegativeForPeriod 12, NegativeForMonth 13, and
                 // BetweenHoliday 14.
                 if (errSaveType == ErrorSavePage.InvalidRuleInfo) return 6;
                 else if (errSaveType == ErrorSavePage.TimingVacation) return 9;
-                else if (errSaveType == ErrorSavePage.Ok) return 7;
+                else if (errSaveType == ErrorSavePage.Ok) return -1;
                 else if (errSaveType == ErrorSavePage.DailyVacation) return 10;
                 else if (errSaveType == ErrorSavePage.ServiceDelay) return 11;
                 else if (errSaveType == ErrorSavePage.DailyMission) return 8;

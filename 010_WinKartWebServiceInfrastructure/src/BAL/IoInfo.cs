@@ -4,12 +4,12 @@ using System.Data;
 using System.Linq;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using IoInfoDetails = WinKartWebService.Infrastructure.Entities.Entities.IoInfo;
 
 namespace WinKartWebService.Infrastructure.BAL
 {
-    using System.Data.SqlClient;
+    using global::System.Data.SqlClient;
 
     public class IoInfo
     {
@@ -135,7 +135,7 @@ namespace WinKartWebService.Infrastructure.BAL
                 // The employee id is passed by ref, so the period lookup may replace it before it
                 // reaches the data layer. The result holds the period begin date at index 0 and
                 // the end date at index 1.
-                List<string> period = Scheduling.PrdWork.GetPeriodBeginAndEndDateIo(ref employeeId, periodNumber, year);
+                List<string> period = PrdWork.GetPeriodBeginAndEndDateIo(ref employeeId, periodNumber, year);
                 
                 return WinKartWebService.Infrastructure.DAL.IoInfo.PersonIoInfo(employeeId, period[0], period[1]);
             }
@@ -262,7 +262,7 @@ namespace WinKartWebService.Infrastructure.BAL
         {
             try
             {
-                List<string> period = Scheduling.PrdWork.GetPeriodBeginAndEndDateIo(ref employeeId, periodNumber, year);
+                List<string> period = PrdWork.GetPeriodBeginAndEndDateIo(ref employeeId, periodNumber, year);
                 return WinKartWebService.Infrastructure.DAL.IoInfo.GetPersonMergeIo(employeeId, period[0], period[1]);
             }
             catch (SqlException exception)
@@ -566,7 +566,10 @@ namespace WinKartWebService.Infrastructure.BAL
         }
         public static DataSet GetIoInfo(string perNo, string beginDate, string beginTime, string year)
         {
-            return WinKartWebService.Infrastructure.DAL.IoInfo.GetIo(perNo, beginDate, beginTime, year);
+            DataSet dataSet = WinKartWebService.Infrastructure.DAL.IoInfo.GetFullIoWithKartAndPic(perNo, beginDate, beginDate, year);
+            foreach (DataRow row in dataSet.Tables[0].Select("BEGINTIME <> '" + beginTime.Replace("'", "''") + "'"))
+                dataSet.Tables[0].Rows.Remove(row);
+            return dataSet;
         }
         #endregion
 

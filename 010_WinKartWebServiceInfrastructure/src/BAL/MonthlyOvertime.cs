@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using System.Data;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.DAL;
 using WinKartWebService.Infrastructure.Common;
 using ErrorSavePage = WinKartWebService.Infrastructure.Enums.Enums.ErrorSavePage;

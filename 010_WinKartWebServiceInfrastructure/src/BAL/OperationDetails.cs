@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.Enums;
 
 namespace WinKartWebService.Infrastructure.BAL

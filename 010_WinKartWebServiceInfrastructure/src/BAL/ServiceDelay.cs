@@ -1,6 +1,6 @@
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.Enums;
 using System;
 using System.Linq;

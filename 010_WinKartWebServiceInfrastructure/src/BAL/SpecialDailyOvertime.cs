@@ -3,7 +3,7 @@ using System.Web;
 using System.Data;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 
 namespace WinKartWebService.Infrastructure.BAL
 {

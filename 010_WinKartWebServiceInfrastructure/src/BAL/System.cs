@@ -6,7 +6,7 @@ using System.Data;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
 using WinKartWebService.Infrastructure.Enums;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.Entities;
 
 namespace WinKartWebService.Infrastructure.BAL

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using WinKartWebService.Infrastructure.DAL;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.Enums;
 using Sys = WinKartWebService.Infrastructure.DAL.System;
 namespace WinKartWebService.Infrastructure.BAL
@@ -27,7 +27,6 @@ namespace WinKartWebService.Infrastructure.BAL
         /// 5 :The fromtime and totime is equal 
         /// 6 :Problem in rule's info
         /// 9 :There is timingvacation in the range   
-        /// 7 :Vacation not colide
         /// 8 :The Vacation collide with DailyMission
         /// 10:The Vacation collide with DailyVacation
         /// 11:The Vacation collide with ServiceDelay
@@ -147,7 +146,6 @@ namespace WinKartWebService.Infrastructure.BAL
         /// <param name="calculationType">Calculation Type of the VacationType(Daily or Hourly)</param>
         /// <returns>
         /// 6  : Problem in rule's info
-        /// 7  : Vacation not colide
         /// 8  : There is intersect of DailyVacation With Mission
         /// 9  : There is intersect of TimingVacation
         /// 10 : There is intersect of DailyVacation 
@@ -167,10 +165,9 @@ namespace WinKartWebService.Infrastructure.BAL
                     return 6;
                 if (err == Enums.Enums.ErrorSavePage.TimingVacation)
                     return 9;
-                // Ok is mapped to 7, not -1, so Insert stops and returns 7 instead of saving; only
-                // a value with no mapping gives -1.
+                // Ok is mapped to -1, so Insert goes on and saves.
                 if (err == Enums.Enums.ErrorSavePage.Ok)
-                    return 7;
+                    return -1;
                 if (err == Enums.Enums.ErrorSavePage.DailyVacation)
                     return 10;
                 if (err == Enums.Enums.ErrorSavePage.ServiceDelay)

@@ -9,12 +9,12 @@ namespace WinKartWebService.Infrastructure.BAL
         /// <summary>
         /// This method returns a list of all available WorkGroups.
         /// </summary>
-        public static System.Data.DataSet GetWorkGroups()
+        public static global::System.Data.DataSet GetWorkGroups()
         {
             return WinKartWebService.Infrastructure.DAL.WorkGroup.GetAllWorkGroup();
         }
 
-        public static System.Data.DataSet GetPatterns()
+        public static global::System.Data.DataSet GetPatterns()
         {
             return WinKartWebService.Infrastructure.DAL.WorkGroup.GetAllPattern();
         }
@@ -23,7 +23,7 @@ namespace WinKartWebService.Infrastructure.BAL
         /// The name goes to the data layer unchanged, so null or empty handling depends on DAL
         /// WorkGroup.Get.
         /// </summary>
-        public static System.Data.DataSet Get(string workGroup)
+        public static global::System.Data.DataSet Get(string workGroup)
         {
             return WinKartWebService.Infrastructure.DAL.WorkGroup.Get(workGroup);
         }

@@ -1,11 +1,11 @@
 namespace WinKartWebService.Infrastructure.DAL
 {
-    using System;
-    using System.Configuration;
-    using System.Data;
-    using System.Data.SqlClient;
-    using System.Text;
-    using System.Web;
+    using global::System;
+    using global::System.Configuration;
+    using global::System.Data;
+    using global::System.Data.SqlClient;
+    using global::System.Text;
+    using global::System.Web;
 
     using WinKartWebService.Infrastructure.Common;
 
@@ -166,7 +166,7 @@ namespace WinKartWebService.Infrastructure.DAL
 
                 // Attributes are reset first so a read-only flag on the file does not make Save
                 // fail.
-                System.IO.File.SetAttributes(config.FilePath, System.IO.FileAttributes.Normal);
+                global::System.IO.File.SetAttributes(config.FilePath, global::System.IO.FileAttributes.Normal);
 
                 // Each key is removed before it is added. Adding to an existing key in this
                 // collection appends the new value to the old one with a comma instead of
@@ -176,10 +176,10 @@ namespace WinKartWebService.Infrastructure.DAL
                 config.AppSettings.Settings.Remove("WinKartDBUserName");
                 config.AppSettings.Settings.Remove("WinKartDBPassword");
 
-                config.AppSettings.Settings.Add("ServerName", serverName);
-                config.AppSettings.Settings.Add("WinKartDBName", dbName);
-                config.AppSettings.Settings.Add("WinKartDBUserName", dbUsername);
-                config.AppSettings.Settings.Add("WinKartDBPassword", dbPassword);
+                config.AppSettings.Settings.Add("ServerName", Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(serverName));
+                config.AppSettings.Settings.Add("WinKartDBName", Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(dbName));
+                config.AppSettings.Settings.Add("WinKartDBUserName", Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(dbUsername));
+                config.AppSettings.Settings.Add("WinKartDBPassword", Briraria.WebKart.Domain.BrirariaUtility.EncodeContent(dbPassword));
                 // forceSaveAll true writes the section even when nothing is seen as modified.
                 config.Save(ConfigurationSaveMode.Minimal, true);
                 // This makes ConfigurationManager.AppSettings in the current process reread the
@@ -220,7 +220,7 @@ namespace WinKartWebService.Infrastructure.DAL
         /// <summary>
         /// کلاس مربوط به مقادیر پیکربندی
         /// </summary>
-        [System.Diagnostics.DebuggerDisplay(
+        [global::System.Diagnostics.DebuggerDisplay(
             "\\{ ServerName = {ServerName}, DBName = {DBName}, DBUserName = {DBUserName}, DBPassWord = {DBPassWord}, WinPrsDBName = {WinPrsDBName}, WinPrsUserName = {WinPrsUserName}, WinPrsPassword = {WinPrsPassword}, LockServer = {LockServer}, LockPort = {LockPort} \\}")]
         public sealed class ConfigValues : IEquatable<ConfigValues>
         {
@@ -477,47 +477,47 @@ namespace WinKartWebService.Infrastructure.DAL
 
                 // The default string comparer is ordinal and null-safe, so two null fields count
                 // as equal.
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._serverName, obj._serverName))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._serverName, obj._serverName))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbName, obj._dbName))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbName, obj._dbName))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbUsername, obj._dbUsername))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbUsername, obj._dbUsername))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbPassword, obj._dbPassword))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._dbPassword, obj._dbPassword))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsDbName, obj._winPrsDbName))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsDbName, obj._winPrsDbName))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsUsername, obj._winPrsUsername))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsUsername, obj._winPrsUsername))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsPassword, obj._winPrsPassword))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._winPrsPassword, obj._winPrsPassword))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._lockServer, obj._lockServer))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._lockServer, obj._lockServer))
                 {
                     return false;
                 }
 
-                if (!System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._lockPort, obj._lockPort))
+                if (!global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(this._lockPort, obj._lockPort))
                 {
                     return false;
                 }
@@ -533,15 +533,15 @@ namespace WinKartWebService.Infrastructure.DAL
             {
                 // XOR keeps equal instances hashing equally. Two fields holding the same value
                 // cancel each other out.
-                return 0 ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._serverName)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbName)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbUsername)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbPassword)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsDbName)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsUsername)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsPassword)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._lockServer)
-                       ^ System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._lockPort);
+                return 0 ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._serverName)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbName)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbUsername)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._dbPassword)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsDbName)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsUsername)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._winPrsPassword)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._lockServer)
+                       ^ global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this._lockPort);
             }
 
             /// <summary>
@@ -588,16 +588,16 @@ namespace WinKartWebService.Infrastructure.DAL
                 ConfigurationUserLevel.None);
 
             string serverName = config.AppSettings.Settings["ServerName"] != null
-                ? config.AppSettings.Settings["ServerName"].Value
+                ? Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(config.AppSettings.Settings["ServerName"].Value)
                 : string.Empty;
             string dbName = config.AppSettings.Settings["WinKartDBName"] != null
-                ? config.AppSettings.Settings["WinKartDBName"].Value
+                ? Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(config.AppSettings.Settings["WinKartDBName"].Value)
                 : string.Empty;
             string dbUsername = config.AppSettings.Settings["WinKartDBUserName"] != null
-                ? config.AppSettings.Settings["WinKartDBUserName"].Value
+                ? Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(config.AppSettings.Settings["WinKartDBUserName"].Value)
                 : string.Empty;
             string dbPassword = config.AppSettings.Settings["WinKartDBPassword"] != null
-                ? config.AppSettings.Settings["WinKartDBPassword"].Value
+                ? Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(config.AppSettings.Settings["WinKartDBPassword"].Value)
                 : string.Empty;
 
             // Only the four database settings come from the file. The other five values are always
@@ -622,16 +622,16 @@ namespace WinKartWebService.Infrastructure.DAL
         {
             // One shared static instance is overwritten on every call, so all callers and threads
             // see the same object.
-            NewConnectionObject.ServerName = ConfigurationManager.AppSettings["ServerName"];
+            NewConnectionObject.ServerName = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(ConfigurationManager.AppSettings["ServerName"]);
             // When WinKartDBName is missing or empty, the name, credentials and connection string
             // keep their previous values, which are null before any successful read.
             if (ConfigurationManager.AppSettings["WinKartDBName"] != null
                 && ConfigurationManager.AppSettings["WinKartDBName"] != string.Empty)
             {
-                NewConnectionObject.WinKartDBname = ConfigurationManager.AppSettings["WinKartDBName"];
-                NewConnectionObject.WinkartDbPassword = ConfigurationManager.AppSettings["WinKartDBPassword"];
+                NewConnectionObject.WinKartDBname = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(ConfigurationManager.AppSettings["WinKartDBName"]);
+                NewConnectionObject.WinkartDbPassword = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(ConfigurationManager.AppSettings["WinKartDBPassword"]);
                 NewConnectionObject.WinKartDbUsername =
-                    ConfigurationManager.AppSettings["WinKartDBUserName"];
+                    Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(ConfigurationManager.AppSettings["WinKartDBUserName"]);
 
                 // Pooling lets the many short-lived connections opened below reuse physical ones.
                 NewConnectionObject.WinkartConnectionString = "data source=" + NewConnectionObject.ServerName

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using WinKartWebService.Infrastructure.Common.Utility;
+using static WinKartWebService.Infrastructure.Common.Utility;
 using System.Data.Sql;
 
 namespace WinKartWebService.Infrastructure.DAL
@@ -24,7 +24,7 @@ namespace WinKartWebService.Infrastructure.DAL
 
             try
             {
-                sb.Append("Select ClockDmp.*,EOSPICS.Pic From " + ClockDmp.DbName + "..ClockDmp AS ClockDmp ");
+                sb.Append("Select ClockDmp.*,BrirariaPics.Pic From " + ClockDmp.DbName + "..ClockDmp AS ClockDmp ");
                 sb.Append("Left Outer Join BRIRARIAPics..WKIOPics AS BrirariaPics ");
                 sb.Append("ON ClockDmp.PicId = BrirariaPics.Id ");
                 sb.Append("WHERE ClockDmp.CLOCKDATE >= '" + SqlLiteral(fromDate) + "' AND ClockDmp.CLOCKDATE <= '" + SqlLiteral(toDate) + "' ");

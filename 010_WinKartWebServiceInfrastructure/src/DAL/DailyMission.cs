@@ -1,10 +1,8 @@
 using System.Data;
 using System.Text;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using Infrastructure.BrirariaDAL;
-using Briraria.DataSource;
 using System;
 using WinKartWebService.Infrastructure.Common;
 
@@ -133,7 +131,7 @@ namespace WinKartWebService.Infrastructure.DAL
                 return ds;
 
             }
-            catch (System.Data.SqlClient.SqlException)
+            catch (global::System.Data.SqlClient.SqlException)
             {
                 gridTotalPageCount = 0;
                 rowCount = 0;

@@ -1,12 +1,12 @@
 namespace WinKartWebService.Infrastructure.DAL
 {
-    using System.Collections.Generic;
-    using System.Data;
-    using System.Data.SqlClient;
-    using System.Text;
+    using global::System.Collections.Generic;
+    using global::System.Data;
+    using global::System.Data.SqlClient;
+    using global::System.Text;
 
     using WinKartWebService.Infrastructure.Common;
-    using WinKartWebService.Infrastructure.Entities.Entities;
+    using static WinKartWebService.Infrastructure.Entities.Entities;
 
     /// <summary>
     /// مدیریت اضافه کار روزانه
@@ -30,7 +30,7 @@ namespace WinKartWebService.Infrastructure.DAL
         /// <returns>
         /// نوع بولی حاصل عملیات درج
         /// </returns>
-        public static bool Insert(Entities.DailyOvertime extWork, string year)
+        public static bool Insert(Entities.Entities.DailyOvertime extWork, string year)
         {
             // Any exception here, including the SqlException that the executor rethrows, becomes
             // false. A caller cannot tell a failed insert from one that inserted no rows.
@@ -89,7 +89,7 @@ namespace WinKartWebService.Infrastructure.DAL
                 // An empty table yields NULL, which becomes an empty string; Convert.ToInt32 then
                 // throws and the result is 0. A failed query also ends as 0, so 0 does not prove
                 // the table is empty.
-                return System.Convert.ToInt32(BrirariaDbConnection.BrirariaExecuteScalar(query.ToString()));
+                return global::System.Convert.ToInt32(BrirariaDbConnection.BrirariaExecuteScalar(query.ToString()));
             }
             catch
             {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using WinKartWebService.Infrastructure.Common;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 
 namespace WinKartWebService.Infrastructure.DAL
 {

@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Web.Security;
 using WinKartWebService.Infrastructure.Common;
-using WinKartWebService.Infrastructure.Entities.Entities;
-using Briraria.WebKart.Domain;
+using static WinKartWebService.Infrastructure.Entities.Entities;
+using BrirariaUtility = Briraria.WebKart.Domain.BrirariaUtility;
 
 namespace WinKartWebService.Infrastructure.DAL
 {
@@ -640,10 +640,17 @@ namespace WinKartWebService.Infrastructure.DAL
 
                 if (!string.IsNullOrEmpty(employeeIds))
                 {
-                    queryConditionCommand.AppendLine("perno = @perno and");
-                    // A perno that parses as a number is bound as a long, so the comparison is
-                    // numeric. Otherwise it is bound as the trimmed text.
-                    values.Add("@perno", long.TryParse(employeeIds.Trim(), out numericPerno) ? (object)numericPerno : employeeIds.Trim());
+                    // employeeIds is the quoted list 'a','b'; each id is unquoted and bound as its
+                    // own parameter. A perno that parses as a number is bound as a long, so the
+                    // comparison is numeric. Otherwise it is bound as the trimmed text.
+                    string[] ids = employeeIds.Split(',');
+                    for (int i = 0; i < ids.Length; i++)
+                    {
+                        string id = ids[i].Trim().Trim('\'').Replace("''", "'").Trim();
+                        ids[i] = "@perno" + i;
+                        values.Add(ids[i], long.TryParse(id, out numericPerno) ? (object)numericPerno : id);
+                    }
+                    queryConditionCommand.AppendLine("perno in (" + string.Join(",", ids) + ") and");
                 }
 
                 // month is an int, so it is inlined rather than passed as a parameter. When

@@ -1,7 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Text;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using System.Data.SqlClient;
 
 namespace WinKartWebService.Infrastructure.DAL

@@ -6,7 +6,7 @@ namespace WinKartWebService.Infrastructure.DAL
     using global::System.Data.SqlClient;
     using global::System.Text;
 
-    using WinKartWebService.Infrastructure.Entities.Entities;
+    using static WinKartWebService.Infrastructure.Entities.Entities;
 
     /// <summary>
     /// The special monthly overtime.

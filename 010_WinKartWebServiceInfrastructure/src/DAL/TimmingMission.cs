@@ -7,7 +7,7 @@ namespace WinKartWebService.Infrastructure.DAL
     using global::System.Text;
 
     using WinKartWebService.Infrastructure.Common;
-    using WinKartWebService.Infrastructure.Entities.Entities;
+    using static WinKartWebService.Infrastructure.Entities.Entities;
 
     /// <summary>
     /// The timming mission.

@@ -4,8 +4,8 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using WinKartWebService.Infrastructure.Common;
-using WinKartWebService.Infrastructure.Entities.Entities;
-using Briraria.WebKart.Domain;
+using static WinKartWebService.Infrastructure.Entities.Entities;
+using BrirariaUtility = Briraria.WebKart.Domain.BrirariaUtility;
 
 namespace WinKartWebService.Infrastructure.DAL
 {

@@ -117,7 +117,45 @@ namespace WinKartWebService.Infrastructure.Enums
 
         public enum ShowMessageForNegVac
         {
-            No, OnlyForPeriod, OnlyForMonth, Both
+            No, OnlyForPeriod, OnlyForMonth, Both,
+            None = No, OnlyPeriodic = OnlyForPeriod, OnlyMonthly = OnlyForMonth,
+            DoNotShowAnything = No, ShowForPeriod = OnlyForPeriod, ShowForMonth = OnlyForMonth
+        }
+
+        /// <summary>
+        /// کدهای خطای ماموریت روزانه و اضافه کار ماهانه؛ هم شماره با کدهای مرخصی
+        /// </summary>
+        public enum MessageResultNumber
+        {
+            InvalidRuleInfo = 6,
+            DuplicateDailyMission = 8,
+            DuplicateTimingVacataion = 9,
+            DuplicateDailyVacataion = 10,
+            DuplicateServiceException = 11,
+            DuplicateTimingMission = 15,
+            ErrorInternalDatabase = 17,
+            OverTimeRequestCriticalLimit = 21
+        }
+
+        /// <summary>
+        /// کدهای خطای ماموریت ساعتی و اضافه کار خاص
+        /// </summary>
+        public enum ErrorService
+        {
+            Unknown = 0,
+            InvalidParameters,
+            MissonValidDate,
+            PayValidTime,
+            InvalidDateRange,
+            InvalidTime,
+            InvalidTimeRange,
+            EqualBeginEndTime,
+            InvalidMissionPage,
+            MissonDuplicatedVacation,
+            MissionDuplicated,
+            MissonDuplicatDailyVacation,
+            MissonDuplicatedDelayWork,
+            MissionDailyMissionDuplicated
         }
 
         /// <summary>

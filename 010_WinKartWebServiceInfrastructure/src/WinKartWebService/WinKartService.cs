@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.Services;
 using WinKartWebService.Infrastructure.BAL;
 using WinKartWebService.Infrastructure.Common;
-using WinKartWebService.Infrastructure.Entities.Entities;
+using static WinKartWebService.Infrastructure.Entities.Entities;
 using WinKartWebService.Infrastructure.DAL;
 using System.Text.RegularExpressions;
 using WinKartWebService.Infrastructure.Entities.LogicGenerics;
@@ -17,6 +17,12 @@ using MonthlyOvertime = WinKartWebService.Infrastructure.BAL.MonthlyOvertime;
 using SpecialDailyOvertime = WinKartWebService.Infrastructure.BAL.SpecialDailyOvertime;
 using SpecialMonthlyOvertime = WinKartWebService.Infrastructure.BAL.SpecialMonthlyOvertime;
 using ClockDump = WinKartWebService.Infrastructure.BAL.ClockDump;
+using TimmingVacation = WinKartWebService.Infrastructure.BAL.TimmingVacation;
+using DailyVacation = WinKartWebService.Infrastructure.BAL.DailyVacation;
+using TimmingMission = WinKartWebService.Infrastructure.BAL.TimmingMission;
+using DailyMission = WinKartWebService.Infrastructure.BAL.DailyMission;
+using PrdWork = WinKartWebService.Infrastructure.BAL.PrdWork;
+using CollectedOperationDetails = WinKartWebService.Infrastructure.Entities.Entities.CollectedOperationDetails;
 
 namespace WinKartWebService
 {
@@ -212,7 +218,7 @@ namespace WinKartWebService
                 return monthlyIo.GetMonthlyWork(employessId, year, month, new Utility.Paging()
                 {
                     itemPerPage = 1,
-                    pageNo = 1,
+                    pageNo = 0,
                     sortByColumnName = "Perno",
                     sortDirection = Utility.SortDirection.Desc
                 });

@@ -6,7 +6,7 @@ using System.Data;
 using System.Configuration;
 using System.IO;
 using Briraria.WebKart.Domain;
-using Briraria.WebKart.Domain.Enum;
+using static Briraria.WebKart.Domain.Enum;
 
 namespace Briraria.WebKart.Domain
 {
@@ -193,7 +193,7 @@ namespace Briraria.WebKart.Domain
             return NewConnectionObject;
         }
 
-        public static string CreatedWinkartDbYearName(string year)
+        public static string CreatedWinkartDbYearName(string year = "")
         {
             CreatedConnectionSting();
             if (string.IsNullOrEmpty(year) || year == "0")

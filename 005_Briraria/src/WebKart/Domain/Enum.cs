@@ -27,7 +27,19 @@ namespace Briraria.WebKart.Domain
             HasRepeatedLetter,
             HasSequenceLetter,
             ExceededMaxPassChangePerDay,
-            Ok
+            Ok,
+            // The names the mobile API reads the same results by.
+            PassHasNationalCode = PersonalInfo,
+            PassLength = MinimumLenght,
+            PassCharTypeCount = VarietyCharacter,
+            PassHasOldPass = RepeatPassword,
+            PassHasNationalId = IsShomareShenasname,
+            PassHasFatherName = IsFatherName,
+            PassHasBirthYear = IsBirthDate,
+            PassHasExactlyRepeat = HasRepeatedLetter,
+            PassHasSerialPass = HasSequenceLetter,
+            PassChangedPerDay = ExceededMaxPassChangePerDay,
+            IsValid = Ok
 
         }
 
@@ -51,5 +63,23 @@ namespace Briraria.WebKart.Domain
             Increase = 0,
             Decrease = 1
         }
+    }
+
+    // Page type written to pageLog and the request queries; the same numbers as Enum.PageKind.
+    public enum ePageType
+    {
+        EspecificExtraWork = 5
+    }
+
+    // Request status 10 is the final approval (BrirariaUtility.StatusType).
+    public enum eRequestStatus
+    {
+        Confirmed = 10
+    }
+
+    // KIND of the rows that special overtime transfers into MsExtDef.
+    public enum eKindPerTransferToWin
+    {
+        EspecificExtraWork = 0
     }
 }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
+using System.Linq;
 
 
 namespace Briraria.WebKart.Domain
@@ -103,6 +106,77 @@ namespace Briraria.WebKart.Domain
             }
         }
 
+        /// <summary>
+        /// Adds the area with the persons and sections allowed to clock in it; empty lists allow
+        /// everyone.
+        /// </summary>
+        public bool AddGeoLocation(string longitude, string latitude, int radius, string Name, List<string> personnelList, List<string> sectionList)
+        {
+            double lon, lat;
+            if (!double.TryParse(longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out lon) ||
+                !double.TryParse(latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out lat)) return false;
+            string id = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(
+                "insert into GeoLocation(long , lat , radius , name) values(@long , @lat , @radius , @name) SELECT SCOPE_IDENTITY()",
+                new[]
+                {
+                    new SqlParameter { ParameterName = "long", Value = lon },
+                    new SqlParameter { ParameterName = "lat", Value = lat },
+                    new SqlParameter { ParameterName = "radius", Value = radius },
+                    new SqlParameter { ParameterName = "name", Value = Name ?? string.Empty },
+                });
+            return !string.IsNullOrEmpty(id) && SaveAllowed(long.Parse(id, CultureInfo.InvariantCulture), personnelList, sectionList);
+        }
+
+        public bool ModifyGeoLocation(long id, string longitude, string latitude, int radius, string Name, List<string> personnelList, List<string> sectionList)
+        {
+            return ModifyGeoLocation(id, longitude, latitude, radius, Name) && SaveAllowed(id, personnelList, sectionList);
+        }
+
+        private static bool SaveAllowed(long id, List<string> personnelList, List<string> sectionList)
+        {
+            var idParam = new[] { new SqlParameter { ParameterName = "id", Value = id } };
+            bool saved = BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs("delete GeoLocationPersonel where GeoLocationId = @id delete GeoLocationSection where GeoLocationId = @id", idParam);
+            foreach (string perno in personnelList ?? new List<string>())
+                saved &= BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs("insert into GeoLocationPersonel(GeoLocationId , Perno) values(@id , @value)",
+                    new[] { new SqlParameter { ParameterName = "id", Value = id }, new SqlParameter { ParameterName = "value", Value = perno } });
+            foreach (string section in sectionList ?? new List<string>())
+                saved &= BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs("insert into GeoLocationSection(GeoLocationId , Section) values(@id , @value)",
+                    new[] { new SqlParameter { ParameterName = "id", Value = id }, new SqlParameter { ParameterName = "value", Value = section } });
+            return saved;
+        }
+
+        public DataTable GetGeoLocationAllowedPersonels(long id)
+        {
+            return BrirariaDbConnection.BrirariaExecuteReaderWithParams("select Perno from GeoLocationPersonel where GeoLocationId = @id",
+                new[] { new SqlParameter { ParameterName = "id", Value = id } }).Tables[0];
+        }
+
+        public DataTable GetGeoLocationAllowedSections(long id)
+        {
+            return BrirariaDbConnection.BrirariaExecuteReaderWithParams("select Section from GeoLocationSection where GeoLocationId = @id",
+                new[] { new SqlParameter { ParameterName = "id", Value = id } }).Tables[0];
+        }
+
+        /// <summary>
+        /// Whether a circle (radius in metres) overlaps an area already defined.
+        /// </summary>
+        public bool IsLocationIntersecting(double longitude, double latitude, double radius)
+        {
+            return GetGeoLocation().AsEnumerable().Any(r =>
+                DistanceTo(latitude, longitude, ToDouble(r["lat"].ToString()), ToDouble(r["long"].ToString())) * 1000 < radius + ToDouble(r["radius"].ToString()));
+        }
+
+        /// <summary>
+        /// The name of the defined area whose centre is closest to the point.
+        /// </summary>
+        public string GetNearestLocation(double longitude, double latitude)
+        {
+            var nearest = GetGeoLocation().AsEnumerable()
+                .OrderBy(r => DistanceTo(latitude, longitude, ToDouble(r["lat"].ToString()), ToDouble(r["long"].ToString())))
+                .FirstOrDefault();
+            return nearest == null ? string.Empty : nearest["name"].ToString();
+        }
+
         private static string SqlNumber(string value)
         {
             double number;
@@ -140,9 +214,9 @@ namespace Briraria.WebKart.Domain
             double dist =
                 Math.Sin(rlat1) * Math.Sin(rlat2) + Math.Cos(rlat1) *
                 Math.Cos(rlat2) * Math.Cos(rtheta);
-            // Rounding can push the cosine slightly above 1 for identical points, making Acos
-            // return NaN.
-            dist = Math.Acos(dist);
+            // Rounding can push the cosine slightly above 1 for identical points; it is capped
+            // at 1 so Acos gives 0 rather than NaN.
+            dist = Math.Acos(Math.Min(dist, 1));
             dist = dist * 180 / Math.PI;
             dist = dist * 60 * 1.1515;
 

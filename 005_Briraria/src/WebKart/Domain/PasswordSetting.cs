@@ -3,7 +3,7 @@ using System.Collections;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Text;
-using Briraria.WebKart.Domain.Enum;
+using static Briraria.WebKart.Domain.Enum;
 
 
 namespace Briraria.WebKart.Domain

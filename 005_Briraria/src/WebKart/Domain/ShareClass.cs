@@ -1,8 +1,6 @@
 using System.Linq;
 
-using Briraria.WebKart.Entity.Models;
 using System.Text;
-using Briraria.WebKart.Domain.Utilities;
 
 using System;
 

@@ -2961,7 +2961,7 @@ namespace Briraria.WebKart.Domain
             return false;
         }
 
-        private static long GetLenghtOfDayVacationForShiftWork(string dbYearName
+        public static long GetLenghtOfDayVacationForShiftWork(string dbYearName
                                                            , string year, string beginDate, string endDate, string perno
                                                            , string gShCode, int mParam, bool holiDaysCounted)
         {

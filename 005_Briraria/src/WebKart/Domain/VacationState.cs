@@ -1,5 +1,3 @@
-using Briraria.WebKart.Context;
-using Briraria.WebKart.Debug;
 using System.Data.SqlClient;
 
 namespace Briraria.WebKart.Domain

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Text;
-using Briraria.WebKart.Debug;
 using System.Collections.Generic;
 
 namespace Briraria.WebKart.Domain

@@ -644,6 +644,52 @@ namespace Briraria.WebKart.Domain
                 sqlParameters);
         }
 
+        public static void UpdateExtraLimitation(string offDaysStartTime, string offDaysEndTime,
+                                                 string agreementOffDaysStartTime, string agreementOffDaysEndTime,
+                                                 string workDaysStartTime, string workDaysEndTime)
+        {
+            // Same rule as UpdateLimitationDays: an empty or "NULL" time clears the column, which
+            // turns that check off.
+            var sqlParameters = new[]
+            {
+                new System.Data.SqlClient.SqlParameter("@offDaysStartTime", ToDbValue(offDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@offDaysEndTime", ToDbValue(offDaysEndTime)),
+                new System.Data.SqlClient.SqlParameter("@agreementOffDaysStartTime", ToDbValue(agreementOffDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@agreementOffDaysEndTime", ToDbValue(agreementOffDaysEndTime)),
+                new System.Data.SqlClient.SqlParameter("@workDaysStartTime", ToDbValue(workDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@workDaysEndTime", ToDbValue(workDaysEndTime))
+            };
+            BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams("UPDATE " + DbName + "..webkartSetting SET ExtraWorkOffDaysLimitationStartTime = @offDaysStartTime" +
+                                             ", ExtraWorkOffDaysLimitationEndTime = @offDaysEndTime" +
+                                             ", ExtraWorkAgreementOffDaysLimitationStartTime = @agreementOffDaysStartTime" +
+                                             ", ExtraWorkAgreementOffDaysLimitationEndTime = @agreementOffDaysEndTime" +
+                                             ", ExtraWorkWorkDaysLimitationStartTime = @workDaysStartTime" +
+                                             ", ExtraWorkWorkDaysLimitationEndTime = @workDaysEndTime",
+                sqlParameters);
+        }
+
+        public static void UpdateMissionsLimitation(string offDaysStartTime, string offDaysEndTime,
+                                                    string agreementOffDaysStartTime, string agreementOffDaysEndTime,
+                                                    string workDaysStartTime, string workDaysEndTime)
+        {
+            var sqlParameters = new[]
+            {
+                new System.Data.SqlClient.SqlParameter("@offDaysStartTime", ToDbValue(offDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@offDaysEndTime", ToDbValue(offDaysEndTime)),
+                new System.Data.SqlClient.SqlParameter("@agreementOffDaysStartTime", ToDbValue(agreementOffDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@agreementOffDaysEndTime", ToDbValue(agreementOffDaysEndTime)),
+                new System.Data.SqlClient.SqlParameter("@workDaysStartTime", ToDbValue(workDaysStartTime)),
+                new System.Data.SqlClient.SqlParameter("@workDaysEndTime", ToDbValue(workDaysEndTime))
+            };
+            BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams("UPDATE " + DbName + "..webkartSetting SET MissionsOffDaysLimitationStartTime = @offDaysStartTime" +
+                                             ", MissionsOffDaysLimitationEndTime = @offDaysEndTime" +
+                                             ", MissionsAgreementOffDaysLimitationStartTime = @agreementOffDaysStartTime" +
+                                             ", MissionsAgreementOffDaysLimitationEndTime = @agreementOffDaysEndTime" +
+                                             ", MissionsWorkDaysLimitationStartTime = @workDaysStartTime" +
+                                             ", MissionsWorkDaysLimitationEndTime = @workDaysEndTime",
+                sqlParameters);
+        }
+
         public static void UpdateportalAccess(String portalAccessUserName, String portalAccessPassword,
                                               String portalHomePage, String portalErrorPage, Int16 logOutMode)
         {

@@ -37,7 +37,7 @@ namespace WebKart.talriVan.reports
       {
         DataSet ds2 = BrirariaDbConnection
           .BrirariaExecuteReaderWithParams("Select 1 from person where perno = @perno",
-                                      new System.Data.SqlClient.SqlParameter("@perno", dedicatedPerno));
+                                      new[] { new System.Data.SqlClient.SqlParameter("@perno", dedicatedPerno) });
 
         if (ds2.Tables[0].Rows.Count != 1)
           transferPage(false);
@@ -50,7 +50,7 @@ namespace WebKart.talriVan.reports
       {
         DataSet ds2 = BrirariaDbConnection
          .BrirariaExecuteReaderWithParams("Select 1 from person where perno = @perno",
-                                    new System.Data.SqlClient.SqlParameter("@perno", perno));
+                                    new[] { new System.Data.SqlClient.SqlParameter("@perno", perno) });
 
         if (ds2.Tables[0].Rows.Count != 1)
           transferPage(false);

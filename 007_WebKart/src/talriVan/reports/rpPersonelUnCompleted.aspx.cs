@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.Web.UI.HtmlControls;
-using WebKart.Common;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Web;
-using WebKart.WebService.Domain;
 using Briraria.WebKart.Domain;
 
 namespace WebKart.talriVan.reports
@@ -29,7 +27,7 @@ namespace WebKart.talriVan.reports
             if (!string.IsNullOrEmpty(sectionCode))
                 if (!sectionCode.Equals("-1"))
                     if (!(BrirariaDbConnection.BrirariaExecuteReaderWithParams("Select 1 from section where code = @section",
-                        new System.Data.SqlClient.SqlParameter("@section", sectionCode)).Tables[0].Rows.Count == 1))
+                        new[] { new System.Data.SqlClient.SqlParameter("@section", sectionCode) }).Tables[0].Rows.Count == 1))
                         transferPage(false);
             if (string.IsNullOrEmpty(perno))
                 transferPage(false);
@@ -38,7 +36,7 @@ namespace WebKart.talriVan.reports
             // lookup.
             if (!perno.Equals("brirariaWebKartAdmin"))
                 if (!(BrirariaDbConnection.BrirariaExecuteReaderWithParams("Select 1 from person where perno = @perno",
-                    new System.Data.SqlClient.SqlParameter("@perno", perno)).Tables[0].Rows.Count == 1))
+                    new[] { new System.Data.SqlClient.SqlParameter("@perno", perno) }).Tables[0].Rows.Count == 1))
                     transferPage(false);
 
             DateTime destinationDate;

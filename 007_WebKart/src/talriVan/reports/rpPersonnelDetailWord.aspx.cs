@@ -5,8 +5,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Text;
 using System.Web.UI.HtmlControls;
-using WebKart.Common;
-using WebKart.WebService.Domain;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
@@ -79,7 +77,7 @@ namespace WebKart.talriVan.reports
             }
             #endregion
 
-            List<CustomReport> customReport = CustomReport.GetReport(period.Trim(), section, year);
+            List<Briraria.WebKart.Domain.CustomReport> customReport = Briraria.WebKart.Domain.CustomReport.GetReport(period.Trim(), section, year);
             // generate report
             StiReport stiReport = new StiReport();
             stiReport.Load(Server.MapPath("~/talriVan/reports/reportFile/CustomReport.mrt"));

@@ -143,7 +143,7 @@ namespace Briraria.WebKart.Domain.LockControl
 
         private void DoVerifyAndGetLockData()
         {
-            LockAdaptor lockAdaptor;
+            Briraria.LockAdaptor.LockAdaptor lockAdaptor;
             var errorType = _dongle.VerifyAndGetLockData(out lockAdaptor);
             var webKartLockAdaptor = (WebKartLockAdaptor)lockAdaptor;
             if (errorType == DongleErrorType.NoError)
@@ -161,7 +161,7 @@ namespace Briraria.WebKart.Domain.LockControl
         //restapi
         private void DoVerifyAndGetLockDataForApi()
         {
-            LockAdaptor lockAdaptor;
+            Briraria.LockAdaptor.LockAdaptor lockAdaptor;
             var errorType = _dongle.VerifyAndGetLockData(out lockAdaptor);
             var webKartLockAdaptor = (WinKartNewLockAdaptor)lockAdaptor;
             if (errorType == DongleErrorType.NoError)

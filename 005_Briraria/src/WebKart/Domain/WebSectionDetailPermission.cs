@@ -1,0 +1,62 @@
+using System.Data.SqlClient;
+using System.Text;
+
+namespace Briraria.WebKart.Domain
+{
+    /// <summary>
+    /// The approval degrees of a request kind (page kind 2 mission, 3 clock, 4 overtime, 5 special
+    /// overtime) as Vacation keeps them for leave: per manager section in webSectionDetail and per
+    /// pattern in PatternDetail.
+    /// </summary>
+    internal static class WebSectionDetailPermission
+    {
+        private static readonly string Dbname = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
+
+        public static bool Save(string webSectionId, int pageKind, string code, string statusCode)
+        {
+            StringBuilder strQuery = new StringBuilder();
+            strQuery.Append(" if not exists (select 1 from " + Dbname + "..webSectionDetail where webSectionID = @webSectionId and pageKind = @pageKind and Code = @code)");
+            strQuery.Append(" begin INSERT INTO " + Dbname + "..webSectionDetail (webSectionID, pageKind, Code, statusCode) VALUES (@webSectionId, @pageKind, @code, @statusCode) end");
+            strQuery.Append(" else begin UPDATE " + Dbname + "..webSectionDetail SET statusCode = @statusCode WHERE webSectionID = @webSectionId AND pageKind = @pageKind AND Code = @code end");
+            var param = new SqlParameter[]
+                {
+                    new SqlParameter { ParameterName = "webSectionId", Value = int.Parse(webSectionId) },
+                    new SqlParameter { ParameterName = "pageKind", Value = pageKind },
+                    new SqlParameter { ParameterName = "code", Value = int.Parse(code) },
+                    new SqlParameter { ParameterName = "statusCode", Value = int.Parse(statusCode) },
+                };
+            return BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(strQuery.ToString(), param);
+        }
+
+        public static string Find(string table, string idColumn, string id, int pageKind, string code)
+        {
+            string strQuery = "SELECT statusCode FROM " + Dbname + ".." + table + " WHERE (" + idColumn + " = @id) AND (pageKind = @pageKind) AND (Code = @code)";
+            var param = new SqlParameter[]
+                {
+                    new SqlParameter { ParameterName = "id", Value = id ?? string.Empty },
+                    new SqlParameter { ParameterName = "pageKind", Value = pageKind },
+                    new SqlParameter { ParameterName = "code", Value = code ?? string.Empty },
+                };
+            return BrirariaDbConnection.BrirariaExecuteScalarWithParameters(strQuery, param);
+        }
+
+        /// <summary>
+        /// Same rule as Vacation.GetApproveDegree: the WebKart administrator approves finally, a
+        /// manager gets the next degree of his sections, one degree higher for his own request.
+        /// </summary>
+        public static string ApproveDegree(string pagePerno, string section, int pageKind, string pageType, string status, string adminPerNo, bool fromApi = false)
+        {
+            string adminPerno = adminPerNo ?? Personels.PersonnelNo;
+            bool isFreeOfGroupManager = Personels.IsFreeOFGroupManager(adminPerno);
+            if (isFreeOfGroupManager)
+                section = "-1";
+            if (fromApi ? Personels.isWebKartAdmin(adminPerno) : Personels.isWebKartAdmin())
+                return "10";
+
+            string webSectionApproveDegree = Request.GetApproveDegreeForvacation(adminPerno, pageKind, section, pageType, status, pagePerno);
+            if (!isFreeOfGroupManager && adminPerno == pagePerno && webSectionApproveDegree != "10" && !string.IsNullOrEmpty(webSectionApproveDegree))
+                return (int.Parse(webSectionApproveDegree) + 1).ToString();
+            return webSectionApproveDegree;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/talriVan/talriVan.Master" AutoEventWireup="true" Inherits="WebKart.talriVan.AdminAccessToReport" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblMsg" runat="server" />
+    <br />
+    <asp:Label ID="lblChangeMsg" runat="server" ForeColor="Red" />
+    <asp:CheckBoxList ID="chkReports" runat="server" DataTextField="ReportName" DataValueField="Id" />
+    <asp:Button ID="btnSetpermission" runat="server" Text="ثبت" OnClick="btnSetpermission_Click" />
+</asp:Content>
