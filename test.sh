@@ -4,8 +4,12 @@ set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build WinKart.sln -nologo -v q || exit 1
-dotnet test tests/Tests.csproj --no-build -nologo 2>&1 | tee run-tests.log; rc=${PIPESTATUS[0]}
+# The tests run on the SQL Server stand-in, with the schema loaded into a new data folder.
+export SQLDATA=$(mktemp -d)/sqldata
+./start.sh sqlserver || exit 1
+dotnet test tests/Tests.csproj --no-build -nologo "$@" 2>&1 | tee run-tests.log; rc=${PIPESTATUS[0]}
 grep -E '^(Passed|Failed)!' run-tests.log | sed -E 's/.*Failed: +([0-9]+), Passed: +([0-9]+), Skipped: +([0-9]+).*/\2 \1 \3/' \
   | awk '{p+=$1;f+=$2;s+=$3} END{printf "%d passed, %d failed, %d skipped\n",p,f,s}'
-rm -f run-tests.log
+rm -f run-tests.log */src/bin/WinKart.Tests.dll
+kill "$(cat run/sqlserver.pid)" 2>/dev/null; rm -rf "$(dirname "$SQLDATA")"
 exit $rc

@@ -230,7 +230,8 @@ GO
 
 CREATE TABLE [dbo].[Clocks] (
     [CODE] numeric(18,0) NOT NULL,
-    [MACHINENO] nvarchar(100) NOT NULL
+    [MACHINENO] nvarchar(100) NOT NULL,
+    [NAME] nvarchar(100) NULL
 )
 GO
 
@@ -579,6 +580,18 @@ CREATE TABLE [dbo].[GeoLocation] (
     [Lat] float NULL,
     [Long] float NULL,
     [Radius] float NULL
+)
+GO
+
+CREATE TABLE [dbo].[GeoLocationPersonel] (
+    [GeoLocationId] int NOT NULL,
+    [Perno] char(10) NOT NULL
+)
+GO
+
+CREATE TABLE [dbo].[GeoLocationSection] (
+    [GeoLocationId] int NOT NULL,
+    [Section] nvarchar(100) NOT NULL
 )
 GO
 
