@@ -2,7 +2,8 @@
 # Starts one program on this machine: builds it, then serves its site root with fastcgi-mono-server4 behind nginx
 # on 127.0.0.1 (xsp4 does not start on Debian 12's Mono). Stop everything with: ./start.sh stop
 # Every program first gets the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:${SQLPORT:-14330}; on a new data folder
-# (SQLDATA, default run/sqldata) it loads Database/ for the current Persian year.
+# (SQLDATA, default run/sqldata) it loads Database/ for the current Persian year; then the portal's own database update
+# job (WebKart's Config.AutoUpdate) runs in the portal's site through tools/SiteJob.
 # usage: ./start.sh portallogin|winkartservice|webkart|api|sqlserver
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -26,7 +27,7 @@ mkdir -p "$run"
 case "${1:-}" in
   sqlserver) sqlserver; echo "sqlserver: 127.0.0.1,${SQLPORT:-14330} (data in ${SQLDATA:-$run/sqldata})"; exit 0 ;;
   portallogin)    part=002_BrirariaPortalLogin port=8082 page=LoginService.asmx ;;
-  webkart)        part=007_WebKart port=8087 page=Config.aspx ;;
+  webkart)        part=007_WebKart port=8087 page=brirariaLogin.aspx ;;
   api)            part=008_WebKartApi port=8088 page= ;;
   winkartservice) part=010_WinKartWebServiceInfrastructure port=8090 page=WinKartService.asmx ;;
   stop) for p in "$run"/*.pid; do [ -e "$p" ] && kill "$(cat "$p")" 2>/dev/null; rm -f "$p"; done; exit 0 ;;
@@ -34,6 +35,8 @@ case "${1:-}" in
 esac
 sqlserver
 dotnet build "$part" -nologo -v q
+dotnet build 007_WebKart -nologo -v q >/dev/null && dotnet build tools/SiteJob -nologo -v q >/dev/null
+mono tools/SiteJob/bin/Debug/net48/SiteJob.exe 007_WebKart/src "WebKart.Config, WebKart" AutoUpdate >/dev/null
 site=$top/$part/src
 fport=$((port + 1000))
 fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$fport >"$run/$1-fastcgi.log" 2>&1 &
@@ -45,7 +48,8 @@ http {
   access_log off; client_body_temp_path $run/tmp-$1; fastcgi_temp_path $run/tmp-$1; proxy_temp_path $run/tmp-$1;
   include /etc/nginx/mime.types;
   server {
-    listen 127.0.0.1:$port; root $site; index Default.aspx default.aspx;
+    listen 127.0.0.1:$port; root $site;
+    ${page:+location = / { rewrite ^ /$page last; \}}
     location / { fastcgi_pass 127.0.0.1:$fport; include /etc/nginx/fastcgi_params;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; fastcgi_param PATH_INFO ""; }
   }

@@ -11,6 +11,6 @@ if (exec 3<>/dev/tcp/127.0.0.1/${SQLPORT:-14330}) 2>/dev/null; then echo "port $
 dotnet test tests/Tests.csproj --no-build -nologo "$@" 2>&1 | tee run-tests.log; rc=${PIPESTATUS[0]}
 grep -E '^(Passed|Failed)!' run-tests.log | sed -E 's/.*Failed: +([0-9]+), Passed: +([0-9]+), Skipped: +([0-9]+).*/\2 \1 \3/' \
   | awk '{p+=$1;f+=$2;s+=$3} END{printf "%d passed, %d failed, %d skipped\n",p,f,s}'
-rm -f run-tests.log */src/bin/WinKart.Tests.dll
+rm -f run-tests.log
 kill "$(cat run/sqlserver.pid)" 2>/dev/null; rm -rf "$(dirname "$SQLDATA")"
 exit $rc

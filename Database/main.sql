@@ -644,6 +644,10 @@ VALUES (0, 0, '', 1,
     '09/01', '09/30', '10/01', '10/30', '11/01', '11/30', '12/01', '12/30')
 GO
 
+-- The desktop program's administrator '000' (password '000'); the portal signs it in to Config.
+INSERT INTO [dbo].[Users] (Code, Name, Password) VALUES ('000', N'admin', '000')
+GO
+
 -- Previous day of a Persian 'MM/dd' in the same year; the day before 01/01 is '00/00'.
 CREATE FUNCTION [dbo].[decDate] (@date varchar(5))
 RETURNS varchar(5)

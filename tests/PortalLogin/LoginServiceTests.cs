@@ -17,7 +17,7 @@ namespace WinKart.Tests
             Portal.Ready();
             Db.Execute("update webkartSetting set portalAccessUserName = 'portal', portalAccessPassword = 'secret'");
             Db.Execute("delete from Person where PERNO = @p0; insert into Person (PERNO, FIRSTNAME, LASTNAME) values (@p0, 'Nima', 'Portal')", "      9002");
-            SiteHost service = SiteHost.For("002_BrirariaPortalLogin");
+            var service = Portal.Site("002_BrirariaPortalLogin");
             Func<string, string, object> login = (perno, password) => service.Call("Briraria.PortalLogin.LoginService, Briraria.PortalLogin", "Login", Encoded(perno), "portal", password);
 
             Assert.Equal("3", login("9002", "wrong"));

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using SiteJob;
 
 namespace WinKart.Tests
 {
@@ -7,7 +9,7 @@ namespace WinKart.Tests
     {
         static readonly Lazy<SiteHost> site = new Lazy<SiteHost>(() =>
         {
-            SiteHost host = SiteHost.For("007_WebKart");
+            SiteHost host = Site("007_WebKart");
             UpdateDatabase(host);
             return host;
         });
@@ -16,6 +18,21 @@ namespace WinKart.Tests
         public static void UpdateDatabase(SiteHost host)
         {
             host.Call("WebKart.Config, WebKart", "AutoUpdate");
+        }
+
+        public static readonly string Root = FindRoot();
+
+        static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "WinKart.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        /// <summary>The site root of a web part, in its own application domain.</summary>
+        public static SiteHost Site(string part)
+        {
+            return SiteHost.For(Path.Combine(Root, part, "src"));
         }
 
         public static SiteHost Ready()

@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Linq;
+using SiteJob;
 using Xunit;
 
 namespace WinKart.Tests
@@ -34,12 +35,12 @@ namespace WinKart.Tests
         [Fact]
         public void EveryPageControlAndMasterCompilesAgainstItsCodeBehind()
         {
-            string site = Path.Combine(SiteHost.Root, "007_WebKart", "src");
+            string site = Path.Combine(Portal.Root, "007_WebKart", "src");
             string[] markup = Directory.GetFiles(site, "*.*", SearchOption.AllDirectories)
                 .Where(f => new[] { ".aspx", ".ascx", ".master" }.Contains(Path.GetExtension(f).ToLowerInvariant()))
                 .Select(f => f.Substring(site.Length).Replace('\\', '/')).ToArray();
             Assert.NotEmpty(markup);
-            string failures = SiteHost.For("007_WebKart").Compile(markup);
+            string failures = Portal.Site("007_WebKart").Compile(markup);
             Assert.True(failures.Length == 0, failures);
         }
     }

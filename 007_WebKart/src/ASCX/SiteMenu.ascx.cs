@@ -423,7 +423,7 @@ namespace WebKart.ASCX
                                     
                                         if (ReportsList.Select(p => p.Name).Contains("customreport.mrt"))
                                         {
-                                            RadPanelItem customReportItem = new RadPanelItem("شرکت نمونه", "~/talriVan/customreport.aspx");
+                                            RadPanelItem customReportItem = new RadPanelItem("شرکت نمونه", "~/talriVan/CustomReport.aspx");
                                             siteMenu.Items[13].Items.Add(customReportItem);
                                         }
                                     

@@ -199,7 +199,7 @@ namespace WebKart.talriVan
             hlPrint.Visible = true;
             // The section goes into the query string as is, while both dates are encoded with
             // EncodeContent.
-            string navigateUrl = "reports/rpPersonelUnCompletedIO.aspx?S=" + ddlSections.SelectedItem.Value + "&BD=" +  BrirariaUtility.EncodeContent(txtbeginDate.Text) + "&ED=" + BrirariaUtility.EncodeContent(txtEndDate.Text);
+            string navigateUrl = "reports/rpPersonelUnCompleted.aspx?S=" + ddlSections.SelectedItem.Value + "&BD=" +  BrirariaUtility.EncodeContent(txtbeginDate.Text) + "&ED=" + BrirariaUtility.EncodeContent(txtEndDate.Text);
             hlPrint.NavigateUrl = navigateUrl;
         }
     }
