@@ -483,7 +483,7 @@ CREATE TABLE [dbo].[MahExPrm] (
     [PAGENO] numeric(18,0) NOT NULL,
     [PERNO] char(10) NOT NULL,
     [MAH] numeric(18,0) NULL,
-    [PERMITTED] numeric(18,0) NULL,
+    [PERMITTED] char(6) NULL,
     [DESCRIPT] nvarchar(500) NULL,
     [ISSUEDATE] varchar(10) NULL
 )

@@ -25,7 +25,7 @@ sealed class Server
 
     public static SqliteConnection Open(string file)
     {
-        var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false, DefaultTimeout = 120 }.ToString());
+        var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false, DefaultTimeout = 30 }.ToString());
         c.Open();
         return c;
     }
@@ -120,8 +120,9 @@ sealed partial class Session : IDisposable
         attachLimit = Math.Max(2, SQLitePCL.raw.sqlite3_limit(Conn.Handle, 7, -1) - 1);
         LoginDb = CurrentDb = server.Canonical(database)
             ?? throw new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11);
-        // attach up front what fits: ATTACH is refused while a statement runs (user functions) or a transaction is open
-        foreach (var db in server.Databases().Where(d => d != "master").OrderBy(d => d.Equals(CurrentDb, StringComparison.OrdinalIgnoreCase) ? 0 : 1).Take(attachLimit))
+        // attach up front what fits: ATTACH is refused while a statement runs (user functions) or a transaction is open.
+        // Every session attaches in the same order, so BEGIN IMMEDIATE takes the file locks in one order (no deadlock).
+        foreach (var db in server.Databases().Where(d => d != "master").Take(attachLimit))
             SchemaOf(db);
     }
 

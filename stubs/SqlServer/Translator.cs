@@ -224,12 +224,13 @@ sealed class Translator
         FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "row_number" or "rank" or "dense_rank" or "count_big" => "bigint",
         FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "getdate" or "dateadd" or "sysdatetime" or "getutcdate" => "datetime",
         ColumnReferenceExpression c => DeclaredColumnType(c),
-        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "min" or "max" or "sum" && f.Parameters.Count > 0 => Hint(f.Parameters[0]),
+        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "min" or "max" or "sum" or "avg" && f.Parameters.Count > 0 => Hint(f.Parameters[0]),
         FunctionCall f when f.CallTarget != null || !Builtins.ContainsKey(f.FunctionName.Value) && !DateParts.Contains(f.FunctionName.Value) => UserFunctionType(f),
         _ => null
     };
 
     List<NamedTableReference> hintTables;
+    readonly Dictionary<string, List<Session.CatalogColumn>> columnCache = new(StringComparer.OrdinalIgnoreCase);
 
     static IEnumerable<NamedTableReference> NamedIn(TableReference t) => t switch
     {
@@ -251,7 +252,8 @@ sealed class Translator
             try
             {
                 var (schema, table) = Resolve(n.SchemaObject);
-                var hit = s.TableColumns(schema, table).FirstOrDefault(x => x.Name.Equals(col, StringComparison.OrdinalIgnoreCase));
+                if (!columnCache.TryGetValue(schema + "." + table, out var cols)) columnCache[schema + "." + table] = cols = s.TableColumns(schema, table);
+                var hit = cols.FirstOrDefault(x => x.Name.Equals(col, StringComparison.OrdinalIgnoreCase));
                 if (hit != null) return hit.Type;
             }
             catch (SqlError) { }
@@ -513,16 +515,22 @@ sealed class Translator
         return sb.ToString();
     }
 
-    /// <summary>char(n)/nchar(n) values are padded with spaces to n on INSERT and UPDATE, as SQL Server stores them.</summary>
+    /// <summary>Stored values take the column's type as SQL Server stores them: char(n)/nchar(n) padded with spaces to n,
+    /// text put into a number or bit column converted (or refused with SQL Server's conversion error).</summary>
     static string PadTriggers(string schema, string table, ColumnDefinition c)
     {
-        var (name, len, _) = Types.Parse(Types.Text(c.DataType));
-        if (name is not ("char" or "nchar") || len <= 1) return "";
-        var col = Q(c.ColumnIdentifier.Value); var spaces = new string(' ', len);
-        var set = $"UPDATE {Q(table)} SET {col} = NEW.{col} || substr('{spaces}', 1, {len} - length(NEW.{col})) WHERE rowid = NEW.rowid;";
-        var trig = Q($"__pad_{table}_{c.ColumnIdentifier.Value}");
-        return $"CREATE TRIGGER {schema}.{trig.Insert(trig.Length - 1, "_i")} AFTER INSERT ON {Q(table)} WHEN length(NEW.{col}) < {len} BEGIN {set} END;" +
-               $"CREATE TRIGGER {schema}.{trig.Insert(trig.Length - 1, "_u")} AFTER UPDATE OF {col} ON {Q(table)} WHEN length(NEW.{col}) < {len} BEGIN {set} END;";
+        var type = Types.Text(c.DataType);
+        var (name, len, _) = Types.Parse(type);
+        var col = Q(c.ColumnIdentifier.Value); var trig = Q($"__conv_{table}_{c.ColumnIdentifier.Value}");
+        string when, set;
+        if (name is "char" or "nchar" && len > 1)
+            (when, set) = ($"length(NEW.{col}) < {len}", $"NEW.{col} || substr('{new string(' ', len)}', 1, {len} - length(NEW.{col}))");
+        else if (name is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "smallmoney" or "float" or "real")
+            (when, set) = ($"typeof(NEW.{col}) = 'text'", $"tcast(NEW.{col}, '{type}')");
+        else return "";
+        var body = $"UPDATE {Q(table)} SET {col} = {set} WHERE rowid = NEW.rowid;";
+        return $"CREATE TRIGGER {schema}.{trig.Insert(trig.Length - 1, "_i")} AFTER INSERT ON {Q(table)} WHEN {when} BEGIN {body} END;" +
+               $"CREATE TRIGGER {schema}.{trig.Insert(trig.Length - 1, "_u")} AFTER UPDATE OF {col} ON {Q(table)} WHEN {when} BEGIN {body} END;";
     }
 
     string ColumnDef(ColumnDefinition c, bool demotePrimaryKey, ScalarExpression tableDefault)
@@ -690,6 +698,10 @@ sealed class Translator
         if (inDefault && lower == "newid") return "upper(hex(randomblob(16)))";
         var args = f.Parameters.Select(Expr).ToList();
         var text = Builtins[name] + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", args) + ")";
+        // AVG of an integer column is an integer in SQL Server
+        if (lower == "avg" && f.Parameters.Count == 1 && f.Parameters[0] is ColumnReferenceExpression ac
+            && Types.Parse(DeclaredColumnType(ac)).name is "int" or "bigint" or "smallint" or "tinyint")
+            text = $"CAST({text} AS INTEGER)";
         if (f.OverClause != null)
         {
             var o = f.OverClause; var parts = new List<string>();
@@ -702,6 +714,16 @@ sealed class Translator
 
     // ---------- predicates ----------
     static bool IsTextLiteral(ScalarExpression e) => e is StringLiteral l && !bool.TryParse(l.Value.Trim(), out _);
+
+    /// <summary>'c' a column, 't' text (a string literal or a variable holding a string), 'o' anything else.</summary>
+    char Operand(ScalarExpression e) => e switch
+    {
+        ParenthesisExpression p => Operand(p.Expression),
+        ColumnReferenceExpression { ColumnType: ColumnType.Regular } => 'c',
+        _ when IsTextLiteral(e) => 't',
+        VariableReference v when scope.Vars.TryGetValue(v.Name.TrimStart('@'), out var x) && x.value is string => 't',
+        _ => 'o'
+    };
 
     public string Bool(BooleanExpression b)
     {
@@ -726,9 +748,10 @@ sealed class Translator
                     var l = Expr(c.FirstExpression); var r = Expr(c.SecondExpression);
                     bool collated = (c.FirstExpression as PrimaryExpression)?.Collation != null || (c.SecondExpression as PrimaryExpression)?.Collation != null;
                     if (collated) return $"({l} {op} {r})";
-                    // a string literal against a column: SQLite's affinity rules then match SQL Server's, and indexes stay usable
-                    if (IsTextLiteral(c.SecondExpression) && c.FirstExpression is ColumnReferenceExpression) return $"({l} {op} {r} COLLATE TSQL)";
-                    if (IsTextLiteral(c.FirstExpression) && c.SecondExpression is ColumnReferenceExpression) return $"({l} COLLATE TSQL {op} {r})";
+                    // column against column or text: SQLite's affinity rules then convert as SQL Server does (a text column
+                    // against a number column compares as numbers), and joins can use indexes; anything else goes through tcmp
+                    var (x, y) = (Operand(c.FirstExpression), Operand(c.SecondExpression));
+                    if (x != 'o' && y != 'o' && (x == 'c' || y == 'c' || x == 't' && y == 't')) return $"({l} {op} {r} COLLATE TSQL)";
                     return $"(tcmp({l}, {r}) {op} 0)";
                 }
             case LikePredicate lk:

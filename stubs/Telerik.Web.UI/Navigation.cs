@@ -252,7 +252,7 @@ namespace Telerik.Web.UI
                 writer.Write("<li><a href=\"" + HttpUtility.HtmlAttributeEncode(href) + "\"");
                 if (hasChildren && item.NavigateUrl.Length == 0)
                     writer.Write(" onclick=\"var u=this.nextSibling;u.style.display=u.style.display=='none'?'':'none';return false;\"");
-                writer.Write(">" + HttpUtility.HtmlEncode(item.Text) + "</a>");
+                writer.Write(">" + item.Text + "</a>");
                 RenderItems(writer, item, ContainsCurrentPage(item));
                 writer.Write("</li>");
             }

@@ -1,18 +1,34 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using SiteJob;
 
 namespace WinKart.Tests
 {
-    /// <summary>The databases as the portal's start leaves them: Config's update job has run once on the stand-in.</summary>
+    /// <summary>
+    /// The databases as the portal's start leaves them: Config's update job has run on the stand-in, and (before any
+    /// test changes data) once more, with the catalog read after each run.
+    /// </summary>
     static class Portal
     {
+        public static string CatalogAfterUpdate, CatalogAfterSecondUpdate;
+
         static readonly Lazy<SiteHost> site = new Lazy<SiteHost>(() =>
         {
             SiteHost host = Site("007_WebKart");
             UpdateDatabase(host);
+            CatalogAfterUpdate = Catalog();
+            UpdateDatabase(host);
+            CatalogAfterSecondUpdate = Catalog();
             return host;
         });
+
+        static string Catalog()
+        {
+            return string.Join(",", Db.Query("select o.name + '.' + c.name from sysobjects o join syscolumns c on c.id = o.id order by 1")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
 
         /// <summary>Config's database update job, as its button and the API's AutoUpdate run it.</summary>
         public static void UpdateDatabase(SiteHost host)

@@ -1,34 +1,18 @@
-using System.Data;
 using System.IO;
 using System.Linq;
-using SiteJob;
 using Xunit;
 
 namespace WinKart.Tests
 {
-    [CollectionDefinition(nameof(PortalTests), DisableParallelization = true)]
-    public class PortalTestsAlone { }
-
-    // Alone, so no other test's tables appear between the two catalog reads.
-    [Collection(nameof(PortalTests))]
     public class PortalTests
     {
-        static string Catalog()
-        {
-            return string.Join(",", Db.Query("select o.name + '.' + c.name from sysobjects o join syscolumns c on c.id = o.id order by 1")
-                .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-        }
-
         [Fact]
         public void UpdateJobCreatesThePortalTablesAndASecondRunChangesNothing()
         {
-            SiteHost site = Portal.Ready();
-            string before = Catalog();
-            Assert.Contains("webkartsetting.portalaccessusername", before.ToLowerInvariant());
-            Assert.Contains("person.pwdp", before.ToLowerInvariant());
-
-            Portal.UpdateDatabase(site);
-            Assert.Equal(before, Catalog());
+            Portal.Ready();
+            Assert.Contains("webkartsetting.portalaccessusername", Portal.CatalogAfterUpdate.ToLowerInvariant());
+            Assert.Contains("person.pwdp", Portal.CatalogAfterUpdate.ToLowerInvariant());
+            Assert.Equal(Portal.CatalogAfterUpdate, Portal.CatalogAfterSecondUpdate);
             Assert.Equal("1", Db.Query("select count(*) from webkartSetting").Rows[0][0].ToString());
         }
 

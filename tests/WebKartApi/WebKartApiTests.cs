@@ -13,9 +13,13 @@ using Xunit;
 
 namespace WinKart.Tests
 {
+    [CollectionDefinition(nameof(WebKartApiTests), DisableParallelization = true)]
+    public class WebKartApiTestsLast { }
+
     // WebKartApi (008) through its own routes (WebApiConfig.Register on an in-memory HttpServer, so the token
     // filter runs), on the SQL Server stand-in with the Database/ scripts and WebKart's DBupdate tables.
     // Employee 9008 works in month 01 of the current Persian year; the manager is the WebKart admin.
+    [Collection(nameof(WebKartApiTests))]
     public class WebKartApiTests
     {
         static readonly string Year = BrirariaUtility.TodayDate()[4].ToString();

@@ -16,7 +16,7 @@
                 <telerik:GridBoundColumn DataField="PERNO" UniqueName="PERNO" HeaderText="شماره پرسنلی" />
                 <telerik:GridBoundColumn DataField="PersonName" UniqueName="PersonName" HeaderText="نام" />
                 <telerik:GridBoundColumn DataField="SectionName" UniqueName="SectionName" HeaderText="بخش" />
-                <telerik:GridBoundColumn DataField="PresenceName" UniqueName="PresenceName" HeaderText="وضعیت" />
+                <telerik:GridBoundColumn DataField="PresenceText" UniqueName="PresenceText" HeaderText="وضعیت" />
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>

@@ -34,7 +34,7 @@
                 <telerik:GridBoundColumn DataField="PERNO" UniqueName="PERNO" HeaderText="شماره پرسنلی" />
                 <telerik:GridBoundColumn DataField="PersonName" UniqueName="PersonName" HeaderText="نام" />
                 <telerik:GridBoundColumn DataField="SectionName" UniqueName="sectionName" SortExpression="sectionName" HeaderText="واحد" />
-                <telerik:GridBoundColumn DataField="PresenceName" UniqueName="PresenceText" SortExpression="PresenceText" HeaderText="وضعیت" />
+                <telerik:GridBoundColumn DataField="PresenceText" UniqueName="PresenceText" SortExpression="PresenceText" HeaderText="وضعیت" />
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>

@@ -56,6 +56,7 @@
         <ClientSettings EnablePostBackOnRowClick="true"><Selecting AllowRowSelect="true" /></ClientSettings>
         <MasterTableView AllowCustomSorting="true">
             <Columns>
+                <telerik:GridBoundColumn DataField="id" UniqueName="id" Visible="false" />
                 <telerik:GridBoundColumn DataField="PAGENO" UniqueName="PAGENO" HeaderText="شماره" AllowSorting="false" />
                 <telerik:GridBoundColumn DataField="CLOCKDATE" UniqueName="CLOCKDATE" HeaderText="تاریخ" />
                 <telerik:GridBoundColumn DataField="CLOCKTIME" UniqueName="CLOCKTIME" HeaderText="ساعت" />

@@ -117,7 +117,8 @@ namespace Briraria.WebKart.Domain
             strQuery.Append("CASE @sortExpression WHEN 'perno' THEN t0.PernoPage WHEN 'personname' THEN t0.PersonName WHEN 'begindate' THEN t0.BEGINDATE WHEN 'begintime' THEN t0.BEGINTIME END ");
             strQuery.Append(" " + (string.Equals((sortType ?? string.Empty).Trim(), "DESC", StringComparison.OrdinalIgnoreCase) ? "DESC" : "ASC") + " ");
             strQuery.Append(") ");
-            strQuery.Append("AS [ROW_NUMBER], t0.PAGENO, t0.PernoPage AS perno, t0.section, t0.personName, t0.BEGINDATE, t0.BEGINTIME, t0.ENDDATE, t0.ENDTIME, t0.RECDATE, t0.status, t0.NAME, t0.Year, t0.Type, t0.LastChangeDate  ");
+            strQuery.Append("AS [ROW_NUMBER], t0.PAGENO, t0.PernoPage AS perno, t0.section, t0.personName, t0.BEGINDATE, t0.BEGINTIME, t0.ENDDATE, t0.ENDTIME, t0.RECDATE, t0.status, t0.NAME, t0.Year, t0.Type, t0.LastChangeDate, ");
+            strQuery.Append("t0.ClockDate, t0.ClockTime, t0.RequestDate, t0.RequestTime, t0.Io_Type, t0.ClockName, t0.EvacuationSystem ");
             strQuery.Append("    FROM ( ");
             strQuery.Append("\tselect * From #tempTable ");
             strQuery.Append("    ) AS [t0]) AS [t1] ");
@@ -142,7 +143,7 @@ namespace Briraria.WebKart.Domain
             ioListTb.Columns.Add(new DataColumn("Statustype") { Caption = "وضعیت" });
             foreach (DataRow row in ioListTb.Rows)
             {
-                row["PAGENO"] = BrirariaUtility.ConevertLatinNumberToFarsi(row["PAGENO"].ToString().Trim());
+                row["PAGENO"] = fromApi ? row["PAGENO"].ToString().Trim() : BrirariaUtility.ConevertLatinNumberToFarsi(row["PAGENO"].ToString().Trim());
                 row["perno"] = BrirariaUtility.ConevertLatinNumberToFarsi(row["perno"].ToString());
                 row["BEGINDATE"] = BrirariaUtility.ConevertLatinNumberToFarsi(row["BEGINDATE"].ToString());
                 row["BEGINTIME"] = BrirariaUtility.ConevertLatinNumberToFarsi(row["BEGINTIME"].ToString());
@@ -160,8 +161,9 @@ namespace Briraria.WebKart.Domain
         {
             StringBuilder strQuery = new StringBuilder();
             strQuery.Append("SELECT io.id, io.id AS PAGENO, io.PERNO, io.CLOCKDATE, io.CLOCKTIME, io.IO_TYPE, io.status, io.requestDate, io.requestTime, io.lastChangeDate, ");
-            strQuery.Append("io.isTransfer, io.userDescription, io.adminDescription, io.approvedBy, 1 AS DBKIND, SUBSTRING(io.CLOCKDATE, 1, 4) AS Year ");
-            strQuery.Append("FROM " + Dbname + "..webClockDmp io WHERE io.PERNO = @perno ");
+            strQuery.Append("io.isTransfer, io.userDescription, io.adminDescription, io.approvedBy, 1 AS DBKIND, SUBSTRING(io.CLOCKDATE, 1, 4) AS Year, ");
+            strQuery.Append("io.ComCode AS ClockMachineNo, c.NAME AS ClockName, io.EvacuationSystem ");
+            strQuery.Append("FROM " + Dbname + "..webClockDmp io LEFT OUTER JOIN " + Dbname + "..Clocks c ON c.CODE = io.ClockCode WHERE io.PERNO = @perno ");
             if (!string.IsNullOrEmpty(beginDate))
                 strQuery.Append("AND io.CLOCKDATE >= @beginDate ");
             if (!string.IsNullOrEmpty(endDate))
@@ -191,8 +193,10 @@ namespace Briraria.WebKart.Domain
             strQuery.Append("SELECT CAST(io.id AS char(50)) AS PAGENO, io.perno as PernoPage, section, section.Name AS sectionName, \n ");
             strQuery.Append("RTRIM(person.FirstName) + ' ' + RTRIM(person.lastName) AS personName, \n ");
             strQuery.Append("io.CLOCKDATE AS BEGINDATE, io.CLOCKTIME AS BEGINTIME, io.CLOCKDATE AS ENDDATE, \n ");
-            strQuery.Append("io.CLOCKTIME AS ENDTIME, io.requestDate AS RECDATE, status, CASE io.IO_TYPE WHEN '1' THEN N'ورود' WHEN '2' THEN N'خروج' ELSE '' END AS Name, '" + year + "' AS Year, -1 AS TYPE, io.lastChangeDate AS lastChangeDate \n ");
+            strQuery.Append("io.CLOCKTIME AS ENDTIME, io.requestDate AS RECDATE, status, CASE io.IO_TYPE WHEN '1' THEN N'ورود' WHEN '2' THEN N'خروج' ELSE '' END AS Name, '" + year + "' AS Year, -1 AS TYPE, io.lastChangeDate AS lastChangeDate, \n ");
+            strQuery.Append("io.CLOCKDATE AS ClockDate, io.CLOCKTIME AS ClockTime, io.requestDate AS RequestDate, io.requestTime AS RequestTime, io.IO_TYPE AS Io_Type, c.NAME AS ClockName, io.EvacuationSystem \n ");
             strQuery.Append("FROM  " + Dbname + "..webClockDmp io \n ");
+            strQuery.Append("LEFT OUTER JOIN " + Dbname + "..Clocks c ON c.CODE = io.ClockCode \n ");
             strQuery.Append("INNER JOIN " + Dbname + "..person person ON person.PERNO = io.perno \n ");
             strQuery.Append("INNER JOIN " + tempWinkart + "..prjRule pr ON person.PERNO = pr.PERNO AND pr.beginDate <= SUBSTRING(io.CLOCKDATE, 6, 5) AND pr.endDate >= SUBSTRING(io.CLOCKDATE, 6, 5) ");
             strQuery.Append("INNER JOIN " + Dbname + "..Section section ON section.code= pr.section \n ");
@@ -716,7 +720,8 @@ namespace Briraria.WebKart.Domain
         {
             string yearDb = BrirariaDbConnection.CreatedWinkartDbYearName(BrirariaUtility.ConevertFarsiNumberToLatin(date).Substring(0, 4));
             StringBuilder selectCommand = new StringBuilder();
-            selectCommand.Append("SELECT io.PERNO, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS NAME, pr.SECTION AS CODE, io.BEGINTIME, io.ENDTIME, CAST(io.DURATION AS varchar(10)) AS DURATION ");
+            selectCommand.Append("SELECT io.PERNO, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS NAME, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS PersonName, pr.SECTION AS CODE, io.BEGINTIME, ");
+            selectCommand.Append("(CASE WHEN io.ENDDATE IS NULL OR io.ENDDATE = '' THEN '' ELSE SUBSTRING(@date, 1, 4) + '/' + io.ENDDATE END) AS EndDate, io.ENDTIME, CAST(io.DURATION AS varchar(10)) AS DURATION, 0 AS DMP ");
             selectCommand.Append("FROM " + yearDb + "..IOInfo io " + SectionPersons(yearDb, "io.BEGINDATE"));
             selectCommand.Append("AND io.BEGINDATE = @day ORDER BY io.PERNO, io.BEGINTIME");
             return BrirariaUtility.ToFarsi(BrirariaDbConnection.BrirariaExecuteReaderWithParams(selectCommand.ToString(), SectionParameters(date, section, adminPerno)));

@@ -499,13 +499,13 @@ namespace Briraria.WebKart.Domain
         {
             DataSet persons = PersonsOfSection(section, adminPerno, 60, null);
             persons.Tables[0].Columns.Add(new DataColumn("PresenceType", typeof(int)));
-            persons.Tables[0].Columns.Add(new DataColumn("PresenceName"));
+            persons.Tables[0].Columns.Add(new DataColumn("PresenceText"));
             string[] names = { "غائب", "حاضر", "خارج شده", "مرخصی روزانه", "مرخصی ساعتی", "ماموریت روزانه", "ماموریت ساعتی" };
             foreach (DataRow row in persons.Tables[0].Rows)
             {
                 int type = PresenceOf(row["PERNO"].ToString());
                 row["PresenceType"] = type;
-                row["PresenceName"] = names[type];
+                row["PresenceText"] = names[type];
             }
             return persons;
         }
@@ -540,14 +540,15 @@ namespace Briraria.WebKart.Domain
         }
 
         /// <summary>
-        /// The persons without a punch on date (yyyy/MM/dd) up to time and without leave or
-        /// mission covering it.
+        /// The persons without a punch on date (yyyy/MM/dd) up to time, with the reason in
+        /// AbsentType: 0 absent, 1 daily leave, 2 daily mission, 3 hourly leave, 4 hourly mission.
         /// </summary>
         public static DataSet absencePersonel(string section, string adminPerno, string date, string time)
         {
             date = BrirariaUtility.ConevertFarsiNumberToLatin(date ?? BrirariaUtility.TodayDate()[3].ToString());
             string yearDb = BrirariaDbConnection.CreatedWinkartDbYearName(date.Substring(0, 4));
             DataSet persons = PersonsOfSection(section, adminPerno, 17, null);
+            persons.Tables[0].Columns.Add(new DataColumn("AbsentType", typeof(int)));
             foreach (DataRow row in persons.Tables[0].AsEnumerable().ToList())
             {
                 var param = PernoParameter(row["PERNO"].ToString()).Concat(new[]
@@ -556,14 +557,16 @@ namespace Briraria.WebKart.Domain
                         new SqlParameter { ParameterName = "date", Value = date },
                         new SqlParameter { ParameterName = "time", Value = (object)time ?? "23:59" },
                     }).ToArray();
-                string present = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(
-                    "SELECT 1 WHERE EXISTS (SELECT 1 FROM " + Dbname + "..ClockDmp WHERE PERNO = @perno AND CLOCKDATE = @date AND CLOCKTIME <= @time) " +
-                    "OR EXISTS (SELECT 1 FROM " + yearDb + "..DayMor WHERE PERNO = @perno AND BEGINDATE <= @day AND ENDDATE >= @day) " +
-                    "OR EXISTS (SELECT 1 FROM " + yearDb + "..DayMam WHERE PERNO = @perno AND BEGINDATE <= @day AND ENDDATE >= @day) " +
-                    "OR EXISTS (SELECT 1 FROM " + yearDb + "..Morkhasi WHERE PERNO = @perno AND BEGINDATE = @day AND BEGINTIME <= @time AND ENDTIME >= @time) " +
-                    "OR EXISTS (SELECT 1 FROM " + yearDb + "..Mission WHERE PERNO = @perno AND BEGINDATE = @day AND BEGINTIME <= @time AND ENDTIME >= @time)", param);
-                if (present == "1")
+                string absentType = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(
+                    "SELECT CASE WHEN EXISTS (SELECT 1 FROM " + Dbname + "..ClockDmp WHERE PERNO = @perno AND CLOCKDATE = @date AND CLOCKTIME <= @time) THEN -1 " +
+                    "WHEN EXISTS (SELECT 1 FROM " + yearDb + "..DayMor WHERE PERNO = @perno AND BEGINDATE <= @day AND ENDDATE >= @day) THEN 1 " +
+                    "WHEN EXISTS (SELECT 1 FROM " + yearDb + "..DayMam WHERE PERNO = @perno AND BEGINDATE <= @day AND ENDDATE >= @day) THEN 2 " +
+                    "WHEN EXISTS (SELECT 1 FROM " + yearDb + "..Morkhasi WHERE PERNO = @perno AND BEGINDATE = @day AND BEGINTIME <= @time AND ENDTIME >= @time) THEN 3 " +
+                    "WHEN EXISTS (SELECT 1 FROM " + yearDb + "..Mission WHERE PERNO = @perno AND BEGINDATE = @day AND BEGINTIME <= @time AND ENDTIME >= @time) THEN 4 ELSE 0 END", param);
+                if (absentType == "-1")
                     persons.Tables[0].Rows.Remove(row);
+                else
+                    row["AbsentType"] = int.Parse(absentType);
             }
             return persons;
         }
