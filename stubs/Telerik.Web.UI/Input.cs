@@ -99,7 +99,7 @@ namespace Telerik.Web.UI
 
     public delegate void RadComboBoxSelectedIndexChangedEventHandler(object sender, RadComboBoxSelectedIndexChangedEventArgs e);
 
-    [ParseChildren(true), PersistChildren(false)]
+    [ParseChildren(true), PersistChildren(false), ValidationProperty("SelectedValue")]
     public class RadComboBox : DataBoundControl, IPostBackDataHandler
     {
         static readonly object SelectedIndexChangedKey = new object();
