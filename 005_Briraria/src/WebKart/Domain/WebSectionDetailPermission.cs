@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using System.Text;
 
@@ -57,6 +58,51 @@ namespace Briraria.WebKart.Domain
             if (!isFreeOfGroupManager && adminPerno == pagePerno && webSectionApproveDegree != "10" && !string.IsNullOrEmpty(webSectionApproveDegree))
                 return (int.Parse(webSectionApproveDegree) + 1).ToString();
             return webSectionApproveDegree;
+        }
+
+        /// <summary>
+        /// The condition that keeps the requests of the sections (and their subsections) the manager
+        /// @AdminPerno heads, as Vacation builds it.
+        /// </summary>
+        public static string ManagerSectionFilter()
+        {
+            StringBuilder strQuery = new StringBuilder();
+            strQuery.Append("      AND LTRIM(RTRIM(pr.SECTION)) IN (  SELECT LTRIM(RTRIM(ds.subsCode)) \n ");
+            strQuery.Append("                                         FROM " + Dbname + "..webSection  ws \n ");
+            strQuery.Append("                                         LEFT OUTER JOIN (  SELECT s.Code AS Code, subs.Code AS subsCode \n ");
+            strQuery.Append("                                                            FROM " + Dbname + "..Section AS s \n ");
+            strQuery.Append("                                                            FULL OUTER JOIN " + Dbname + "..Section AS subs ON subs.Code = s.Code OR LTRIM(RTRIM(subs.Code)) LIKE LTRIM(RTRIM(s.Code)) + '%' ) ds ON ws.SectionCode = ds.Code \n ");
+            strQuery.Append("                                         WHERE perno = @AdminPerno  ) \n ");
+            return strQuery.ToString();
+        }
+
+        /// <summary>
+        /// The pending requests of a kind that wait for the manager, as Vacation.CountVacationListForAdmins
+        /// counts leave; 0 for the WebKart administrator or on an error.
+        /// </summary>
+        public static int CountForAdmins(string adminPerno, int pageKind, int hierarchyCode, int permission, bool checkOwn)
+        {
+            int totalRowCount;
+            try
+            {
+                var param = new SqlParameter[]
+                    {
+                        new SqlParameter { ParameterName = "AdminPerno", Value = adminPerno },
+                        new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6] },
+                    };
+                string totalRowCountValue = string.Empty;
+                bool isFreeOFAdmin = Personels.IsFreeOFGroupManager(adminPerno);
+                if (!Personels.isWebKartAdmin() && !isFreeOFAdmin)
+                    totalRowCountValue = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(Request.CreateQueryGetRequestCountForManger(pageKind, hierarchyCode, permission, checkOwn), param);
+                if (isFreeOFAdmin)
+                    totalRowCountValue = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(Request.CreateQueryGetRequestCountForFreeOfGroupManager(pageKind, hierarchyCode, permission), param);
+                totalRowCount = string.IsNullOrEmpty(totalRowCountValue) ? 0 : Convert.ToInt32(totalRowCountValue);
+            }
+            catch
+            {
+                totalRowCount = 0;
+            }
+            return totalRowCount;
         }
     }
 }
