@@ -494,7 +494,7 @@ CREATE TABLE [dbo].[DSExtDef] (
     [PERNO] char(10) NOT NULL,
     [DDATE] char(5) NULL,
     [KIND] numeric(18,0) NULL,
-    [AMOUNT] numeric(18,0) NULL,
+    [AMOUNT] char(6) NULL,
     [Descript] nvarchar(500) NULL
 )
 GO
@@ -504,7 +504,7 @@ CREATE TABLE [dbo].[MSExtDef] (
     [PERNO] char(10) NOT NULL,
     [MAH] numeric(18,0) NULL,
     [KIND] numeric(18,0) NULL,
-    [AMOUNT] numeric(18,0) NULL,
+    [AMOUNT] char(6) NULL,
     [Descript] nvarchar(500) NULL,
     [SECTION] nvarchar(100) NULL
 )
