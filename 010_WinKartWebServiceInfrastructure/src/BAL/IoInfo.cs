@@ -91,7 +91,7 @@ namespace WinKartWebService.Infrastructure.BAL
                             List<DataRow> ioInfo = (from p in getIo.Tables[0].AsEnumerable()
                                                     where p.Field<string>("PERNO") == row["PERNO"].ToString()
                                                     where p.Field<string>("BEGINDATE") == row["CLOCKDATE"].ToString().Substring(5)
-                                                    where p.Field<string>("BEGINTIME") == row["CLOCKTIME"].ToString().Substring(5)
+                                                    where p.Field<string>("BEGINTIME") == row["CLOCKTIME"].ToString()
                                                     select p).ToList();
                             if (ioInfo.Count <= 0)
                             {
@@ -192,7 +192,7 @@ namespace WinKartWebService.Infrastructure.BAL
                         List<DataRow> ioInfo = (from p in getIo.Tables[0].AsEnumerable()
                                                 where p.Field<string>("PERNO") == row["PERNO"].ToString()
                                                 where p.Field<string>("BEGINDATE") == row["CLOCKDATE"].ToString().Substring(5)
-                                                where p.Field<string>("BEGINTIME") == row["CLOCKTIME"].ToString().Substring(5)
+                                                where p.Field<string>("BEGINTIME") == row["CLOCKTIME"].ToString()
                                                 select p).ToList();
                         if (ioInfo.Count <= 0)
                         {
