@@ -37,7 +37,7 @@ namespace WinKart.Tests
                 "DELETE FROM " + y + "PrjRule WHERE PERNO = " + p,
                 "INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP) VALUES (" + p + ", '01/01', '12/30', '9001', 901)",
                 "DELETE FROM " + y + "CalItem WHERE CALCODE = 901"
-            }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork" }
+            }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork", "DSExtDef", "MSExtDef" }
                 .Select(t => "DELETE FROM " + y + t + " WHERE PERNO = " + p))
             .Concat(new[] { "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10" }.Select(d => string.Format(
                 "INSERT INTO {0}CalItem (CALCODE, DBEGINDATE, DBEGINTIME, DENDDATE, DENDTIME, EBEGINDATE, EBEGINTIME, EENDDATE, EENDTIME, " +
@@ -59,6 +59,8 @@ namespace WinKart.Tests
             var pair = new Entities.IoInfo { PerNo = Perno, BeginDate = "05/10", BeginTime = "08:00", EndDate = "05/10", EndTime = "16:30", Descript = "" };
             Assert.Equal(-1, _service.InsertIo(pair, Year));
             Assert.Equal(-1, _service.InsertInputOrOutput(Perno, Year + "/05/11", "07:45", "1"));
+            // the punch the pair begins with (transferred into it) is listed once
+            Assert.Equal(-1, _service.InsertInputOrOutput(Perno, Year + "/05/10", "08:00", "1"));
 
             var io = _service.GetPeriodIoInfo(Perno, Year + "/05/01", Year + "/05/31");
             Assert.Equal(new[] { Year + "/05/11 07:45", Year + "/05/10 08:00", Year + "/05/10 16:30" }, io.Select(e => e.Date + " " + e.Time));
@@ -99,6 +101,16 @@ namespace WinKart.Tests
             Assert.Equal(21, _service.InsertMonthlyOvertime(new Entities.MonthlyOvertime { PerNo = Perno, Mah = 4, Permmited = "10:00" }, Year));
 
             Assert.Single(_service.GetDailyOvertime("04/01", "04/31", int.Parse(Year), Perno));
+        }
+
+        [Fact]
+        public void SpecialOvertimeDailyAndMonthlyIsSavedAndReadBackWithItsAmount()
+        {
+            Assert.Equal(-1, _service.InsertSpecialDailyOvertime(new Entities.SpecialDailyOvertime { PerNo = Perno, Date = "07/10", Amount = "2:00" }, Year));
+            Assert.Equal(-1, _service.InsertSpecialMonthlyOvertime(new Entities.SpecialMonthlyOvertime { PerNo = Perno, Month = 7, Amount = "30:15" }, Year));
+
+            Assert.Equal("002:00", Assert.Single(_service.GetSpecialDailyOvertime("07/10", int.Parse(Year), Perno)).Amount);
+            Assert.Equal("030:15", Assert.Single(_service.GetSpecialMonthlyOvertime(int.Parse(Year), 7, Perno)).Amount);
         }
 
         [Fact]
