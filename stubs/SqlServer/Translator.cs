@@ -17,7 +17,7 @@ sealed class Translator
     readonly Session s; readonly Scope scope; readonly string curDb;
     readonly HashSet<string> ctes = new(StringComparer.OrdinalIgnoreCase);
     public readonly List<string> UsedVars = new();
-    bool inOutput, inDefault;
+    bool inOutput;
 
     public Translator(Session s, Scope scope, string db = null) { this.s = s; this.scope = scope; curDb = db ?? s.CurrentDb; }
 
@@ -76,11 +76,7 @@ sealed class Translator
                     }
                     // SQLite cannot change a column's default; a default added later is kept and applied by INSERT
                     foreach (var d in add.Definition.TableConstraints.OfType<DefaultConstraintDefinition>().Where(d => d.Column != null))
-                    {
-                        inDefault = true;
-                        try { list.Add(Make($"INSERT INTO {schema}.__defaults VALUES ({Lit(table)}, {Lit(d.Column.Value)}, {Lit(Expr(d.Expression))})")); }
-                        finally { inDefault = false; }
-                    }
+                        list.Add(Make($"INSERT INTO {schema}.__defaults VALUES ({Lit(table)}, {Lit(d.Column.Value)}, {Lit(Expr(d.Expression))})"));
                     return list;
                 }
             case AlterTableDropTableElementStatement drop:
@@ -154,7 +150,10 @@ sealed class Translator
         var sb = new StringBuilder("SELECT ");
         if (qs.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("DISTINCT ");
         var elems = new List<string>();
-        if (q != null) { q.Hints = new List<string>(); hintTables = qs.FromClause?.TableReferences.SelectMany(NamedIn).ToList(); }
+        if (q != null) q.Hints = new List<string>();
+        // the tables a column may come from: this FROM first, then the enclosing queries' (correlated subqueries)
+        var outer = hintTables;
+        hintTables = (qs.FromClause?.TableReferences.SelectMany(NamedIn) ?? Enumerable.Empty<NamedTableReference>()).Concat(outer ?? new()).ToList();
         int i = 0;
         foreach (var e in qs.SelectElements)
         {
@@ -191,6 +190,7 @@ sealed class Translator
                 g is ExpressionGroupingSpecification eg ? Expr(eg.Expression) : throw Unsupported(g))));
         if (qs.HavingClause != null) sb.Append(" HAVING ").Append(Bool(qs.HavingClause.SearchCondition));
         sb.Append(OrderLimit(qs.OrderByClause, qs.TopRowFilter, qs.OffsetClause, sb.ToString()));
+        hintTables = outer;
         return sb.ToString();
     }
 
@@ -220,11 +220,10 @@ sealed class Translator
         VariableReference v => scope.Vars.TryGetValue(v.Name.TrimStart('@'), out var var) ? var.type : null,
         FunctionCall f when f.FunctionName.Value.Equals("count", StringComparison.OrdinalIgnoreCase) => "int",
         FunctionCall f when f.FunctionName.Value.Equals("scope_identity", StringComparison.OrdinalIgnoreCase) => "numeric(38,0)",
-        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "len" or "charindex" or "datepart" or "datediff" or "year" or "month" or "day" => "int",
-        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "row_number" or "rank" or "dense_rank" or "count_big" => "bigint",
-        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "getdate" or "dateadd" or "sysdatetime" or "getutcdate" => "datetime",
+        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "len" or "charindex" or "datepart" => "int",
+        FunctionCall f when f.FunctionName.Value.Equals("row_number", StringComparison.OrdinalIgnoreCase) => "bigint",
         ColumnReferenceExpression c => DeclaredColumnType(c),
-        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "min" or "max" or "sum" or "avg" && f.Parameters.Count > 0 => Hint(f.Parameters[0]),
+        FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "min" or "max" or "sum" && f.Parameters.Count > 0 => Hint(f.Parameters[0]),
         FunctionCall f when f.CallTarget != null || !Builtins.ContainsKey(f.FunctionName.Value) && !DateParts.Contains(f.FunctionName.Value) => UserFunctionType(f),
         _ => null
     };
@@ -362,10 +361,12 @@ sealed class Translator
         List<string> cols = spec.Columns.Count > 0
             ? spec.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList()
             : Columns(schema, table).Where(c => !c.identity).Select(c => c.name).ToList();
+        var types = BoundTypes(schema, table, spec.InsertSource is ValuesInsertSource vs ? vs.RowValues.SelectMany(r => r.ColumnValues) : null);
+        string Row(RowValue r) => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Bound(e, i < cols.Count ? types.GetValueOrDefault(cols[i]) : null)));
         string source = spec.InsertSource switch
         {
             ValuesInsertSource v when v.IsDefaultValues => "DEFAULT VALUES",
-            ValuesInsertSource v => "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select(Expr)) + ")")),
+            ValuesInsertSource v => "VALUES " + string.Join(", ", v.RowValues.Select(r => Row(r) + ")")),
             SelectInsertSource sel => QueryExpr(sel.Select),
             _ => throw Unsupported(spec.InsertSource)
         };
@@ -376,7 +377,7 @@ sealed class Translator
             var values = string.Join(", ", extra.Select(r => "(" + (string)r[1] + ")"));
             if (source == "DEFAULT VALUES") { source = "VALUES (" + values + ")"; cols = new(); }
             else if (spec.InsertSource is ValuesInsertSource v)
-                source = "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select(Expr).Append(values)) + ")"));
+                source = "VALUES " + string.Join(", ", v.RowValues.Select(r => Row(r) + ", " + values + ")"));
             else source = $"SELECT *, {values} FROM ({source})";
             cols.AddRange(extra.Select(r => (string)r[0]));
         }
@@ -426,10 +427,11 @@ sealed class Translator
         var (schema, table) = Resolve(real.SchemaObject);
         var sets = spec.SetClauses.Select(c => c is AssignmentSetClause a && a.Column != null && a.Variable == null
             ? (col: a.Column.MultiPartIdentifier.Identifiers[^1].Value, a) : throw Unsupported(c)).ToList();
+        var types = BoundTypes(schema, table, sets.Select(x => x.a.NewValue));
         string text;
         if (inFrom == null)
         {
-            var setSql = string.Join(", ", sets.Select(x => Q(x.col) + " = " + SetValue(x.a, x.col)));
+            var setSql = string.Join(", ", sets.Select(x => Q(x.col) + " = " + SetValue(x.a, x.col, types.GetValueOrDefault(x.col))));
             text = $"UPDATE {schema}.{Q(table)} AS {Q(targetName)} SET {setSql}";
             if (spec.FromClause != null) text += " FROM " + From(spec.FromClause);
             var where = spec.WhereClause != null ? Bool(spec.WhereClause.SearchCondition) : "1";
@@ -441,7 +443,7 @@ sealed class Translator
             var alias = Q(inFrom.Alias?.Value ?? inFrom.SchemaObject.BaseIdentifier.Value);
             var from = From(spec.FromClause);
             var where = spec.WhereClause != null ? "(" + Bool(spec.WhereClause.SearchCondition) + ")" : "1";
-            var setSql = string.Join(", ", sets.Select(x => $"{Q(x.col)} = (SELECT {SetValue(x.a, alias + "." + Q(x.col))} FROM {from} WHERE {where} AND {alias}.rowid = [__u].rowid LIMIT 1)"));
+            var setSql = string.Join(", ", sets.Select(x => $"{Q(x.col)} = (SELECT {SetValue(x.a, alias + "." + Q(x.col), types.GetValueOrDefault(x.col))} FROM {from} WHERE {where} AND {alias}.rowid = [__u].rowid LIMIT 1)"));
             text = $"UPDATE {schema}.{Q(table)} AS [__u] SET {setSql} WHERE [__u].rowid IN (SELECT {alias}.rowid FROM {from} WHERE {where}"
                 + (spec.TopRowFilter != null ? " LIMIT " + Expr(spec.TopRowFilter.Expression) : "") + ")";
         }
@@ -450,7 +452,7 @@ sealed class Translator
         return q;
     }
 
-    string SetValue(AssignmentSetClause a, string current)
+    string SetValue(AssignmentSetClause a, string current, string type)
     {
         var v = Expr(a.NewValue);
         return a.AssignmentKind switch
@@ -459,9 +461,17 @@ sealed class Translator
             AssignmentKind.SubtractEquals => $"tminus({current}, {v})",
             AssignmentKind.MultiplyEquals => $"({current} * {v})",
             AssignmentKind.DivideEquals => $"({current} / {v})",
-            _ => v
+            _ => Bound(a.NewValue, type)
         };
     }
+
+    /// <summary>The declared column types of a table that variables are stored into (none when no value is a variable).</summary>
+    Dictionary<string, string> BoundTypes(string schema, string table, IEnumerable<ScalarExpression> values) =>
+        values != null && values.Any(v => v is VariableReference) ? Columns(schema, table).ToDictionary(c => c.name, c => c.type, StringComparer.OrdinalIgnoreCase) : new();
+
+    /// <summary>A variable or parameter stored into a column takes the column's type, as SQL Server converts it
+    /// (a float bound to a varchar column is stored as '600', not '600.0').</summary>
+    string Bound(ScalarExpression e, string type) => e is VariableReference && type != null ? $"tstore({Expr(e)}, {Lit(type)})" : Expr(e);
 
     Sql Delete(DeleteSpecification spec)
     {
@@ -547,11 +557,7 @@ sealed class Translator
             if (k is UniqueConstraintDefinition u) sb.Append(u.IsPrimaryKey && !demotePrimaryKey ? " PRIMARY KEY" : " UNIQUE");
         }
         var dflt = c.DefaultConstraint?.Expression ?? tableDefault;
-        if (dflt != null)
-        {
-            inDefault = true;
-            try { sb.Append(" DEFAULT (" + Expr(dflt) + ")"); } finally { inDefault = false; }
-        }
+        if (dflt != null) sb.Append(" DEFAULT (" + Expr(dflt) + ")");
         return sb.ToString();
     }
 
@@ -589,12 +595,7 @@ sealed class Translator
                 {
                     "@@ROWCOUNT" => s.RowCount.ToString(),
                     "@@IDENTITY" => s.LastIdentity == null ? "NULL" : Convert.ToString(s.LastIdentity),
-                    "@@ERROR" or "@@FETCH_STATUS" => "0",
                     "@@TRANCOUNT" => s.TranCount.ToString(),
-                    "@@SPID" => "51",
-                    "@@DATEFIRST" => "7",
-                    "@@SERVERNAME" or "@@SERVICENAME" => "'STANDIN'",
-                    "@@VERSION" => "'Microsoft SQL Server 2019 - 15.0 (SQLite stand-in)'",
                     _ => throw Unsupported(g)
                 };
             case ColumnReferenceExpression c:
@@ -629,9 +630,7 @@ sealed class Translator
                     };
                 }
             case CastCall c: return $"tcast({Expr(c.Parameter)}, {Lit(Types.Text(c.DataType))})";
-            case TryCastCall c: return $"ttrycast({Expr(c.Parameter)}, {Lit(Types.Text(c.DataType))})";
             case ConvertCall c: return $"tcast({Expr(c.Parameter)}, {Lit(Types.Text(c.DataType))}{(c.Style != null ? ", " + Expr(c.Style) : "")})";
-            case TryConvertCall c: return $"ttrycast({Expr(c.Parameter)}, {Lit(Types.Text(c.DataType))})";
             case SearchedCaseExpression sc:
                 return "CASE " + string.Concat(sc.WhenClauses.Select(w => $"WHEN {Bool(w.WhenExpression)} THEN {Expr(w.ThenExpression)} "))
                     + (sc.ElseExpression != null ? "ELSE " + Expr(sc.ElseExpression) + " " : "") + "END";
@@ -642,38 +641,19 @@ sealed class Translator
                         + (sc.ElseExpression != null ? "ELSE " + Expr(sc.ElseExpression) + " " : "") + "END";
                 }
             case CoalesceExpression co: return "coalesce(" + string.Join(", ", co.Expressions.Select(Expr)) + (co.Expressions.Count == 1 ? ", NULL" : "") + ")";
-            case NullIfExpression ni: { var a = Expr(ni.FirstExpression); return $"(CASE WHEN tcmp({a}, {Expr(ni.SecondExpression)}) = 0 THEN NULL ELSE {a} END)"; }
-            case IIfCall iif: return $"(CASE WHEN {Bool(iif.Predicate)} THEN {Expr(iif.ThenExpression)} ELSE {Expr(iif.ElseExpression)} END)";
-            case ParameterlessCall pc:
-                return pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? (inDefault ? DefaultNow : "tgetdate()") : "'dbo'";
-            case LeftFunctionCall lf: return $"tleft({string.Join(", ", lf.Parameters.Select(Expr))})";
-            case RightFunctionCall rf: return $"tright({string.Join(", ", rf.Parameters.Select(Expr))})";
             case FunctionCall f: return Func(f);
         }
         throw Unsupported(e);
     }
 
-    const string DefaultNow = "strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')";
-
-    static readonly HashSet<string> DateParts = new(StringComparer.OrdinalIgnoreCase) { "datepart", "datename", "dateadd", "datediff", "datediff_big" };
+    static readonly HashSet<string> DateParts = new(StringComparer.OrdinalIgnoreCase) { "datepart" };
     static readonly Dictionary<string, string> Builtins = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["isnull"] = "tisnull", ["len"] = "tlen", ["datalength"] = "tdatalength", ["charindex"] = "tcharindex", ["substring"] = "tsubstr",
-        ["replace"] = "treplace", ["ltrim"] = "ltrim", ["rtrim"] = "rtrim", ["trim"] = "trim", ["upper"] = "upper", ["lower"] = "lower",
-        ["left"] = "tleft", ["right"] = "tright", ["replicate"] = "treplicate", ["space"] = "tspace", ["char"] = "char", ["nchar"] = "char",
-        ["ascii"] = "unicode", ["unicode"] = "unicode", ["patindex"] = "tpatindex", ["stuff"] = "tstuff", ["reverse"] = "treverse",
-        ["str"] = "tstr", ["abs"] = "abs", ["round"] = "tround", ["ceiling"] = "tceiling", ["floor"] = "tfloor", ["power"] = "tpower",
-        ["sqrt"] = "tsqrt", ["sign"] = "sign", ["rand"] = "trand", ["getdate"] = "tgetdate", ["sysdatetime"] = "tgetdate",
-        ["getutcdate"] = "tgetutcdate", ["year"] = "tyear", ["month"] = "tmonth", ["day"] = "tday", ["newid"] = "tnewid",
-        ["isnumeric"] = "tisnumeric", ["isdate"] = "tisdate", ["concat"] = "tconcat", ["object_id"] = "tobject_id",
-        ["object_name"] = "tobject_name", ["objectproperty"] = "tobjectproperty", ["db_name"] = "tdb_name", ["db_id"] = "tdb_id",
-        ["col_length"] = "tcol_length", ["scope_identity"] = "tscope_identity", ["ident_current"] = "tident_current",
-        ["user_name"] = "tuser_name", ["suser_sname"] = "tuser_name", ["suser_name"] = "tuser_name", ["host_name"] = "thost_name",
-        ["app_name"] = "thost_name", ["serverproperty"] = "tserverproperty", ["format"] = "tformat", ["quotename"] = "tquotename",
-        ["count"] = "count", ["count_big"] = "count", ["sum"] = "sum", ["avg"] = "avg", ["min"] = "min", ["max"] = "max",
-        ["row_number"] = "row_number", ["rank"] = "rank", ["dense_rank"] = "dense_rank", ["ntile"] = "ntile", ["lag"] = "lag", ["lead"] = "lead",
-        ["eomonth"] = "teomonth", ["choose"] = "tchoose", ["exp"] = "texp", ["log"] = "tlog", ["pi"] = "tpi",
-        ["string_agg"] = "group_concat",
+        ["isnull"] = "tisnull", ["len"] = "tlen", ["charindex"] = "tcharindex", ["substring"] = "tsubstr", ["replace"] = "treplace",
+        ["ltrim"] = "ltrim", ["rtrim"] = "rtrim", ["trim"] = "trim", ["upper"] = "upper", ["replicate"] = "treplicate", ["char"] = "char",
+        ["patindex"] = "tpatindex", ["object_id"] = "tobject_id", ["object_name"] = "tobject_name", ["objectproperty"] = "tobjectproperty",
+        ["col_length"] = "tcol_length", ["scope_identity"] = "tscope_identity",
+        ["count"] = "count", ["sum"] = "sum", ["min"] = "min", ["max"] = "max", ["row_number"] = "row_number",
     };
 
     string Func(FunctionCall f)
@@ -694,14 +674,10 @@ sealed class Translator
             return $"t{name.ToLowerInvariant()}({Lit(part)}{string.Concat(f.Parameters.Skip(1).Select(p => ", " + Expr(p)))})";
         }
         var lower = name.ToLowerInvariant();
-        if (inDefault && lower is "getdate" or "sysdatetime" or "getutcdate") return DefaultNow;
-        if (inDefault && lower == "newid") return "upper(hex(randomblob(16)))";
         var args = f.Parameters.Select(Expr).ToList();
+        // ISNULL is of its first argument's type: the replacement converts to it
+        if (lower == "isnull" && args.Count == 2 && Hint(f.Parameters[0]) is { } type) args.Add(Lit(type));
         var text = Builtins[name] + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", args) + ")";
-        // AVG of an integer column is an integer in SQL Server
-        if (lower == "avg" && f.Parameters.Count == 1 && f.Parameters[0] is ColumnReferenceExpression ac
-            && Types.Parse(DeclaredColumnType(ac)).name is "int" or "bigint" or "smallint" or "tinyint")
-            text = $"CAST({text} AS INTEGER)";
         if (f.OverClause != null)
         {
             var o = f.OverClause; var parts = new List<string>();
