@@ -521,7 +521,7 @@ GO
 CREATE TABLE [dbo].[MaxSecMSExtDef] (
     [SECTIONCODE] nvarchar(100) NOT NULL,
     [MAH] numeric(18,0) NULL,
-    [AMOUNT] numeric(18,0) NULL
+    [AMOUNT] char(6) NULL
 )
 GO
 
