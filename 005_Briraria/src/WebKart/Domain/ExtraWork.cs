@@ -138,7 +138,7 @@ namespace Briraria.WebKart.Domain
                     new SqlParameter { ParameterName = "pageSize", Value = pageSize },
                     new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6] },
                     new SqlParameter { ParameterName = "sortExpression", Value = (sortExpression ?? string.Empty).ToLower() },
-                };
+                }.Concat(WebSectionDetailPermission.RangeParameters(beginDate, endDate)).ToArray();
 
             DataSet listDs = BrirariaDbConnection.BrirariaExecuteReaderWithParams(strQuery.ToString(), param);
             totalRowCount = Int32.Parse(listDs.Tables[0].Rows[0]["RowCounts"].ToString());
@@ -182,8 +182,8 @@ namespace Briraria.WebKart.Domain
         {
             string year = !string.IsNullOrEmpty(beginDate) ? BrirariaUtility.ConevertFarsiNumberToLatin(beginDate).Substring(0, 4) : BrirariaUtility.TodayDate()[4].ToString();
             StringBuilder strQuery = new StringBuilder();
-            strQuery.Append("SELECT CAST(PAGENO as char(50)) as PAGENO, PERNO, '" + year + "/' + BEGINDATE AS BEGINDATE, BEGINTIME, '" + year + "/' + ENDDATE AS ENDDATE, ENDTIME, ");
-            strQuery.Append("requestDate AS RECDATE, status, " + year + " AS Year, 1 AS DBKIND, userDescription, PersonelsName, approvedBy AS ApprovedPerson, ");
+            strQuery.Append("SELECT CAST(PAGENO as char(50)) as PAGENO, PERNO, @year + '/' + BEGINDATE AS BEGINDATE, BEGINTIME, @year + '/' + ENDDATE AS ENDDATE, ENDTIME, ");
+            strQuery.Append("requestDate AS RECDATE, status, @year AS Year, 1 AS DBKIND, userDescription, PersonelsName, approvedBy AS ApprovedPerson, ");
             strQuery.Append("CASE WHEN ISNULL(PersonelsPerno, '') = '' THEN 0 ELSE 1 END AS isGroup ");
             strQuery.Append("FROM " + BrirariaDbConnection.CreatedWinkartDbYearName(year) + "..webExtraWorkRequest ");
             strQuery.Append("WHERE (PERNO = @perno OR PersonelsPerno LIKE '%' + LTRIM(RTRIM(@perno)) + ';%') ");
@@ -197,6 +197,7 @@ namespace Briraria.WebKart.Domain
             var param = new SqlParameter[]
                 {
                     new SqlParameter { ParameterName = "perno", Value = (object)perno ?? string.Empty },
+                    new SqlParameter { ParameterName = "year", Value = year },
                     new SqlParameter { ParameterName = "dayBegin", Value = string.IsNullOrEmpty(beginDate) ? string.Empty : BrirariaUtility.ConevertFarsiNumberToLatin(beginDate).Substring(5, 5) },
                     new SqlParameter { ParameterName = "dayEnd", Value = string.IsNullOrEmpty(endDate) ? string.Empty : BrirariaUtility.ConevertFarsiNumberToLatin(endDate).Substring(5, 5) },
                 };
@@ -227,15 +228,15 @@ namespace Briraria.WebKart.Domain
             StringBuilder strQuery = new StringBuilder();
             strQuery.Append("SELECT CAST(PAGENO AS char(50)) AS PAGENO, EW.perno as PernoPage, section, section.Name AS sectionName, \n ");
             strQuery.Append("RTRIM(person.FirstName) + ' ' + RTRIM(person.lastName) AS personName, \n ");
-            strQuery.Append("'" + year + "/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, '" + year + "/' + EW.ENDDATE AS ENDDATE, \n ");
-            strQuery.Append("EW.ENDTIME, EW.requestDate AS RECDATE, status, ISNULL(EW.PersonelsName, '') AS Name, '" + year + "' AS Year, -1 AS TYPE, EW.lastChangeDate AS lastChangeDate, \n ");
+            strQuery.Append("@year" + year + " + '/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, @year" + year + " + '/' + EW.ENDDATE AS ENDDATE, \n ");
+            strQuery.Append("EW.ENDTIME, EW.requestDate AS RECDATE, status, ISNULL(EW.PersonelsName, '') AS Name, @year" + year + " AS Year, -1 AS TYPE, EW.lastChangeDate AS lastChangeDate, \n ");
             strQuery.Append("CASE WHEN ISNULL(EW.PersonelsPerno, '') = '' THEN 0 ELSE 1 END AS isGroup \n ");
             strQuery.Append("FROM  " + tempWinkart + "..webExtraWorkRequest EW \n ");
             strQuery.Append("INNER JOIN " + Dbname + "..person person ON person.PERNO = EW.perno \n ");
             strQuery.Append("INNER JOIN " + tempWinkart + "..prjRule pr ON person.PERNO = pr.PERNO AND pr.beginDate <= EW.BEGINDATE AND pr.endDate >= EW.BEGINDATE ");
             strQuery.Append("INNER JOIN " + Dbname + "..Section section ON section.code= pr.section \n ");
-            // Pasted into queries whose parameters the callers fix; the dates are quoted here.
-            strQuery.Append("WHERE EW.beginDate >= '" + EscapeSqlLiteral(beginDate) + "' AND EW.beginDate <= '" + EscapeSqlLiteral(endDate) + "' \n ");
+            // The callers bind the days Request passes here, per year: WebSectionDetailPermission.RangeParameters.
+            strQuery.Append("WHERE EW.beginDate >= @from" + year + " AND EW.beginDate <= @to" + year + " \n ");
 
             if (isManger && useTempSection)
                 strQuery.Append("      AND LTRIM(RTRIM(pr.SECTION)) IN (SELECT sectioncode FROM #tempSection) \n ");
@@ -361,14 +362,14 @@ namespace Briraria.WebKart.Domain
             StringBuilder strQuery = new StringBuilder();
             if (dbkind == "2")
             {
-                strQuery.Append("SELECT CAST(EW.PAGENO as char(50)) as PAGENO, EW.PERNO, '" + year + "/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, '" + year + "/' + EW.ENDDATE AS ENDDATE, EW.ENDTIME, ");
+                strQuery.Append("SELECT CAST(EW.PAGENO as char(50)) as PAGENO, EW.PERNO, @year + '/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, @year + '/' + EW.ENDDATE AS ENDDATE, EW.ENDTIME, ");
                 strQuery.Append("EW.RECDATE AS requestDate, 10 AS status, 1 AS isTransfer, EW.RECDATE AS lastChangeDate, EW.DESCRIPT AS userDescription, '' AS adminDescription, '000' AS approvedBy, ");
                 strQuery.Append("'' AS PersonelsPerno, '' AS PersonelsName, 2 AS DB, ");
                 strQuery.Append(DetailTail(yearDb, "DayExPrm"));
             }
             else
             {
-                strQuery.Append("SELECT CAST(EW.PAGENO as char(50)) as PAGENO, EW.PERNO, '" + year + "/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, '" + year + "/' + EW.ENDDATE AS ENDDATE, EW.ENDTIME, ");
+                strQuery.Append("SELECT CAST(EW.PAGENO as char(50)) as PAGENO, EW.PERNO, @year + '/' + EW.BEGINDATE AS BEGINDATE, EW.BEGINTIME, @year + '/' + EW.ENDDATE AS ENDDATE, EW.ENDTIME, ");
                 strQuery.Append("EW.requestDate, EW.status, EW.isTransfer, EW.lastChangeDate, EW.userDescription, EW.adminDescription, EW.approvedBy, ");
                 strQuery.Append("EW.PersonelsPerno, EW.PersonelsName, 1 AS DB, ");
                 strQuery.Append(DetailTail(yearDb, "webExtraWorkRequest"));
@@ -382,6 +383,7 @@ namespace Briraria.WebKart.Domain
                 {
                     new SqlParameter { ParameterName = "pageNo", Value = BrirariaUtility.ConevertFarsiNumberToLatin((pageNo ?? string.Empty).Trim()) },
                     new SqlParameter { ParameterName = "perno", Value = (object)perno ?? string.Empty },
+                    new SqlParameter { ParameterName = "year", Value = (object)year ?? string.Empty },
                 };
             return BrirariaDbConnection.BrirariaExecuteReaderWithParams(strQuery.ToString(), param);
         }
@@ -526,11 +528,6 @@ namespace Briraria.WebKart.Domain
         public static string GetApproveDegree(string pagePerno, string section, string pageType, string status, string adminPerNo = null, bool fromApi = false, bool isSpecific = false)
         {
             return WebSectionDetailPermission.ApproveDegree(pagePerno, section, isSpecific ? (int)ePageType.EspecificExtraWork : 4, pageType, status, adminPerNo, fromApi);
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return (value ?? string.Empty).Replace("'", "''");
         }
     }
 }

@@ -135,7 +135,7 @@ namespace Briraria.WebKart.Domain
                     new SqlParameter { ParameterName = "pageSize", Value = pageSize },
                     new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6] },
                     new SqlParameter { ParameterName = "sortExpression", Value = (sortExpression ?? string.Empty).ToLower() },
-                };
+                }.Concat(WebSectionDetailPermission.RangeParameters(beginDate, endDate)).ToArray();
 
             DataSet ioListDs = BrirariaDbConnection.BrirariaExecuteReaderWithParams(strQuery.ToString(), param);
             totalRowCount = Int32.Parse(ioListDs.Tables[0].Rows[0]["RowCounts"].ToString());
@@ -193,15 +193,15 @@ namespace Briraria.WebKart.Domain
             strQuery.Append("SELECT CAST(io.id AS char(50)) AS PAGENO, io.perno as PernoPage, section, section.Name AS sectionName, \n ");
             strQuery.Append("RTRIM(person.FirstName) + ' ' + RTRIM(person.lastName) AS personName, \n ");
             strQuery.Append("io.CLOCKDATE AS BEGINDATE, io.CLOCKTIME AS BEGINTIME, io.CLOCKDATE AS ENDDATE, \n ");
-            strQuery.Append("io.CLOCKTIME AS ENDTIME, io.requestDate AS RECDATE, status, CASE io.IO_TYPE WHEN '1' THEN N'ورود' WHEN '2' THEN N'خروج' ELSE '' END AS Name, '" + year + "' AS Year, -1 AS TYPE, io.lastChangeDate AS lastChangeDate, \n ");
+            strQuery.Append("io.CLOCKTIME AS ENDTIME, io.requestDate AS RECDATE, status, CASE io.IO_TYPE WHEN '1' THEN N'ورود' WHEN '2' THEN N'خروج' ELSE '' END AS Name, @year" + year + " AS Year, -1 AS TYPE, io.lastChangeDate AS lastChangeDate, \n ");
             strQuery.Append("io.CLOCKDATE AS ClockDate, io.CLOCKTIME AS ClockTime, io.requestDate AS RequestDate, io.requestTime AS RequestTime, io.IO_TYPE AS Io_Type, c.NAME AS ClockName, io.EvacuationSystem \n ");
             strQuery.Append("FROM  " + Dbname + "..webClockDmp io \n ");
             strQuery.Append("LEFT OUTER JOIN " + Dbname + "..Clocks c ON c.CODE = io.ClockCode \n ");
             strQuery.Append("INNER JOIN " + Dbname + "..person person ON person.PERNO = io.perno \n ");
             strQuery.Append("INNER JOIN " + tempWinkart + "..prjRule pr ON person.PERNO = pr.PERNO AND pr.beginDate <= SUBSTRING(io.CLOCKDATE, 6, 5) AND pr.endDate >= SUBSTRING(io.CLOCKDATE, 6, 5) ");
             strQuery.Append("INNER JOIN " + Dbname + "..Section section ON section.code= pr.section \n ");
-            // Pasted into queries whose parameters the callers fix; the dates are quoted here.
-            strQuery.Append("WHERE io.CLOCKDATE >= '" + EscapeSqlLiteral(year + "/" + beginDate) + "' AND io.CLOCKDATE <= '" + EscapeSqlLiteral(year + "/" + endDate) + "' \n ");
+            // The callers bind the days Request passes here, per year: WebSectionDetailPermission.RangeParameters.
+            strQuery.Append("WHERE io.CLOCKDATE >= @year" + year + " + '/' + @from" + year + " AND io.CLOCKDATE <= @year" + year + " + '/' + @to" + year + " \n ");
 
             if (isManger)
                 strQuery.Append(WebSectionDetailPermission.ManagerSectionFilter());
@@ -769,11 +769,6 @@ namespace Briraria.WebKart.Domain
         public static string GetApproveDegree(string pagePerno, string section, string pageType, string status, string adminPerNo = null)
         {
             return WebSectionDetailPermission.ApproveDegree(pagePerno, section, 3, pageType, status, adminPerNo);
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return (value ?? string.Empty).Replace("'", "''");
         }
     }
 }

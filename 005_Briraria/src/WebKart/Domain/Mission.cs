@@ -161,7 +161,7 @@ namespace Briraria.WebKart.Domain
                     new SqlParameter { ParameterName = "pageSize", Value = pageSize },
                     new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6] },
                     new SqlParameter { ParameterName = "sortExpression", Value = (sortExpression ?? string.Empty).ToLower() },
-                };
+                }.Concat(WebSectionDetailPermission.RangeParameters(beginDate, endDate)).ToArray();
 
             DataSet missionListDs = BrirariaDbConnection.BrirariaExecuteReaderWithParams(strQuery.ToString(), param);
             totalRowCount = Int32.Parse(missionListDs.Tables[0].Rows[0]["RowCounts"].ToString());
@@ -250,8 +250,8 @@ namespace Briraria.WebKart.Domain
             status = status ?? string.Empty;
 
             StringBuilder sqlTxt = new StringBuilder();
-            sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, '" + year + "/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, m.BEGINTIME, '" + year + "/' + m.ENDDATE AS ENDDATE, m.ENDTIME, m.ISSUEDATE AS RECDATE, m.status, ");
-            sqlTxt.Append(year + " as Year, 1 DBKIND, m.TYPE, m.isDaily, mt.NAME, m.lastChangeDate, m.approvedBy AS ApprovedPerson ");
+            sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, @year + '/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, m.BEGINTIME, @year + '/' + m.ENDDATE AS ENDDATE, m.ENDTIME, m.ISSUEDATE AS RECDATE, m.status, ");
+            sqlTxt.Append("@year as Year, 1 DBKIND, m.TYPE, m.isDaily, mt.NAME, m.lastChangeDate, m.approvedBy AS ApprovedPerson ");
             sqlTxt.Append("FROM " + yearDb + "..AskMission m INNER JOIN " + Dbname + "..MamType mt ON m.TYPE = mt.CODE ");
             sqlTxt.Append("WHERE m.PERNO = @perno " + range);
             if (!string.IsNullOrEmpty(status.Trim()))
@@ -261,13 +261,13 @@ namespace Briraria.WebKart.Domain
             {
                 string notRequested = " AND NOT EXISTS (SELECT 1 FROM " + yearDb + "..AskMission a WHERE a.PERNO = m.PERNO AND a.BEGINDATE = m.BEGINDATE AND a.ENDDATE = m.ENDDATE AND a.TYPE = m.TYPE AND a.IsTransfer = 1) ";
                 sqlTxt.Append(" UNION ");
-                sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, '" + year + "/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, m.BEGINTIME, '" + year + "/' + m.ENDDATE AS ENDDATE, m.ENDTIME, m.ISSUEDATE AS RECDATE, 10 as status, ");
-                sqlTxt.Append(year + " as Year, 2 DBKIND, m.TYPE, 0 as isDaily, mt.NAME, m.ISSUEDATE AS lastChangeDate, '000' AS ApprovedPerson ");
+                sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, @year + '/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, m.BEGINTIME, @year + '/' + m.ENDDATE AS ENDDATE, m.ENDTIME, m.ISSUEDATE AS RECDATE, 10 as status, ");
+                sqlTxt.Append("@year as Year, 2 DBKIND, m.TYPE, 0 as isDaily, mt.NAME, m.ISSUEDATE AS lastChangeDate, '000' AS ApprovedPerson ");
                 sqlTxt.Append("FROM " + yearDb + "..Mission m INNER JOIN " + Dbname + "..MamType mt ON m.TYPE = mt.CODE ");
                 sqlTxt.Append("WHERE m.PERNO = @perno " + range + notRequested);
                 sqlTxt.Append(" UNION ");
-                sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, '" + year + "/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, '' as BEGINTIME, '" + year + "/' + m.ENDDATE AS ENDDATE, '' as ENDTIME, m.ISSUEDATE AS RECDATE, 10 as status, ");
-                sqlTxt.Append(year + " as Year, 3 DBKIND, m.TYPE, 1 as isDaily, mt.NAME, m.ISSUEDATE AS lastChangeDate, '000' AS ApprovedPerson ");
+                sqlTxt.Append("SELECT CAST(m.PAGENO as char(50)) as PAGENO, @year + '/' + m.BEGINDATE AS BEGINDATE, m.BEGINDATE AS BEGINDATEONLY, '' as BEGINTIME, @year + '/' + m.ENDDATE AS ENDDATE, '' as ENDTIME, m.ISSUEDATE AS RECDATE, 10 as status, ");
+                sqlTxt.Append("@year as Year, 3 DBKIND, m.TYPE, 1 as isDaily, mt.NAME, m.ISSUEDATE AS lastChangeDate, '000' AS ApprovedPerson ");
                 sqlTxt.Append("FROM " + yearDb + "..DayMam m INNER JOIN " + Dbname + "..MamType mt ON m.TYPE = mt.CODE ");
                 sqlTxt.Append("WHERE m.PERNO = @perno " + range + notRequested);
             }
@@ -279,6 +279,7 @@ namespace Briraria.WebKart.Domain
             return new SqlParameter[]
                 {
                     new SqlParameter { ParameterName = "perno", Value = (object)perno ?? string.Empty },
+                    new SqlParameter { ParameterName = "year", Value = !string.IsNullOrEmpty(beginDate) ? beginDate.Substring(0, 4) : BrirariaUtility.TodayDate()[4].ToString() },
                     new SqlParameter { ParameterName = "dayBegin", Value = string.IsNullOrEmpty(beginDate) ? string.Empty : beginDate.Substring(5, 5) },
                     new SqlParameter { ParameterName = "dayEnd", Value = string.IsNullOrEmpty(endDate) ? string.Empty : endDate.Substring(5, 5) },
                 };
@@ -324,8 +325,8 @@ namespace Briraria.WebKart.Domain
             StringBuilder strQuery = new StringBuilder();
             strQuery.Append("SELECT CAST(PAGENO AS char(50)) AS PAGENO, AM.perno as PernoPage, section, section.Name AS sectionName, \n ");
             strQuery.Append("RTRIM(person.FirstName) + ' ' + RTRIM(person.lastName) AS personName, \n ");
-            strQuery.Append("'" + year + "/' + AM.BEGINDATE AS BEGINDATE, AM.BEGINTIME, '" + year + "/' + AM.ENDDATE AS ENDDATE, \n ");
-            strQuery.Append("AM.ENDTIME, AM.ISSUEDATE AS RECDATE, status, mt.Name, '" + year + "' AS Year, TYPE, AM.lastChangeDate AS lastChangeDate \n ");
+            strQuery.Append("@year" + year + " + '/' + AM.BEGINDATE AS BEGINDATE, AM.BEGINTIME, @year" + year + " + '/' + AM.ENDDATE AS ENDDATE, \n ");
+            strQuery.Append("AM.ENDTIME, AM.ISSUEDATE AS RECDATE, status, mt.Name, @year" + year + " AS Year, TYPE, AM.lastChangeDate AS lastChangeDate \n ");
 
             strQuery.Append("FROM  " + tempWinkart + "..AskMission AM \n ");
             strQuery.Append("INNER JOIN " + Dbname + "..person person ON person.PERNO = AM.perno \n ");
@@ -333,9 +334,8 @@ namespace Briraria.WebKart.Domain
             strQuery.Append("INNER JOIN " + Dbname + "..Section section ON section.code= pr.section \n ");
             strQuery.Append("INNER JOIN " + Dbname + "..MamType mt ON AM.Type = mt.CODE \n ");
 
-            // The builder is pasted into queries whose parameters the callers fix, so the dates
-            // are quoted here as EspecificExtraWork does.
-            strQuery.Append("WHERE AM.beginDate >= '" + EscapeSqlLiteral(beginDate) + "' AND AM.beginDate <= '" + EscapeSqlLiteral(endDate) + "' \n ");
+            // The callers bind the days Request passes here, per year: WebSectionDetailPermission.RangeParameters.
+            strQuery.Append("WHERE AM.beginDate >= @from" + year + " AND AM.beginDate <= @to" + year + " \n ");
 
             if (isManger)
                 strQuery.Append(WebSectionDetailPermission.ManagerSectionFilter());
@@ -1004,11 +1004,6 @@ namespace Briraria.WebKart.Domain
         public static string GetApproveDegree(string pagePerno, string section, string pageType, string status, string adminPerNo = null)
         {
             return WebSectionDetailPermission.ApproveDegree(pagePerno, section, 2, pageType, status, adminPerNo);
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return (value ?? string.Empty).Replace("'", "''");
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Text;
 
 namespace Briraria.WebKart.Domain
@@ -77,19 +79,39 @@ namespace Briraria.WebKart.Domain
         }
 
         /// <summary>
+        /// The values of the request queries Mission, IoInfo and ExtraWork build for Request, which
+        /// splits a range over two years at 12/30: per year @yearYYYY and its first and last day
+        /// @fromYYYY and @toYYYY (MM/dd).
+        /// </summary>
+        public static IEnumerable<SqlParameter> RangeParameters(string beginDate, string endDate)
+        {
+            string fromYear = beginDate.Substring(0, 4), toYear = endDate.Substring(0, 4);
+            var parts = fromYear == toYear
+                ? new[] { new[] { fromYear, beginDate.Substring(5, 5), endDate.Substring(5, 5) } }
+                : new[] { new[] { fromYear, beginDate.Substring(5, 5), "12/30" }, new[] { toYear, "01/01", endDate.Substring(5, 5) } };
+            return parts.SelectMany(part => new[]
+                {
+                    new SqlParameter { ParameterName = "year" + part[0], Value = part[0] },
+                    new SqlParameter { ParameterName = "from" + part[0], Value = part[1] },
+                    new SqlParameter { ParameterName = "to" + part[0], Value = part[2] },
+                });
+        }
+
+        /// <summary>
         /// The pending requests of a kind that wait for the manager, as Vacation.CountVacationListForAdmins
         /// counts leave; 0 for the WebKart administrator or on an error.
         /// </summary>
         public static int CountForAdmins(string adminPerno, int pageKind, int hierarchyCode, int permission, bool checkOwn)
         {
             int totalRowCount;
+            string year = BrirariaUtility.TodayDate()[4].ToString();
             try
             {
                 var param = new SqlParameter[]
                     {
                         new SqlParameter { ParameterName = "AdminPerno", Value = adminPerno },
                         new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6] },
-                    };
+                    }.Concat(RangeParameters(year + "/01/01", year + "/12/30")).ToArray();
                 string totalRowCountValue = string.Empty;
                 bool isFreeOFAdmin = Personels.IsFreeOFGroupManager(adminPerno);
                 if (!Personels.isWebKartAdmin() && !isFreeOFAdmin)
