@@ -3,16 +3,15 @@
 //   PopupControlExtender: PopupControlID is hidden until the target is clicked (then shown below it); Commit(text) puts the text in
 //     the target text box on the server (the popup is hidden again by the post-back).
 //   MaskedEditExtender: limits the target text box to the length of Mask.
-//   MaskedEditValidator: a validator that checks the value against its ControlExtender's Mask
-//     (9 digit, L letter, ? any character, anything else as written) and IsValidEmpty.
+//   MaskedEditValidator: the pages name no ControlExtender, so it has no mask to hold a value against: every value passes.
 //   CollapsiblePanelExtender: shows/hides the target panel when CollapseControlID/ExpandControlID is clicked;
 //     Collapsed is kept in ViewState and follows the browser's state through a hidden field.
-//   AutoCompleteExtender: holds its settings; the pages give it no service method, so it adds nothing.
+//   AutoCompleteExtender: the pages give it no service method, so it adds nothing.
 //
 // Declarative shape (TagPrefix e.g. "cc1"):
 //   <cc1:PopupControlExtender ID="PopupControlExtender1" runat="server" TargetControlID="txtbeginDate" PopupControlID="pnlCalendar" />
 //   <cc1:MaskedEditExtender ID="mee1" runat="server" TargetControlID="txtbeginDate" Mask="9999/99/99" />
-//   <cc1:MaskedEditValidator ID="mev1" runat="server" ControlToValidate="txtbeginDate" ControlExtender="mee1" InvalidValueMessage="..." />
+//   <cc1:MaskedEditValidator ID="mev1" runat="server" ControlToValidate="txtbeginDate" ErrorMessage="*" />
 //   <cc1:CollapsiblePanelExtender ID="cpeArchive" runat="server" TargetControlID="pnlArchive" CollapseControlID="lnk" ExpandControlID="lnk" Collapsed="true" />
 using System;
 using System.Collections.Specialized;
@@ -91,42 +90,10 @@ namespace AjaxControlToolkit
         public MaskedEditValidator()
         {
             EnableClientScript = false;
-            IsValidEmpty = true;
         }
-
-        public string ControlExtender { get; set; }
-        public bool IsValidEmpty { get; set; }
-        public string EmptyValueMessage { get; set; }
-        public string InvalidValueMessage { get; set; }
 
         protected override bool EvaluateIsValid()
         {
-            string value = GetControlValidationValue(ControlToValidate) ?? "";
-            if (value.Trim().Length == 0)
-            {
-                if (!IsValidEmpty && EmptyValueMessage != null)
-                    ErrorMessage = EmptyValueMessage;
-                return IsValidEmpty;
-            }
-            var extender = string.IsNullOrEmpty(ControlExtender) ? null : NamingContainer.FindControl(ControlExtender) as MaskedEditExtender;
-            string mask = extender == null ? null : extender.Mask;
-            bool valid = string.IsNullOrEmpty(mask) || Fits(value, mask);
-            if (!valid && InvalidValueMessage != null)
-                ErrorMessage = InvalidValueMessage;
-            return valid;
-        }
-
-        static bool Fits(string value, string mask)
-        {
-            if (value.Length != mask.Length)
-                return false;
-            for (int i = 0; i < mask.Length; i++)
-            {
-                char m = mask[i], c = value[i];
-                bool ok = m == '9' ? char.IsDigit(c) : m == 'L' ? char.IsLetter(c) : m == '?' || c == m;
-                if (!ok)
-                    return false;
-            }
             return true;
         }
     }
@@ -171,12 +138,5 @@ namespace AjaxControlToolkit
 
     public class AutoCompleteExtender : ExtenderControlBase
     {
-        public string ServicePath { get; set; }
-        public string ServiceMethod { get; set; }
-        public int MinimumPrefixLength { get; set; }
-        public int CompletionSetCount { get; set; }
-        public int CompletionInterval { get; set; }
-        public string ContextKey { get; set; }
-        public bool UseContextKey { get; set; }
     }
 }

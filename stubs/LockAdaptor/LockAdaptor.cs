@@ -61,21 +61,8 @@ namespace Briraria.LockAdaptor
     /// </summary>
     public class Dongle
     {
-        private readonly ApplicationType _applicationType;
-        private readonly string _host;
-        private readonly int _port;
-        private readonly int _timeout;
-        private readonly DateTime _releaseDate;
-        private readonly bool _flag;
-
         public Dongle(ApplicationType applicationType, string host, int port, int timeout, DateTime releaseDate, bool flag)
         {
-            _applicationType = applicationType;
-            _host = host;
-            _port = port;
-            _timeout = timeout;
-            _releaseDate = releaseDate;
-            _flag = flag;
         }
 
         public DongleErrorType VerifyAndGetLockData(out LockAdaptor lockAdaptor)

@@ -57,7 +57,6 @@ namespace Stimulsoft.Report
         public string ReportDescription { get; set; }
         public string ReportAlias { get; set; }
         public bool RightToLeft { get; set; }
-        public bool IsRendered { get { return RenderedHtml != null; } }
 
         /// <summary>The body of the rendered report (set by Render).</summary>
         public string RenderedHtml { get; private set; }
@@ -168,7 +167,7 @@ namespace Stimulsoft.Report
 
         public void ExportDocument(StiExportFormat format, Stream stream)
         {
-            if (!IsRendered)
+            if (RenderedHtml == null)
                 Render();
             new StiHtmlExportService().ExportHtml(this, stream);
         }

@@ -80,7 +80,7 @@ namespace Stimulsoft.Report.Web
                 if (handler != null)
                     handler(this, new StiReportDataEventArgs(current));
             }
-            if (!current.IsRendered)
+            if (current.RenderedHtml == null)
                 current.Render();
             return current;
         }

@@ -11,14 +11,10 @@ using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
-    public enum GridButtonColumnType { LinkButton, PushButton, ImageButton }
-
     [ParseChildren(true), PersistChildren(false)]
     public abstract class GridColumn
     {
         bool visible = true;
-        readonly TableItemStyle headerStyle = new TableItemStyle();
-        readonly TableItemStyle itemStyle = new TableItemStyle();
 
         internal RadGrid Owner { get; set; }
 
@@ -46,12 +42,6 @@ namespace Telerik.Web.UI
             }
         }
 
-        [PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TableItemStyle HeaderStyle { get { return headerStyle; } }
-
-        [PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public TableItemStyle ItemStyle { get { return itemStyle; } }
-
         internal virtual string DataFieldName { get { return null; } }
 
         internal string Key
@@ -68,7 +58,6 @@ namespace Telerik.Web.UI
 
         internal virtual void InitializeHeaderCell(TableCell cell, GridHeaderItem item)
         {
-            cell.ApplyStyle(HeaderStyle);
             RadGrid grid = item.OwnerTableView.OwnerGrid;
             string field = SortField;
             if (grid.AllowSorting && AllowSorting && !string.IsNullOrEmpty(field))
@@ -86,10 +75,7 @@ namespace Telerik.Web.UI
         }
 
         /// <summary>Creates the cell's controls; runs when the row is made from data and when it is made again on post-back.</summary>
-        internal virtual void InitializeCell(TableCell cell, GridDataItem item)
-        {
-            cell.ApplyStyle(ItemStyle);
-        }
+        internal virtual void InitializeCell(TableCell cell, GridDataItem item) { }
 
         /// <summary>Fills the cell from item.DataItem; runs only when the row is made from data.</summary>
         internal virtual void BindCell(TableCell cell, GridDataItem item) { }
@@ -109,24 +95,21 @@ namespace Telerik.Web.UI
             }
         }
 
-        internal static string Format(object value, string format)
+        internal static string Format(object value)
         {
-            if (value == null)
-                return "";
-            return string.IsNullOrEmpty(format) ? Convert.ToString(value, CultureInfo.CurrentCulture) : string.Format(CultureInfo.CurrentCulture, format, value);
+            return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
     }
 
     public class GridBoundColumn : GridColumn
     {
         public string DataField { get; set; }
-        public string DataFormatString { get; set; }
         public bool HtmlEncode { get; set; }
         internal override string DataFieldName { get { return DataField; } }
 
         internal override void BindCell(TableCell cell, GridDataItem item)
         {
-            string text = Format(Eval(item.DataItem, DataField), DataFormatString);
+            string text = Format(Eval(item.DataItem, DataField));
             if (HtmlEncode)
                 text = HttpUtility.HtmlEncode(text);
             cell.Text = text.Length == 0 ? "&nbsp;" : text;
@@ -149,10 +132,7 @@ namespace Telerik.Web.UI
             if (HeaderTemplate == null)
                 base.InitializeHeaderCell(cell, item);
             else
-            {
-                cell.ApplyStyle(HeaderStyle);
                 HeaderTemplate.InstantiateIn(cell);
-            }
         }
 
         internal override void InitializeCell(TableCell cell, GridDataItem item)
@@ -170,10 +150,6 @@ namespace Telerik.Web.UI
         public string CommandArgument { get; set; }
         public string Text { get; set; }
         public string DataTextField { get; set; }
-        public string DataTextFormatString { get; set; }
-        public string ImageUrl { get; set; }
-        public string ConfirmText { get; set; }
-        public GridButtonColumnType ButtonType { get; set; }
         internal override bool IsDataColumn { get { return false; } }
 
         internal override void InitializeCell(TableCell cell, GridDataItem item)
@@ -184,23 +160,14 @@ namespace Telerik.Web.UI
 
         internal Control CreateButton(string commandName, string text)
         {
-            string confirm = string.IsNullOrEmpty(ConfirmText) ? null : "if(!confirm('" + HttpUtility.JavaScriptStringEncode(ConfirmText) + "'))return false;";
-            switch (ButtonType)
-            {
-                case GridButtonColumnType.PushButton:
-                    return new Button { CommandName = commandName, CommandArgument = CommandArgument, Text = text, OnClientClick = confirm };
-                case GridButtonColumnType.ImageButton:
-                    return new ImageButton { CommandName = commandName, CommandArgument = CommandArgument, ImageUrl = ImageUrl, AlternateText = text, OnClientClick = confirm };
-                default:
-                    return new LinkButton { CommandName = commandName, CommandArgument = CommandArgument, Text = text, OnClientClick = confirm };
-            }
+            return new LinkButton { CommandName = commandName, CommandArgument = CommandArgument, Text = text };
         }
 
         internal override void BindCell(TableCell cell, GridDataItem item)
         {
             if (string.IsNullOrEmpty(DataTextField))
                 return;
-            string text = Format(Eval(item.DataItem, DataTextField), DataTextFormatString);
+            string text = Format(Eval(item.DataItem, DataTextField));
             var button = cell.Controls[0];
             if (button is IButtonControl)
                 ((IButtonControl)button).Text = text;
@@ -215,7 +182,6 @@ namespace Telerik.Web.UI
 
         internal override void InitializeCell(TableCell cell, GridDataItem item)
         {
-            cell.ApplyStyle(ItemStyle);
             cell.Controls.Add(CreateButton("Edit", EditText));
         }
     }

@@ -87,14 +87,12 @@ namespace Telerik.Web.UI
 
     public class RadComboBoxSelectedIndexChangedEventArgs : EventArgs
     {
-        public RadComboBoxSelectedIndexChangedEventArgs(string text, string oldText, string value, string oldValue)
+        public RadComboBoxSelectedIndexChangedEventArgs(string text, string value)
         {
-            Text = text; OldText = oldText; Value = value; OldValue = oldValue;
+            Text = text; Value = value;
         }
         public string Text { get; private set; }
-        public string OldText { get; private set; }
         public string Value { get; private set; }
-        public string OldValue { get; private set; }
     }
 
     public delegate void RadComboBoxSelectedIndexChangedEventHandler(object sender, RadComboBoxSelectedIndexChangedEventArgs e);
@@ -204,7 +202,7 @@ namespace Telerik.Web.UI
         {
             var handler = (RadComboBoxSelectedIndexChangedEventHandler)Events[SelectedIndexChangedKey];
             if (handler != null)
-                handler(this, new RadComboBoxSelectedIndexChangedEventArgs(SelectedItem.Text, oldItem == null ? "" : oldItem.Text, SelectedValue, oldItem == null ? "" : oldItem.Value));
+                handler(this, new RadComboBoxSelectedIndexChangedEventArgs(SelectedItem.Text, SelectedValue));
         }
 
         protected override void OnPreRender(EventArgs e)

@@ -46,7 +46,6 @@ namespace Telerik.Web.UI
             GridLines = GridLines.Both;
             CellPadding = 3;
             DataKeyNames = new string[0];
-            NoMasterRecordsText = "No records to display.";
         }
 
         public RadGrid OwnerGrid { get; private set; }
@@ -60,13 +59,9 @@ namespace Telerik.Web.UI
         [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridNestedViewItem)), Browsable(false)]
         public ITemplate NestedViewTemplate { get; set; }
 
-        public string NoMasterRecordsText { get; set; }
-
         public bool AllowPaging { get { return OwnerGrid.AllowPaging; } set { OwnerGrid.AllowPaging = value; } }
         public bool AllowSorting { get { return OwnerGrid.AllowSorting; } set { OwnerGrid.AllowSorting = value; } }
-        public bool AllowCustomPaging { get { return OwnerGrid.AllowCustomPaging; } set { OwnerGrid.AllowCustomPaging = value; } }
         public int PageSize { get { return OwnerGrid.PageSize; } set { OwnerGrid.PageSize = value; } }
-        public int VirtualItemCount { get { return OwnerGrid.VirtualItemCount; } set { OwnerGrid.VirtualItemCount = value; } }
         public bool AutoGenerateColumns { get { return OwnerGrid.AutoGenerateColumns; } set { OwnerGrid.AutoGenerateColumns = value; } }
 
         /// <summary>When true the grid shows the records in the order given (the page sorts them itself).</summary>
@@ -202,12 +197,10 @@ namespace Telerik.Web.UI
 
         public bool AllowPaging { get { return GetBool("AllowPaging", false); } set { ViewState["AllowPaging"] = value; } }
         public bool AllowSorting { get { return GetBool("AllowSorting", false); } set { ViewState["AllowSorting"] = value; } }
-        public bool AllowCustomPaging { get { return GetBool("AllowCustomPaging", false); } set { ViewState["AllowCustomPaging"] = value; } }
         public bool AutoGenerateColumns { get { return GetBool("AutoGenerateColumns", true); } set { ViewState["AutoGenerateColumns"] = value; } }
         public bool AllowMultiRowSelection { get { return GetBool("AllowMultiRowSelection", false); } set { ViewState["AllowMultiRowSelection"] = value; } }
         public int PageSize { get { return GetInt("PageSize", 10); } set { ViewState["PageSize"] = value; } }
         public int CurrentPageIndex { get { return GetInt("CurrentPageIndex", 0); } set { ViewState["CurrentPageIndex"] = value; } }
-        public int VirtualItemCount { get { return GetInt("VirtualItemCount", 0); } set { ViewState["VirtualItemCount"] = value; } }
 
         bool GetBool(string key, bool defaultValue) { object o = ViewState[key]; return o == null ? defaultValue : (bool)o; }
         int GetInt(string key, int defaultValue) { object o = ViewState[key]; return o == null ? defaultValue : (int)o; }
@@ -329,8 +322,7 @@ namespace Telerik.Web.UI
                     rows.Add(row);
 
             bool sourcePaged = SelectArguments != null && SelectArguments.MaximumRows > 0;
-            int total = sourcePaged ? (SelectArguments.RetrieveTotalRowCount ? SelectArguments.TotalRowCount : SelectArguments.StartRowIndex + rows.Count)
-                : AllowCustomPaging ? VirtualItemCount : rows.Count;
+            int total = sourcePaged ? (SelectArguments.RetrieveTotalRowCount ? SelectArguments.TotalRowCount : SelectArguments.StartRowIndex + rows.Count) : rows.Count;
             rows = Order(rows);
             int dataSetBase = 0;
             if (AllowPaging)
@@ -342,7 +334,7 @@ namespace Telerik.Web.UI
                     if (sourcePaged)
                         RequiresDataBinding = true;   // the data source gave the rows of a page past the end
                 }
-                if (!sourcePaged && !AllowCustomPaging)
+                if (!sourcePaged)
                 {
                     dataSetBase = CurrentPageIndex * PageSize;
                     rows = rows.Skip(dataSetBase).Take(PageSize).ToList();
@@ -481,7 +473,7 @@ namespace Telerik.Web.UI
                         break;
                     case 'E':
                         var none = new GridNoRecordsItem(masterTableView);
-                        none.Cells.Add(new TableCell { ColumnSpan = shownColumns.Count, Text = masterTableView.NoMasterRecordsText });
+                        none.Cells.Add(new TableCell { ColumnSpan = shownColumns.Count, Text = "No records to display." });
                         AddItem(none, false);
                         break;
                     case 'P':
@@ -523,7 +515,7 @@ namespace Telerik.Web.UI
             var parts = new List<string>();
             foreach (GridGroupByExpression g in groupByExpressions)
                 foreach (GridGroupByField f in g.SelectFields)
-                    parts.Add(HttpUtility.HtmlEncode((f.FieldAlias ?? f.FieldName) + ": " + GridColumn.Format(GridColumn.Eval(row, f.FieldName), null)));
+                    parts.Add(HttpUtility.HtmlEncode((f.FieldAlias ?? f.FieldName) + ": " + GridColumn.Format(GridColumn.Eval(row, f.FieldName))));
             return string.Join("; ", parts);
         }
 
