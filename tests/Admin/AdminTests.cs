@@ -3,19 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Briraria.WebKart.AddOnsProvider;
 using Briraria.WebKart.Domain;
 using BRIRARIA.ReportGenerator.Data.BussinessObjects;
-using BRIRARIA.ReportGenerator.Data.BussinessObjectsInterfaces;
 using BRIRARIA.ReportGenerator.Data.Helper;
 using BRIRARIA.ReportGenerator.Data.StiClassess;
 using BRIRARIA.ReportGenerator.WinKart;
 using Microsoft.CSharp;
-using Stimulsoft.Report;
 using WebKart;
 using Xunit;
 using Pattern = Briraria.WebKart.Domain.Pattern;
+using FilterConditionType = BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterConditionType;
+using FilterDataType = BRIRARIA.ReportGenerator.Data.Helper.Enums.FilterDataType;
 using PasswordRule = Briraria.WebKart.Domain.Enum.PasswordRule;
 
 namespace WinKart.Tests
@@ -119,7 +118,7 @@ namespace WinKart.Tests
         }
 
         [Fact]
-        public void CustomReportOfASavedDefinitionShowsTheUsersOwnRecord()
+        public void PermittedSavedReportRunsItsFilterOnTheUsersDays()
         {
             // CustomReports' set-up, for the signed-in staff member. The server as the first connection read it: once the Web API
             // tests have run in this process, ConfigurationManager.AppSettings reads empty.
@@ -129,30 +128,31 @@ namespace WinKart.Tests
             var persistance = new RepGenPersistanceProvider { ConnectionString = provider.ConnectionString };
             var repManager = new StiReportDataManager();
             provider.InitializeFixZone(repManager);
+            string y = BrirariaDbConnection.CreatedWinkartDbYearName(Year) + "..";
+            Db.Execute("DELETE FROM WorkGrp WHERE CODE = 913; INSERT INTO WorkGrp (CODE, NAME) VALUES (913, 'Day shift'); DELETE FROM " + y + "DayWork WHERE PERNO = @p0; " +
+                "INSERT INTO " + y + "DayWork (PERNO, DDATE, SECTION, WORKGROUP) VALUES (@p0, '01/05', '913', 913); INSERT INTO " + y + "DayWork (PERNO, DDATE, SECTION, WORKGROUP) VALUES (@p0, '02/05', '913', 913)", Staff);
 
-            // The definition the report designer saved for the personnel zone, and the user's permission to it.
+            // The daily-work report the designer saved with a date filter, and the user's permission to it.
             Directory.CreateDirectory(ExtensionsMethod.GetInstallPath("") + "\\DordenoSqlFunction");
             persistance.InitializeDataBase();
-            string template = "<Report Title=\"Staff\"><DataBand DataSource=\"EntityZone1\"><Column Field=\"FullEmployeeName\" Header=\"Name\" /><Column Field=\"SectionName\" Header=\"Section\" /></DataBand></Report>";
-            persistance.SaveReport(new RepGenReport { ZoneId = 9001, ReportParams = new RepGenReportParams { Name = "Staff list" },
-                ReportGeneratorTable = StiReportHelper.CreateReportTable(typeof(EntityZone1), null), DesignerBytes = Encoding.UTF8.GetBytes(template) });
-            long id = persistance.LoadReportsList(9001, true).Single(r => r.Value == "Staff list").Key;
+            var table = StiReportHelper.CreateReportTable(typeof(EntityZone25), null);
+            table.ReportGeneratorFields.First(f => f.Name == "DayWorkDDATE").FilterList.Add(new RepGenFilter { FieldName = "DayWorkDDATE", TableName = table.Name,
+                IsDateType = true, FilterDataType = FilterDataType.Date, FilterConditionType = FilterConditionType.Between, Value1 = Year + "/01/01", Value2 = Year + "/01/31" });
+            persistance.SaveReport(new RepGenReport { ZoneId = 9025, ReportParams = new RepGenReportParams { Name = "Daily work" }, ReportGeneratorTable = table, DesignerBytes = new byte[] { 1, 2, 3 } });
+            long id = persistance.LoadReportsList(9025, true).Single(r => r.Value == "Daily work").Key;
             Db.Execute("INSERT INTO ReportPermission (Perno, ReportId) VALUES (@p0, @p1)", Staff, id);
 
-            // The report button, then CustomReportView's rendering of the data.
-            long reportId = persistance.LoadReportsList(9001, true).Keys.Single(k => ReportPermission.GetPermission(Staff).Contains(k.ToString()));
+            // The report list keeps the user's reports; the run button loads the chosen one with its filters and runs its zone.
+            long reportId = persistance.LoadReportsList(9025, true).Keys.Single(k => ReportPermission.GetPermission(Staff).Contains(k.ToString()));
             RepGenReport report = persistance.LoadReport(reportId, true);
             Assert.True(WebSelectedPerson.InsertSelectedPerson(Staff, null, false));
             var ds = new DataSet();
-            var zone = repManager.ZoneList.First(z => z.Id == 9001);
             provider.Initialize(repManager, null, null, false);
-            zone.ExecuteMethod(new object(), ds, "", new List<IReportGeneratorFilter>(), new List<object>(), new List<string>());
+            repManager.ZoneList.First(z => z.Id == 9025).ExecuteMethod(new object(), ds, null,
+                report.ReportGeneratorTable.ReportGeneratorFields.SelectMany(f => f.FilterList).ToList(), new List<object>(), new List<string>());
 
-            var view = new StiReport();
-            view.Load(report.DesignerBytes);
-            view.RegBusinessObject("Database", report.ReportGeneratorTable.Name, ds.Tables.Cast<object>().First());
-            view.Render();
-            Assert.Contains("<tbody><tr><td>Mina Staff</td><td>Stores</td></tr></tbody>", view.RenderedHtml);
+            Assert.Equal(new[] { "9132 01/05" }, ds.Tables["EntityZone25"].Rows.Cast<DataRow>().Select(r => r["PersonPERNO"] + " " + r["DayWorkDDATE"]));
+            Assert.Equal(new byte[] { 1, 2, 3 }, report.DesignerBytes);
         }
 
         [Fact]

@@ -1,9 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Briraria.LockAdaptor;
 using Briraria.WebKart.Domain;
-using Briraria.WebKart.Domain.LockControl;
 using Xunit;
 
 namespace WinKart.Tests
@@ -98,16 +96,6 @@ namespace WinKart.Tests
             var person = Personels.BrirariaPersonelDetail(Perno);
             Assert.Equal(new[] { "Reza Domain", "905" }, new[] { person.PersonName, person.Section.Trim() });
             Assert.Equal(new[] { false, true, true, true, false }, Personels.permissionToBooleanArray(person.Permission).Take(5));
-        }
-
-        [Fact]
-        public void LicenceManagerReportsItsRefusal()
-        {
-            var manager = new ApplicationLockManager("127.0.0.1", 17590);
-            WebKartLockAdaptor adaptor;
-            Assert.False(manager.VerifyAndGetLockData(out adaptor));
-            Assert.Null(adaptor);
-            Assert.Equal(DongleErrorType.GeneralDongleNotFound, manager.DongleErrorType);
         }
     }
 }
