@@ -404,7 +404,7 @@ namespace WebKartApi.Controllers
             try
             {
                 response.ResponseResultType = Models.Enum.ResponseResultType.Ok;
-                response.Values = BrirariaDbConnection.loadConfig(HostingEnvironment.MapPath("~/Web.Config"));
+                response.Values = BrirariaDbConnection.loadConfig(HostingEnvironment.MapPath("~/Web.config"));
             }
             catch (Exception ex)
             {
@@ -465,7 +465,7 @@ namespace WebKartApi.Controllers
 
                 adminPass = newPass;
 
-                response.ResponseResultType = (BrirariaDbConnection.saveConfig(HostingEnvironment.MapPath("~/Web.Config"), null, ServerName, DBName, DBUserName, DBPassWord, winPrsDbName, winPrsDbuser, winPrsDbPass, lockServer, lockPort, adminPass, out result) ? Models.Enum.ResponseResultType.Ok : Models.Enum.ResponseResultType.Fail);
+                response.ResponseResultType = (BrirariaDbConnection.saveConfig(HostingEnvironment.MapPath("~/Web.config"), null, ServerName, DBName, DBUserName, DBPassWord, winPrsDbName, winPrsDbuser, winPrsDbPass, lockServer, lockPort, adminPass, out result) ? Models.Enum.ResponseResultType.Ok : Models.Enum.ResponseResultType.Fail);
                 response.Message = result;
                 response.Values = response.ResponseResultType == Models.Enum.ResponseResultType.Ok;
             }
