@@ -162,7 +162,7 @@ namespace Briraria.WebKart.Domain
             StringBuilder strQuery = new StringBuilder();
             strQuery.Append("SELECT io.id, io.id AS PAGENO, io.PERNO, io.CLOCKDATE, io.CLOCKTIME, io.IO_TYPE, io.status, io.requestDate, io.requestTime, io.lastChangeDate, ");
             strQuery.Append("io.isTransfer, io.userDescription, io.adminDescription, io.approvedBy, 1 AS DBKIND, SUBSTRING(io.CLOCKDATE, 1, 4) AS Year, ");
-            strQuery.Append("io.ComCode AS ClockMachineNo, c.NAME AS ClockName, io.EvacuationSystem ");
+            strQuery.Append("CAST(io.ComCode AS nvarchar(100)) AS ClockMachineNo, c.NAME AS ClockName, io.EvacuationSystem ");
             strQuery.Append("FROM " + Dbname + "..webClockDmp io LEFT OUTER JOIN " + Dbname + "..Clocks c ON c.CODE = io.ClockCode WHERE io.PERNO = @perno ");
             if (!string.IsNullOrEmpty(beginDate))
                 strQuery.Append("AND io.CLOCKDATE >= @beginDate ");
@@ -391,7 +391,7 @@ namespace Briraria.WebKart.Domain
         {
             StringBuilder strQuery = new StringBuilder();
             strQuery.Append("SELECT io.id, io.PERNO, io.CLOCKDATE, io.CLOCKTIME, io.IO_TYPE, io.status, io.requestDate, io.requestTime, io.lastChangeDate, io.isTransfer AS IsTransfer, ");
-            strQuery.Append("io.userDescription, io.adminDescription, io.approvedBy, io.ClockCode AS Code, io.ComCode AS ClockMachineNo, c.NAME AS clockName, io.SystemName, io.EvacuationSystem, ");
+            strQuery.Append("io.userDescription, io.adminDescription, io.approvedBy, CAST(io.ClockCode AS nvarchar(100)) AS Code, CAST(io.ComCode AS nvarchar(100)) AS ClockMachineNo, io.ComCode, c.NAME AS clockName, io.SystemName, io.EvacuationSystem, ");
             strQuery.Append("(RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME)) AS PersonName, pr.SECTION AS Section ");
             strQuery.Append("FROM " + Dbname + "..webClockDmp io ");
             strQuery.Append("INNER JOIN " + Dbname + "..person person ON person.PERNO = io.PERNO ");
