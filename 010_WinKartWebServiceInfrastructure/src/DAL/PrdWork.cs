@@ -19,11 +19,13 @@ namespace WinKartWebService.Infrastructure.DAL
         }
 
         /// <summary>
-        /// تاریخ شروع و پایان (yyyy/MM/dd) دوره یا ماه شماره inputNumber برای پرسنل
+        /// تاریخ شروع و پایان (yyyy/MM/dd) دوره یا ماه شماره inputNumber برای پرسنل، و نوع آن: "1" ماهیانه، "0" دوره ای
         /// </summary>
         public static List<string> GetPeriodBeginAndEndDateIo(string perno, string inputNumber, int year)
         {
-            return BrirariaUtility.FindBeginAndEndDate(perno, inputNumber, year);
+            List<string> days = BrirariaUtility.FindBeginAndEndDate(perno, inputNumber, year);
+            days.Add(BrirariaUtility.IsMonth(perno) ? "1" : "0");
+            return days;
         }
     }
 }
