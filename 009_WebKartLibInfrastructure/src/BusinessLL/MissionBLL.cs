@@ -355,6 +355,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
         /// </returns>
         public int CountMissionListForAdmins(string adminPerno)
         {
+            adminPerno = Utility.CreateValidPerson(adminPerno);
             return _mission.CountMissionListForAdmins(adminPerno);
         }
 

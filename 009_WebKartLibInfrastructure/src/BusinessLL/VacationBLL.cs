@@ -657,6 +657,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
 
         public int CountVacationListForAdmins(string adminPerno)
         {
+            adminPerno = CommonUtility.CreateValidPerson(adminPerno);
             return _vacation.CountVacationListForAdmins(adminPerno);
         }
 
