@@ -130,7 +130,7 @@ namespace WebKartApi.Controllers
                         var pushSubscription = new PushSubscription(item["EndPoint"].ToString(), item["P256dh"].ToString(), item["Auth"].ToString());
 
                         var webPushClient = new WebPushClient();
-                        webPushClient.SetVapidDetails("mailto:push@notify.example", "VAPID_PUBLIC_KEY", "VAPID_PRIVATE_KEY");
+                        webPushClient.SetVapidDetails("mailto:push@notify.example", System.Configuration.ConfigurationManager.AppSettings["VapidPublicKey"], System.Configuration.ConfigurationManager.AppSettings["VapidPrivateKey"]);
 
                         webPushClient.SendNotification(pushSubscription, JsonConvert.SerializeObject(notificationModel));
                     }
@@ -200,7 +200,7 @@ namespace WebKartApi.Controllers
                         var pushSubscription = new PushSubscription(item["EndPoint"].ToString(), item["P256dh"].ToString(), item["Auth"].ToString());
 
                         var webPushClient = new WebPushClient();
-                        webPushClient.SetVapidDetails("mailto:push@notify.example", "VAPID_PUBLIC_KEY", "VAPID_PRIVATE_KEY");
+                        webPushClient.SetVapidDetails("mailto:push@notify.example", System.Configuration.ConfigurationManager.AppSettings["VapidPublicKey"], System.Configuration.ConfigurationManager.AppSettings["VapidPrivateKey"]);
 
                         webPushClient.SendNotification(pushSubscription, JsonConvert.SerializeObject(notificationModel));
                     }
