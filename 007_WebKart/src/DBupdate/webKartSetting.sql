@@ -76,6 +76,8 @@ CREATE TABLE [@DBNAME].[dbo].[webkartSetting] (
     [CheckBeginTimeMissionForNextDays] bit NOT NULL DEFAULT 0,
     [AutoAcceptGeoIo] bit NULL,
     [CheckBeginVacationConflict] bit NULL,
+    [LastYearMorLeft] int NULL,
+    [DisableMorRemaining] int NULL,
     [ExtraWorkWorkDaysLimitationStartTime] char(5) NULL,
     [ExtraWorkWorkDaysLimitationEndTime] char(5) NULL,
     [ExtraWorkOffDaysLimitationStartTime] char(5) NULL,

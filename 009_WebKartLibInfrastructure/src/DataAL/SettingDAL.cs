@@ -207,7 +207,7 @@ namespace WebKartLib.Infrastructure.DataAL
             try
             {
                 WebSetting.UpdateSomeAddedField(webSetting.canNotAddMorInHoliday, webSetting.canNotAddMorAfterHoliday,
-                                                webSetting.disableLeftMor,
+                                                webSetting.disableLeftMor, webSetting.lastYearMorLeft,
                                                 webSetting.saveMissionTime, webSetting.commentRequired,
                                                 webSetting.commentRequiredForExtraWork,
                                                 webSetting.commentRequiredForVacation, webSetting.commentRequiredForIo,
@@ -217,7 +217,8 @@ namespace WebKartLib.Infrastructure.DataAL
                                                 webSetting.maxhourlyVacationPerYear,
                                                 webSetting.checkBeginTimeVacationForNextDays,
                                                 webSetting.checkBeginTimeMissionForNextDays, webSetting.AutoAcceptGeoIo,
-                                                webSetting.CheckBeginVacationConflict);
+                                                webSetting.CheckBeginVacationConflict,
+                                                webSetting.disableMorRemaining);
 
                 return true;
             }
@@ -290,14 +291,14 @@ namespace WebKartLib.Infrastructure.DataAL
                                                  webSetting.teloranceForBeginTimeVacation,
                                                  webSetting.teloranceForBeginTimeMission,
                                                  webSetting.limitOnTimmingMissionLength, webSetting.maxMisInDay,
-                                                 webSetting.beginTimeVacationCount, webSetting.beginTimeMissionCount);
-                WebSetting.UpdateExtraLimitation(webSetting.extraWorkOffDaysLimitationStartTime,
+                                                 webSetting.beginTimeVacationCount, webSetting.beginTimeMissionCount,
+                                                 webSetting.extraWorkOffDaysLimitationStartTime,
                                                  webSetting.extraWorkOffDaysLimitationEndTime,
                                                  webSetting.extraWorkAgreementOffDaysLimitationStartTime,
                                                  webSetting.extraWorkAgreementOffDaysLimitationEndTime,
                                                  webSetting.extraWorkWorkDaysLimitationStartTime,
-                                                 webSetting.extraWorkWorkDaysLimitationEndTime);
-                WebSetting.UpdateMissionsLimitation(webSetting.missionsOffDaysLimitationStartTime,
+                                                 webSetting.extraWorkWorkDaysLimitationEndTime,
+                                                 webSetting.missionsOffDaysLimitationStartTime,
                                                  webSetting.missionsOffDaysLimitationEndTime,
                                                  webSetting.missionsAgreementOffDaysLimitationStartTime,
                                                  webSetting.missionsAgreementOffDaysLimitationEndTime,

@@ -690,6 +690,42 @@ namespace Briraria.WebKart.Domain
                 sqlParameters);
         }
 
+        /// <summary>
+        /// The limitation days together with the overtime and mission time windows.
+        /// </summary>
+        public static void UpdateLimitationDays(string vacationPreDay, string vacationEndDay, string ioEndDay,
+                                                string enableAfterEmployee, string maxMorInDay, string motanavebDay,
+                                                string motavaliDay, string maxIoRequestInPeriod, string maxMorInPeriod,
+                                                string missionPreday, string missionNextDay, string extraworkPreDay,
+                                                string extraWorkNextDay, string maxVacation,
+                                                string ewStatusAfterDeadLine, string ioStatusAfterDeadLine,
+                                                string vacStatusAfterDeadLine, string misStatusAfterDeadLine,
+                                                string deadLineConfirmExtraWork, string deadLineConfirmIo,
+                                                string deadLineConfirmVacation, string deadLineConfirmMission,
+                                                string missionCount, string vacationCount, string teloranceForBeginTimeVacation,
+                                                string teloranceForBeginTimeMission, string limitOnTimmingMissionLength,
+                                                string maxMisInDay,
+                                                string beginTimeVacationCount, string beginTimeMissionCount,
+                                                string extraWorkOffDaysStartTime, string extraWorkOffDaysEndTime,
+                                                string extraWorkAgreementOffDaysStartTime, string extraWorkAgreementOffDaysEndTime,
+                                                string extraWorkWorkDaysStartTime, string extraWorkWorkDaysEndTime,
+                                                string missionsOffDaysStartTime, string missionsOffDaysEndTime,
+                                                string missionsAgreementOffDaysStartTime, string missionsAgreementOffDaysEndTime,
+                                                string missionsWorkDaysStartTime, string missionsWorkDaysEndTime)
+        {
+            UpdateLimitationDays(vacationPreDay, vacationEndDay, ioEndDay, enableAfterEmployee, maxMorInDay, motanavebDay,
+                                 motavaliDay, maxIoRequestInPeriod, maxMorInPeriod, missionPreday, missionNextDay, extraworkPreDay,
+                                 extraWorkNextDay, maxVacation, ewStatusAfterDeadLine, ioStatusAfterDeadLine,
+                                 vacStatusAfterDeadLine, misStatusAfterDeadLine, deadLineConfirmExtraWork, deadLineConfirmIo,
+                                 deadLineConfirmVacation, deadLineConfirmMission, missionCount, vacationCount,
+                                 teloranceForBeginTimeVacation, teloranceForBeginTimeMission, limitOnTimmingMissionLength,
+                                 maxMisInDay, beginTimeVacationCount, beginTimeMissionCount);
+            UpdateExtraLimitation(extraWorkOffDaysStartTime, extraWorkOffDaysEndTime, extraWorkAgreementOffDaysStartTime,
+                                  extraWorkAgreementOffDaysEndTime, extraWorkWorkDaysStartTime, extraWorkWorkDaysEndTime);
+            UpdateMissionsLimitation(missionsOffDaysStartTime, missionsOffDaysEndTime, missionsAgreementOffDaysStartTime,
+                                     missionsAgreementOffDaysEndTime, missionsWorkDaysStartTime, missionsWorkDaysEndTime);
+        }
+
         public static void UpdateportalAccess(String portalAccessUserName, String portalAccessPassword,
                                               String portalHomePage, String portalErrorPage, Int16 logOutMode)
         {
@@ -750,6 +786,32 @@ namespace Briraria.WebKart.Domain
                 new System.Data.SqlClient.SqlParameter("@limitForOrdinaryVacation", ToDbValue(limitForOrdinaryVacation))
             };
             BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams(sqlcommand, sqlParameters);
+        }
+
+        /// <summary>
+        /// The added fields together with last year's leave left and the leave-remaining switch.
+        /// </summary>
+        public static void UpdateSomeAddedField(String canNotAddMorInHoliday, String canNotAddMorAfterHoliday,
+                                                String disableLeftMor, String lastYearMorLeft, String saveMissionTime,
+                                                string commentRequired, string commentRequiredForExtraWork,
+                                                string commentRequiredForVacation, string commentRequiredForIo,
+                                                string inBeginTimeVacation, string inBeginTimeMission,
+                                                string checkIoInVacation, string checkIoInMission,
+                                                string limitForOrdinaryVacation, Double maxhourlyVacationPerYear, bool checkBeginTimeVacationForNextDays, bool checkBeginTimeMissionForNextDays,
+                                                bool AutoAcceptGeoIo, bool CheckBeginVacationConflict, String disableMorRemaining)
+        {
+            UpdateSomeAddedField(canNotAddMorInHoliday, canNotAddMorAfterHoliday, disableLeftMor, saveMissionTime, commentRequired,
+                                 commentRequiredForExtraWork, commentRequiredForVacation, commentRequiredForIo, inBeginTimeVacation,
+                                 inBeginTimeMission, checkIoInVacation, checkIoInMission, limitForOrdinaryVacation,
+                                 maxhourlyVacationPerYear, checkBeginTimeVacationForNextDays, checkBeginTimeMissionForNextDays,
+                                 AutoAcceptGeoIo, CheckBeginVacationConflict);
+            BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams("UPDATE " + DbName + "..webkartSetting SET LastYearMorLeft = @lastYearMorLeft" +
+                                             ", DisableMorRemaining = @disableMorRemaining",
+                new[]
+                {
+                    new System.Data.SqlClient.SqlParameter("@lastYearMorLeft", ToDbValue(lastYearMorLeft)),
+                    new System.Data.SqlClient.SqlParameter("@disableMorRemaining", ToDbValue(disableMorRemaining))
+                });
         }
 
         public static void updateClock(bool allowSelect)
