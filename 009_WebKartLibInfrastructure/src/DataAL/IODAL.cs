@@ -195,7 +195,7 @@ namespace WebKartLib.Infrastructure.DataAL
 
         public DataSet GetIo(string perNo, string beginDate, string beginTime, string year)
         {
-            return WinKartWebService.Infrastructure.DAL.IoInfo.GetIo(perNo, beginDate, beginTime, year);
+            return WinKartWebService.Infrastructure.BAL.IoInfo.GetIoInfo(perNo, beginDate, beginTime, year);
         }
 
         public static int GetIoCountForOneDay(string perno, string date)
