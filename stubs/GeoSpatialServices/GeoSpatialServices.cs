@@ -1,3 +1,5 @@
+// Stand-in for SQL Server's spatial types (Microsoft.SqlServer.Types), which Entity Framework's DbGeography needs and Mono lacks;
+// compiled into WebKartApi (008) by its project file.
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Spatial;
