@@ -28,6 +28,7 @@ namespace WinKart.Tests
 
         static HttpClient NewClient()
         {
+            System.Data.Entity.DbConfiguration.SetConfiguration(new WebKartApi.Helpers.GeoDbConfiguration()); // as Global.asax starts the API
             var config = new HttpConfiguration();
             WebKartApi.WebApiConfig.Register(config);
             return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
@@ -119,32 +120,135 @@ namespace WinKart.Tests
             Assert.Contains(list["Values"], leave => Latin(leave["BeginDate"]) == Year + "/01/05");
         }
 
+        static object Saved(string table, string column, string date) =>
+            Db.Query("SELECT " + column + " FROM " + BrirariaDbConnection.CreatedWinkartDbYearName(Year) + ".." + table +
+                " WHERE LTRIM(PERNO) = @p0 AND BEGINDATE = @p1", Perno, date).Rows.Cast<System.Data.DataRow>().Single()[0];
+
         [Fact]
         public void AMissionIsAdded()
         {
-            var added = Send(HttpMethod.Post, "AddMission", new
+            Send(HttpMethod.Post, "AddMission", new
             {
                 Perno, BeginDate = Year + "/01/08", EndDate = Year + "/01/08", BeginTime = "", EndTime = "",
                 Place = "office", CityCode = "1", Description = "mission", MissionType = 908
             });
-            Assert.Equal(1, (int)added["ResponseResultType"]);
+            Assert.Equal("office", Saved("AskMission", "LOCATION", "01/08"));
         }
 
         [Fact]
-        public void AnInOutRequestIsAdded()
+        public void AnInOutCorrectionIsInTheArchiveAndItsDetail()
         {
-            var added = Send(HttpMethod.Post, "AddIo", new { Perno, InDate = Year + "/01/09", InTime = "08:10", ClockValue = "", Description = "io", IoKind = "1" });
-            Assert.Equal(1, (int)added["ResponseResultType"]);
+            Send(HttpMethod.Post, "AddIo", new { Perno, InDate = Year + "/01/09", InTime = "08:10", ClockValue = "", Description = "io", IoKind = "1" });
+            var archive = Send(HttpMethod.Get, "api/IOInfo/GetIoListForArchive?perno=9008&beginDate=" + Year + "/01/09&endDate=" + Year +
+                "/01/09&searchKind=5&sortType=DESC&sortExpression=CLOCKDATE")["Values"].Single();
+            Assert.Equal("08:10", Latin(archive["ClockTime"]));
+
+            var detail = Send(HttpMethod.Get, "api/IOInfo/GetIoDetail?id=" + archive["Id"] + "&year=" + Year)["Values"].Single();
+            Assert.Equal(new[] { "io", Year + "/01/09" }, new[] { (string)detail["UserDescription"], Latin(detail["ClockDate"]) });
         }
 
         [Fact]
         public void AnOvertimeRequestIsAdded()
         {
-            var added = Send(HttpMethod.Post, "InsertExtraWork", new
+            Send(HttpMethod.Post, "InsertExtraWork", new
             {
                 perno = Perno, beginDate = Year + "/01/10", beginTime = "16:00", endDate = Year + "/01/10", endTime = "18:00", userDescription = "overtime"
             });
-            Assert.Equal(1, (int)added["ResponseResultType"]);
+            Assert.Equal("overtime", Saved("webExtraWorkRequest", "USERDESCRIPTION", "01/10"));
+        }
+
+        // The API in its own site's application domain, with its Web.config (this process's configuration is not the site's).
+        static readonly Lazy<SiteJob.SiteHost> Site = new Lazy<SiteJob.SiteHost>(() => Portal.Site("008_WebKartApi"));
+
+        static JObject SendToSite(string verb, string url, object body, params string[] headers)
+        {
+            string answer = Site.Value.Send(verb, url.Split('?')[0], url.Contains("?") ? url.Split('?')[1] : "",
+                headers.Concat(new[] { "Content-Type: application/json" }).ToArray(), body == null ? "" : JsonConvert.SerializeObject(body));
+            return JObject.Parse(answer.Substring(answer.IndexOf("\n\n") + 2));
+        }
+
+        [Fact]
+        public void LoadConfigGivesTheServerAndDatabaseOfWebConfig()
+        {
+            var values = SendToSite("GET", "LoadConfig", null)["Values"];
+            Assert.Equal(new[] { "127.0.0.1,14330", "WinKart" }, new[] { (string)values["ServerName"], (string)values["DBName"] });
+        }
+
+        [Fact]
+        public void ThePeriodGivesItsBeginEndAndKind()
+        {
+            var period = Send(HttpMethod.Get, "api/IOInfo/GetPeriodBeginAndEndDate?employeeId=9008&periodNumber=2&year=" + Year)["Values"].Single();
+            Assert.Equal(new[] { Year + "/02/01", Year + "/02/31", "1" }, new[] { (string)period["BeginDate"], (string)period["EndDate"], (string)period["Type"] });
+        }
+
+        [Fact]
+        public void ASectionManagerAndAPatternAreSavedAndReadBack()
+        {
+            Send(HttpMethod.Post, "api/Sections/AddSectionAdmin?sectionCode=908&perno=9008");
+            Assert.Contains(Send(HttpMethod.Get, "api/Sections/GetWebSectionsAdmins?SectionId=")["Values"]["Table"],
+                admin => Latin(admin["perno"]) == Perno && Latin(admin["sectionCode"]) == "908");
+
+            Send(HttpMethod.Post, "api/Pattern/AddPattern?name=night");
+            Assert.Contains(Send(HttpMethod.Get, "api/Pattern/GetPatternList")["Values"]["Table"], pattern => (string)pattern["PatternName"] == "night");
+        }
+
+        [Fact]
+        public void AClockInInsideAFenceIsAllowedAndOneOutsideRefused()
+        {
+            Db.Execute("DELETE FROM GeoLocation; INSERT INTO GeoLocation (Name, Lat, Long, Radius) VALUES ('gate', 35.7, 51.4, 100)");
+            Func<string, JObject> clockIn = longitude => Send(HttpMethod.Post, "api/GeoLocation/IsValidLocation", new
+            {
+                Longtitude = longitude, Latitude = "35.7", Perno, Section = "908", PersonnelList = new string[0], SectionList = new string[0]
+            });
+            Assert.True((bool)clockIn("51.4005")["Values"]);
+            Assert.Equal("OutOfRangeLocation", (string)clockIn("51.41")["RealMessage"]);
+        }
+
+        [Fact]
+        public void AMessageIsSentAndRead()
+        {
+            Send(HttpMethod.Post, "api/Message/NewMessage", new { fromid = Admin, toid = Perno, subject = "hello", message = "text", isForced = false });
+            Func<JToken> inbox = () => Send(HttpMethod.Get, "api/Message/GetInbox?perno=9008")["Values"]["Table"].Single(m => (string)m["Subject"] == "hello");
+            Assert.Equal("", (string)inbox()["ReadDate"]);
+
+            Send(HttpMethod.Post, "api/Message/MarkAsRead?messageId=" + Latin(inbox()["MessageId"]));
+            Assert.NotEqual("", (string)inbox()["ReadDate"]);
+        }
+
+        [Fact]
+        public void ASubscriptionReceivesAWebPush()
+        {
+            var listener = new HttpListener();
+            string endpoint = "http://127.0.0.1:" + FreePort() + "/push/";
+            listener.Prefixes.Add(endpoint);
+            listener.Start();
+            var pushed = listener.GetContextAsync();
+            string[] signedIn = { "Username: " + Perno, "Token: " + SendToSite("POST", "LoginPersonel", new { UserName = Perno, Password })["Values"] };
+            var browserKeys = WebPush.VapidHelper.GenerateVapidKeys(); // a P-256 pair: its public key serves as the browser's
+            SendToSite("POST", "api/Notification/AddSubscription", new
+            {
+                Name = "phone", Endpoint = endpoint, P256dh = browserKeys.PublicKey, Auth = "AAECAwQFBgcICQoLDA0ODw", EmployeeId = Perno
+            }, signedIn);
+            var sent = System.Threading.Tasks.Task.Run(() => SendToSite("POST", "api/Notification/SendNotification?senderPerno=9008&recieverPerno=9008" +
+                "&RequestType=Vacation&requestState=Approve&date=" + Year + "/01/05&time=10:00", null, signedIn));
+
+            Assert.True(pushed.Wait(30000));
+            var request = pushed.Result.Request; // signed with the VAPID key of the API's Web.config, the payload encrypted for the subscription
+            Assert.Contains("BGMXpZchKQA2TdnHP5M281DkqidFkn8gQhswtunMMY0lBZFL-IOiPZSB4eZmNAZdWu6QZfopdSgUyLfmMZQwb1o", request.Headers["Authorization"] + request.Headers["Crypto-Key"]);
+            Assert.True(request.ContentLength64 > 0);
+            pushed.Result.Response.StatusCode = 201;
+            pushed.Result.Response.Close();
+            Assert.Equal(1, (int)sent.Result["ResponseResultType"]);
+            listener.Stop();
+        }
+
+        static int FreePort()
+        {
+            var socket = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            return port;
         }
 
         [Fact]
