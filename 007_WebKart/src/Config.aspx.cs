@@ -560,7 +560,7 @@ namespace WebKart
             lblSystemNameActive.Text = "وب کارت";
             if (result == DongleErrorType.NOT_ACTIVE)
             {
-                var serialKey = BrirariaUtility.ConevertFarsiNumberToLatin(lockAdaptor.ComputerId);
+                var serialKey = lockAdaptor.ComputerId.ConevertFarsiNumberToLatin();
                 lblComputerIdActive.Text = serialKey.Substring(0, 5) + "-" + serialKey.Substring(5, 5) + "-" + serialKey.Substring(10, 5) + "-" + serialKey.Substring(15, 5) + "-" + serialKey.Substring(20, 5);
                 btnActive.Visible = true;
             }
@@ -615,7 +615,7 @@ namespace WebKart
 
             if (result == DongleErrorType.NOT_ACTIVE)
             {
-                var serialKey = BrirariaUtility.ConevertFarsiNumberToLatin(this.lockAdaptor.ComputerId);
+                var serialKey = this.lockAdaptor.ComputerId.ConevertFarsiNumberToLatin();
                 computerId = serialKey.Substring(0, 5) + "-" + serialKey.Substring(5, 5) + "-" + serialKey.Substring(10, 5) + "-" + serialKey.Substring(15, 5) + "-" + serialKey.Substring(20, 5);
             }
             else
@@ -671,7 +671,7 @@ namespace WebKart
                         SetPromptSuccess(talriVanResource.ResourceManager.GetString(result.ToString()));
             if (result == DongleErrorType.LICENSE_INVALID)
             {
-                SetPromptSuccess("<br />کاربر گرامی: اعتبار تاریخ پشتیبانی از " + BrirariaUtility.ConvertMiladiToShamsi(Convert.ToDateTime(lockAdaptor.SupportBeginTime))[0] + " تا " + BrirariaUtility.ConvertMiladiToShamsi(Convert.ToDateTime(lockAdaptor.SupportEndTime))[0] + " می باشد");
+                SetPromptSuccess("<br />کاربر گرامی: اعتبار تاریخ پشتیبانی از " + Convert.ToDateTime(lockAdaptor.SupportBeginTime).ConvertMiladiToShamsi()[0] + " تا " + Convert.ToDateTime(lockAdaptor.SupportEndTime).ConvertMiladiToShamsi()[0] + " می باشد");
             }
             Session.RemoveAll();
             var lockManager = (ApplicationLockManager)Application["appLockManager"];

@@ -215,13 +215,13 @@ namespace WebKart.talriVan
                     lblError.Text = talriVanResource.wrongTime;
                     return;
                 }
-                if (DateTime.Parse(BrirariaUtility.ConvertShamsiToMiladi(txtbeginDate.Text.Trim()).ToShortDateString() + " " + txtBeginTime.Text.Trim()) >= DateTime.Parse(BrirariaUtility.ConvertShamsiToMiladi(txtEndDate.Text.Trim()).ToShortDateString() + " " + txtEndTime.Text.Trim()))
+                if (DateTime.Parse(txtbeginDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() + " " + txtBeginTime.Text.Trim()) >= DateTime.Parse(txtEndDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() + " " + txtEndTime.Text.Trim()))
                 {
                     lblError.Text = talriVanResource.CompareTimes;
                     return;
                 }
-                DateTime beginTimePlusBeginDate = DateTime.Parse(BrirariaUtility.ConvertShamsiToMiladi(txtbeginDate.Text.Trim()).ToShortDateString() + " " + txtBeginTime.Text.Trim());
-                DateTime endTimePlusEndDate = DateTime.Parse(BrirariaUtility.ConvertShamsiToMiladi(txtEndDate.Text.Trim()).ToShortDateString() + " " + txtEndTime.Text.Trim());
+                DateTime beginTimePlusBeginDate = DateTime.Parse(txtbeginDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() + " " + txtBeginTime.Text.Trim());
+                DateTime endTimePlusEndDate = DateTime.Parse(txtEndDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() + " " + txtEndTime.Text.Trim());
                 if(txtEndDate.Text.Trim()==txtbeginDate.Text.Trim())
                 {
                     if(beginTimePlusBeginDate>=endTimePlusEndDate)
@@ -245,7 +245,7 @@ namespace WebKart.talriVan
             }
             else
             {
-                if (BrirariaUtility.ConvertShamsiToMiladi(txtbeginDate.Text.Trim()).ToShortDateString() == BrirariaUtility.ConvertShamsiToMiladi(txtEndDate.Text.Trim()).ToShortDateString() && !string.IsNullOrEmpty(txtBeginTime.Text.Trim()) && !string.IsNullOrEmpty(txtBeginTime.Text.Trim()) && txtBeginTime.Text.Trim() == txtEndTime.Text.Trim())
+                if (txtbeginDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() == txtEndDate.Text.Trim().ConvertShamsiToMiladi().ToShortDateString() && !string.IsNullOrEmpty(txtBeginTime.Text.Trim()) && !string.IsNullOrEmpty(txtBeginTime.Text.Trim()) && txtBeginTime.Text.Trim() == txtEndTime.Text.Trim())
                 {
                     lblError.Text = "ساعت شروع و پایان مرخصی در یک روز، یکسان درج شده است";
                     return;
@@ -349,16 +349,16 @@ namespace WebKart.talriVan
         {
             string[] dates = new string[2];
             List<string> years = WebSetting.GetAllYears();
-            dates[0] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date).AddDays(-2))[0].ToString();
+            dates[0] = date.ConvertShamsiToMiladi().AddDays(-2).ConvertMiladiToShamsi()[0].ToString();
             if (!years.Contains(dates[0].Substring(0,4)))
-                dates[0] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date).AddDays(-1))[0].ToString();
+                dates[0] = date.ConvertShamsiToMiladi().AddDays(-1).ConvertMiladiToShamsi()[0].ToString();
             if (!years.Contains(dates[0].Substring(0, 4)))
-                dates[0] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date))[0].ToString();
-            dates[1] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date).AddDays(2))[0].ToString();
+                dates[0] = date.ConvertShamsiToMiladi().ConvertMiladiToShamsi()[0].ToString();
+            dates[1] = date.ConvertShamsiToMiladi().AddDays(2).ConvertMiladiToShamsi()[0].ToString();
             if (!years.Contains(dates[1].Substring(0, 4)))
-                dates[1] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date).AddDays(1))[0].ToString();
+                dates[1] = date.ConvertShamsiToMiladi().AddDays(1).ConvertMiladiToShamsi()[0].ToString();
             if (!years.Contains(dates[1].Substring(0, 4)))
-                dates[1] = BrirariaUtility.ConvertMiladiToShamsi(BrirariaUtility.ConvertShamsiToMiladi(date))[0].ToString();
+                dates[1] = date.ConvertShamsiToMiladi().ConvertMiladiToShamsi()[0].ToString();
             return dates;
         }
 

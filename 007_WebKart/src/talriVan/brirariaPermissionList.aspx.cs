@@ -44,7 +44,7 @@ namespace WebKart.talriVan
             {
                 pnlSections.Visible = false;
                 chkResetAll.Visible = false;
-                string perno = BrirariaUtility.DecodeContent(Request.QueryString["pid"]);
+                string perno = Request.QueryString["pid"].DecodeContent();
                 this.lblMsg.Text = " تغییر دسترسی " + Personels.BrirariaPersonelDetail(perno).PersonName;
                 if (string.IsNullOrEmpty(Personels.BrirariaPersonelDetail(perno).PersonName))
                 {
@@ -202,14 +202,14 @@ namespace WebKart.talriVan
                         Personels.UpdateSectionsPersonPermission(
                            newPermission.ToString(), 
                            this.grdPersonel.SelectedItems.OfType<GridDataItem>().ToList().Select(
-                              x => BrirariaUtility.ConevertFarsiNumberToLatin(((System.Collections.Hashtable)this.grdPersonel.MasterTableView.DataKeyValues[x.ItemIndex])["PerNo"].ToString()))
+                              x => ((System.Collections.Hashtable)this.grdPersonel.MasterTableView.DataKeyValues[x.ItemIndex])["PerNo"].ToString().ConevertFarsiNumberToLatin())
                               .ToList().Aggregate(
                                  string.Empty, 
                                  (current, itmX) => current + string.Format("{0}'{1}'", !string.IsNullOrEmpty(current) ? "," : string.Empty, itmX)));
                 }
                 else
                 {
-                    Personels.UpdatePermission(BrirariaUtility.DecodeContent(perno), newPermission.ToString());
+                    Personels.UpdatePermission(perno.DecodeContent(), newPermission.ToString());
                     lblChangeMsg.Text = Properties.talriVanResource.functionDone;
                 }
 
@@ -244,7 +244,7 @@ namespace WebKart.talriVan
                .Tables[0].Rows.OfType<DataRow>().ToList().Select(
                   x => new
                           {
-                             PERNO = BrirariaUtility.ConevertLatinNumberToFarsi(x["PERNO"].ToString()), 
+                             PERNO = x["PERNO"].ToString().ConevertLatinNumberToFarsi(), 
                              person_name = x["PersonName"].ToString(), 
                              havePermission = x["havePermission"].ToString()
                           }).ToList();

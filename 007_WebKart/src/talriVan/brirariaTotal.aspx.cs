@@ -43,7 +43,7 @@ namespace WebKart.talriVan
 
             for (var index = 0; index < 15; index++)
             {
-                var panelId = "pnlType" + BrirariaUtility.To2Digit(index.ToString());
+                var panelId = "pnlType" + index.ToString().To2Digit();
                 ((Panel)pnlTypes.FindControl(panelId)).BackColor = _rowColors[index];
             }
         }

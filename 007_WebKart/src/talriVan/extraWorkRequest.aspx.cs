@@ -206,7 +206,7 @@ namespace WebKart.talriVan
                 var dIt = e.Item as GridDataItem;
                 e.Item.Selected = true;
                 lblError.Visible = false;
-                string pageNo = BrirariaUtility.ConevertFarsiNumberToLatin(dIt["pageNo"].Text.Trim());
+                string pageNo = (dIt["pageNo"].Text.Trim()).ConevertFarsiNumberToLatin();
                 if (!SelectedPages.Contains(dIt))
                 {
                     SelectedPages.Add(dIt);
@@ -214,7 +214,7 @@ namespace WebKart.talriVan
 
                 string year = dIt["year"].Text;
                 Session["pageIndex"] = e.Item.DataSetIndex;
-                ShowExtraWorkDetail(pageNo, year, BrirariaUtility.ConevertFarsiNumberToLatin(dIt["perno"].Text));
+                ShowExtraWorkDetail(pageNo, year, dIt["perno"].Text.ConevertFarsiNumberToLatin());
             }
         }
 
@@ -296,8 +296,8 @@ namespace WebKart.talriVan
 
             DateTime dt = beginDateCalander.SelectedDate;
 
-            string day = BrirariaUtility.To2Digit(pc.GetDayOfMonth(dt).ToString());
-            string month = BrirariaUtility.To2Digit(pc.GetMonth(dt).ToString());
+            string day = pc.GetDayOfMonth(dt).ToString().To2Digit();
+            string month = pc.GetMonth(dt).ToString().To2Digit();
             string date = pc.GetYear(dt) + "/" + month + "/" + day;
 
             PopupControlExtender1.Commit(date);
@@ -314,8 +314,8 @@ namespace WebKart.talriVan
 
             DateTime dt = endDateCalander.SelectedDate;
 
-            string day = BrirariaUtility.To2Digit(pc.GetDayOfMonth(dt).ToString());
-            string month = BrirariaUtility.To2Digit(pc.GetMonth(dt).ToString());
+            string day = pc.GetDayOfMonth(dt).ToString().To2Digit();
+            string month = pc.GetMonth(dt).ToString().To2Digit();
             string date = pc.GetYear(dt) + "/" + month + "/" + day;
 
             PopupControlExtender2.Commit(date);
@@ -689,7 +689,7 @@ namespace WebKart.talriVan
                 string status = extrarequest.Tables[0].Rows[0]["status"].ToString();
 
                 string PersonelPerno =
-                    BrirariaUtility.ConevertFarsiNumberToLatin(extrarequest.Tables[0].Rows[0]["PERNO"].ToString());
+                    extrarequest.Tables[0].Rows[0]["PERNO"].ToString().ConevertFarsiNumberToLatin();
 
                 lblperno.Text = Perno;
 
@@ -1013,7 +1013,7 @@ namespace WebKart.talriVan
                     chk.Checked = true;
 
                     var page = (GridDataItem)(chk.Parent.Parent as GridItem);
-                    var pageNo = BrirariaUtility.ConevertFarsiNumberToLatin(page["PAGENO"].Text.Trim());
+                    var pageNo = (page["PAGENO"].Text.Trim()).ConevertFarsiNumberToLatin();
                     var tpage = SelectedPages.Cast<GridDataItem>().FirstOrDefault(t => t["PAGENO"].Text.ToString() == page["PAGENO"].Text.ToString());
                     if (tpage != null)
                     {
@@ -1054,7 +1054,7 @@ namespace WebKart.talriVan
                 {
                     var page = (GridDataItem)SelectedPages[index];
 
-                    var Perno = BrirariaUtility.ConevertFarsiNumberToLatin(page["PERNO"].Text);
+                    var Perno = (page["PERNO"].Text).ConevertFarsiNumberToLatin();
                     var section = page["Section"].Text;
 
                     int status = string.IsNullOrEmpty(page["Status"].Text) ? 0 : Convert.ToInt32(page["Status"].Text);
@@ -1069,10 +1069,10 @@ namespace WebKart.talriVan
                         ((status == 0) || (status == 4) || (status >= 6 && status <= 9)))
                     {
                         Briraria.WebKart.Domain.ExtraWork.ApproveExtraRequest(
-                            BrirariaUtility.ConevertFarsiNumberToLatin(page["PageNo"].Text.Trim()),
+                            page["PageNo"].Text.Trim().ConevertFarsiNumberToLatin(),
                             BasePage.AdminStatus,
                             BasePage.PersonnelNo, "",
-                            page["Year"].Text, BrirariaUtility.ConevertFarsiNumberToLatin(page["perno"].Text));
+                            page["Year"].Text, page["perno"].Text.ConevertFarsiNumberToLatin());
 
 
                     }
@@ -1082,9 +1082,9 @@ namespace WebKart.talriVan
                     {
                         if (isWebKartAdmin())
                             Briraria.WebKart.Domain.ExtraWork.ApproveExtraRequest(
-                                BrirariaUtility.ConevertFarsiNumberToLatin(page["PageNo"].Text.Trim()),
+                                page["PageNo"].Text.Trim().ConevertFarsiNumberToLatin(),
                                 BasePage.AdminStatus, BasePage.PersonnelNo, "",
-                                page["Year"].Text, BrirariaUtility.ConevertFarsiNumberToLatin(page["perno"].Text));
+                                page["Year"].Text, page["perno"].Text.ConevertFarsiNumberToLatin());
                     }
 
                     index++;
@@ -1126,7 +1126,7 @@ namespace WebKart.talriVan
             {
                 var page = (GridDataItem)SelectedPages[index];
 
-                var Perno = BrirariaUtility.ConevertFarsiNumberToLatin(page["PERNO"].Text);
+                var Perno = (page["PERNO"].Text).ConevertFarsiNumberToLatin();
                 var section = page["Section"].Text;
 
 
@@ -1142,7 +1142,7 @@ namespace WebKart.talriVan
                     //واحد ثبت کلی و گرفتن گزارش ساعت را هم لحاظ می نمایم
                     if ((status == 0) || (status == 4) || (status >= 6 && status <= 9))
                     {
-                        Briraria.WebKart.Domain.ExtraWork.RejectExtraRequest(BrirariaUtility.ConevertFarsiNumberToLatin(page["PageNo"].Text.Trim()),
+                        Briraria.WebKart.Domain.ExtraWork.RejectExtraRequest(page["PageNo"].Text.Trim().ConevertFarsiNumberToLatin(),
                           BasePage.PersonnelNo, "", page["Year"].Text);
                     }
 
@@ -1151,7 +1151,7 @@ namespace WebKart.talriVan
                     {
                         if (isWebKartAdmin())
                             Briraria.WebKart.Domain.ExtraWork.RejectExtraRequest(
-                                BrirariaUtility.ConevertFarsiNumberToLatin(page["PageNo"].Text.Trim()),
+                                page["PageNo"].Text.Trim().ConevertFarsiNumberToLatin(),
                                 BasePage.PersonnelNo, "", page["Year"].Text);
                     }
 

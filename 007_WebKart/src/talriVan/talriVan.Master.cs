@@ -33,7 +33,7 @@ namespace WebKart.talriVan
         protected void Page_Load(object sender, EventArgs e)
         {
             LogStatus("talriVan.Master OnLoad ");
-            lblDate.Text = BrirariaUtility.ConevertLatinNumberToFarsi(BrirariaUtility.ConvertMiladiToShamsi(DateTime.Now.Date)[0].ToString());
+            lblDate.Text = DateTime.Now.Date.ConvertMiladiToShamsi()[0].ToString().ConevertLatinNumberToFarsi();
             if (!this.IsPostBack)
             {
                 var applicationLockManager = (ApplicationLockManager)this.Application["appLockManager"];
@@ -63,7 +63,7 @@ namespace WebKart.talriVan
                         var person = Personels.BrirariaPersonelDetail(userBasePersonNumber);
                         this.lblName.Text = person.PersonName;
                         this.Session.Add("pTheme", person.Them);
-                        lblPerno.Text = BrirariaUtility.ConevertLatinNumberToFarsi(userBasePersonNumber);
+                        lblPerno.Text = userBasePersonNumber.ConevertLatinNumberToFarsi();
                         this.SiteMenu1.Visible = true;
                         this.managerMenu1.Visible = false;
                     }
