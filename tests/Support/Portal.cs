@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using Briraria.WebKart.Domain;
 using SiteJob;
 
 namespace WinKart.Tests
@@ -54,6 +58,22 @@ namespace WinKart.Tests
         public static SiteHost Ready()
         {
             return site.Value;
+        }
+
+        /// <summary>
+        /// A portal page (talriVan/x.aspx) as the person signed in through brirariaLogin opens it (with the theme the master
+        /// page keeps); with output, the post-back of that output: its hidden state fields go back, and the fields given by
+        /// their controls' IDs ("txtPerno=9141").
+        /// </summary>
+        public static string Page(string page, string perno, string output = null, params string[] fields)
+        {
+            var form = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(output ?? "", "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            foreach (string field in fields)
+                form[Regex.Match(output, "name=\"([^\"]*\\$" + field.Remove(field.IndexOf('=')) + ")\"").Groups[1].Value] = field.Substring(field.IndexOf('=') + 1);
+            return Ready().Run(page, "", new[] { "perno=" + BrirariaUtility.EncodeContent(perno), "Them=brirariaMainThem", "pTheme=1" },
+                form.Select(f => f.Key + "=" + f.Value).ToArray());
         }
     }
 }
