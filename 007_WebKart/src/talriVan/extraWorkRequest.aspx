@@ -119,6 +119,7 @@
                 <telerik:GridBoundColumn DataField="status" UniqueName="Status" Visible="false" />
                 <telerik:GridBoundColumn DataField="section" UniqueName="Section" Visible="false" />
                 <telerik:GridBoundColumn DataField="Year" UniqueName="Year" Visible="false" />
+                <telerik:GridBoundColumn DataField="isGroup" UniqueName="isGroup" Visible="false" />
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>

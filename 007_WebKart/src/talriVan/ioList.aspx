@@ -61,6 +61,8 @@
                 <telerik:GridBoundColumn DataField="CLOCKDATE" UniqueName="CLOCKDATE" HeaderText="تاریخ" />
                 <telerik:GridBoundColumn DataField="CLOCKTIME" UniqueName="CLOCKTIME" HeaderText="ساعت" />
                 <telerik:GridBoundColumn DataField="IO_TYPE" UniqueName="IO_TYPE" HeaderText="نوع" AllowSorting="false" />
+                <telerik:GridBoundColumn DataField="ClockName" UniqueName="ClockName" HeaderText="ساعت حضور و غیاب" AllowSorting="false" />
+                <telerik:GridBoundColumn DataField="ClockMachineNo" UniqueName="ClockMachineNo" HeaderText="شماره دستگاه" AllowSorting="false" />
                 <telerik:GridBoundColumn DataField="statusType" UniqueName="statusType" HeaderText="وضعیت" AllowSorting="false" />
                 <telerik:GridBoundColumn DataField="status" UniqueName="status" Visible="false" />
                 <telerik:GridBoundColumn DataField="DBKind" UniqueName="DBKind" Visible="false" />

@@ -700,6 +700,10 @@ namespace Briraria.WebKart.Domain
             return BrirariaUtility.ToFarsi(BrirariaDbConnection.BrirariaExecuteReaderWithParams(selectCommand.ToString(), SectionParameters(date, section, adminPerno)));
         }
 
+        /// <summary>
+        /// The in and out of the section's persons on one day: raw punches, the requests not yet
+        /// transferred and, as PersonMergeIo lists them, the processed records of the day.
+        /// </summary>
         public static DataSet MergeIoInDate(string date, string section, string adminPerno)
         {
             string yearDb = BrirariaDbConnection.CreatedWinkartDbYearName(BrirariaUtility.ConevertFarsiNumberToLatin(date).Substring(0, 4));
@@ -710,6 +714,12 @@ namespace Briraria.WebKart.Domain
             selectCommand.Append("UNION SELECT io.PERNO, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS NAME, pr.SECTION AS CODE, io.CLOCKTIME AS BeginTime, io.IO_TYPE, io.status ");
             selectCommand.Append("FROM " + Dbname + "..webClockDmp io " + SectionPersons(yearDb, "@day"));
             selectCommand.Append("AND io.CLOCKDATE = @date AND (io.isTransfer = 0 OR io.isTransfer IS NULL) AND io.status <> 1 ");
+            selectCommand.Append("UNION SELECT io.PERNO, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS NAME, pr.SECTION AS CODE, io.BEGINTIME AS BeginTime, '1' AS IO_TYPE, 20 AS status ");
+            selectCommand.Append("FROM " + yearDb + "..IOInfo io " + SectionPersons(yearDb, "@day"));
+            selectCommand.Append("AND io.BEGINDATE = @day AND io.BEGINTIME <> '' ");
+            selectCommand.Append("UNION SELECT io.PERNO, RTRIM(person.FIRSTNAME) + ' ' + RTRIM(person.LASTNAME) AS NAME, pr.SECTION AS CODE, io.ENDTIME AS BeginTime, '2' AS IO_TYPE, 20 AS status ");
+            selectCommand.Append("FROM " + yearDb + "..IOInfo io " + SectionPersons(yearDb, "@day"));
+            selectCommand.Append("AND io.BEGINDATE = @day AND io.ENDTIME IS NOT NULL AND io.ENDTIME <> '' ");
             selectCommand.Append("ORDER BY PERNO, BeginTime");
             DataSet ds = BrirariaDbConnection.BrirariaExecuteReaderWithParams(selectCommand.ToString(), SectionParameters(date, section, adminPerno));
             return PrepareMerge(ds);

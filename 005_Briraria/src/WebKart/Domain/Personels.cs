@@ -410,7 +410,7 @@ namespace Briraria.WebKart.Domain
         /// The persons with a rule today in the section (every section for an empty, 0 or -1
         /// code) whom the manager sees: the WebKart administrator and a manager of every section
         /// see all, another manager the persons of his sections whose permission position
-        /// (permissionNumber, -1 for any) he holds.
+        /// (permissionNumber, 1-based, -1 for any) he holds.
         /// </summary>
         private static DataSet PersonsOfSection(string section, string adminPerno, int permissionNumber, string columns)
         {
@@ -425,7 +425,7 @@ namespace Briraria.WebKart.Domain
             strQuery.Append("AND (@section IN ('', '0', '-1') OR LTRIM(RTRIM(pr.SECTION)) LIKE LTRIM(RTRIM(@section)) + '%') ");
             strQuery.Append("AND (@isAdmin = 1 OR EXISTS (SELECT 1 FROM " + Dbname + "..webSection ws WHERE ws.perno = @adminPerno ");
             strQuery.Append("     AND (LTRIM(RTRIM(ws.sectionCode)) = '-1' OR LTRIM(RTRIM(pr.SECTION)) LIKE LTRIM(RTRIM(ws.sectionCode)) + '%') ");
-            strQuery.Append("     AND (@permission < 0 OR SUBSTRING(ws.adminPermission, @permission + 1, 1) = '1'))) ");
+            strQuery.Append("     AND (@permission < 0 OR SUBSTRING(ws.adminPermission, @permission, 1) = '1'))) ");
             strQuery.Append("ORDER BY p.PERNO");
             var param = new SqlParameter[]
                 {
@@ -440,7 +440,7 @@ namespace Briraria.WebKart.Domain
         }
 
         /// <summary>
-        /// The persons a manager may see for one of his permissions (the position in the
+        /// The persons a manager may see for one of his permissions (the 1-based position in the
         /// adminPermission string), all persons for the WebKart administrator.
         /// </summary>
         public static DataSet AccessPersonList(string perno, int permissionNumber)
@@ -455,7 +455,7 @@ namespace Briraria.WebKart.Domain
 
         public static DataSet BrirariaPersons(string section, string adminPerno)
         {
-            return PersonsOfSection(section, adminPerno, 45, "p.DomainLoginName");
+            return PersonsOfSection(section, adminPerno, 46, "p.DomainLoginName");
         }
 
         public static DataSet BrirariaPersonsFullName(string section, string adminPerno)
