@@ -1,5 +1,7 @@
 using System.IO;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using System;
@@ -45,6 +47,11 @@ namespace WebKart.ASCX
             if (assembly != null)
             {
                 var stream = assembly.GetManifestResourceStream(resourceName);
+                // Mono's page compiler writes an invalid #line for markup that is not a disk file, so an add-on's
+                // control is compiled without line pragmas.
+                if (stream != null && resourceName.EndsWith(".ascx", StringComparison.OrdinalIgnoreCase))
+                    stream = new MemoryStream(Encoding.UTF8.GetBytes(Regex.Replace(new StreamReader(stream).ReadToEnd(),
+                        @"<%@\s*Control\b(?![^>]*LinePragmas)", "<%@ Control LinePragmas=\"false\"", RegexOptions.IgnoreCase)));
                 return stream;
             }
             return null;
