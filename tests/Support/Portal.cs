@@ -7,6 +7,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Briraria.WebKart.Domain;
 using SiteJob;
+using Xunit;
 
 namespace WinKart.Tests
 {
@@ -71,9 +72,12 @@ namespace WinKart.Tests
             foreach (Match m in Regex.Matches(output ?? "", "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
                 form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
             foreach (string field in fields)
-                form[Regex.Match(output, "name=\"([^\"]*\\$" + field.Remove(field.IndexOf('=')) + ")\"").Groups[1].Value] = field.Substring(field.IndexOf('=') + 1);
-            return Ready().Run(page, "", new[] { "perno=" + BrirariaUtility.EncodeContent(perno), "Them=brirariaMainThem", "pTheme=1" },
-                form.Select(f => f.Key + "=" + f.Value).ToArray());
+                form[Regex.Match(output, "name=\"([^\"]*\\$" + Regex.Escape(field.Remove(field.IndexOf('='))) + ")\"").Groups[1].Value] = field.Substring(field.IndexOf('=') + 1);
+            string result = Ready().Run(page.Split('?')[0], page.Substring(page.Split('?')[0].Length).TrimStart('?'),
+                new[] { "perno=" + BrirariaUtility.EncodeContent(perno), "Them=brirariaMainThem", "pTheme=1" }, form.Select(f => f.Key + "=" + f.Value).ToArray());
+            // Behind the door the page's own access check let the person in.
+            Assert.DoesNotMatch("\nLocation: [^\n]*(AccessDenied|brirariaLogin|changePass)", result.Remove(result.IndexOf("\n\n")));
+            return result;
         }
     }
 }

@@ -1,14 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Briraria.WebKart.AddOnsProvider;
 using Briraria.WebKart.Domain;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace WinKart.Tests
 {
     // The portal's request, inbox and view pages through their own handlers, as a signed-in person opens them behind the
     // licence door. Employee 9141 works in section 914; 9140 manages it with the rights to its overtime inbox (position 11),
-    // its merged in/out (53) and his staff's overtime (58), and approves their overtime finally.
+    // its merged in/out (53) and his staff's overtime (58), and approves their overtime finally; 9141 may change his theme (25).
     public class PortalPageTests
     {
         static readonly string Year = BrirariaUtility.TodayDate()[4].ToString();
@@ -19,16 +24,16 @@ namespace WinKart.Tests
         {
             Portal.Ready();
             Db.Execute("DELETE FROM Person WHERE PERNO IN (@p0, @p1); INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Reza', 'Boss'); " +
-                "INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p1, 'Leila', 'Worker'); DELETE FROM Section WHERE CODE = '914'; " +
+                "INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p1, 'Leila', 'Worker', @p3); DELETE FROM Section WHERE CODE = '914'; " +
                 "INSERT INTO Section (CODE, NAME) VALUES ('914', 'Packing'); DELETE FROM " + YearDb + "PrjRule WHERE PERNO IN (@p0, @p1); " +
                 "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/29', '9140', 1, '914'); " +
                 "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p1, '01/01', '12/29', '9141', 1, '914'); " +
                 "DELETE FROM webClockDmp WHERE PERNO = @p1; DELETE FROM " + YearDb + "webExtraWorkRequest WHERE PERNO = @p1; DELETE FROM webSection WHERE perno = @p0; " +
                 "INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, @p2); " +
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
-                Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
+                Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')), new string('0', 25) + "1");
             // The pages' access as Config's page list sets it.
-            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx" })
+            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
         }
 
@@ -78,6 +83,74 @@ namespace WinKart.Tests
             page = Portal.Page("talriVan/mergeIOInDate.aspx", Manager, page, "txtbeginDate=" + Year + "/05/06", "ddlSections=914", "btnSubmit=x");
             foreach (string row in new[] { "Leila Worker</td><td>914</td><td>08:00</td><td>ورود", "16:30</td><td>خروج" })
                 Assert.Contains(BrirariaUtility.ConevertLatinNumberToFarsi(row), page);
+        }
+
+        [Fact]
+        public void APatternsApprovalLevelsSavedOnItsPageReadBackInAdminInfo()
+        {
+            // A new pattern, and 9142, a manager of section 914.
+            const string Boss = "      9142";
+            Db.Execute("DELETE FROM Pattern WHERE PatternName = 'Night shift'; INSERT INTO Pattern (PatternName, PatternPermission) VALUES ('Night shift', ''); " +
+                "DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Omid', 'Night'); " +
+                "DELETE FROM webSection WHERE perno = @p0; INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, '')", Boss);
+            string id = Db.Query("SELECT PatternId FROM Pattern WHERE PatternName = 'Night shift'").Rows[0][0].ToString();
+
+            // As the administrator: the pattern's page from AddPatern, the overtime inbox right (10) ticked and overtime (the
+            // second row) at the second level.
+            string page = "talriVan/PatternPermission.aspx?pid=" + Uri.EscapeDataString(BrirariaUtility.EncodeContent(id));
+            string form = Portal.Page(page, "brirariaWebKartAdmin");
+            Assert.Contains("Night shift", form);
+            Portal.Page(page, "brirariaWebKartAdmin", form, Regex.Match(form, "chkPermission\\$\\d+\" value=\"10").Value.Replace("\" value=\"", "="), "ctl02$ddlDegree=9", "btnSetpermission=x");
+
+            // addPersonToSection gives the manager the pattern; his AdminInfo shows the level.
+            Pattern.DedicatePattern(id, Db.Query("SELECT id FROM webSection WHERE perno = @p0", Boss).Rows[0][0].ToString());
+            Assert.Contains("<td>تایید درجه دو</td>", Portal.Page("talriVan/AdminInfo.aspx", Boss));
+        }
+
+        [Fact]
+        public void AnAddOnsControlRendersOnTheViewerPages()
+        {
+            // A copy of the site with an add-on in its bin, as others hand one in: an IAddOnModule part with its control as
+            // a resource. The copy starts on its own, so the add-on is loaded at its start.
+            string site = Path.Combine(Path.GetTempPath(), "addon-site-" + Guid.NewGuid().ToString("N")), source = Path.Combine(Portal.Root, "007_WebKart", "src");
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(site + file.Substring(source.Length)));
+                File.Copy(file, site + file.Substring(source.Length));
+            }
+            string control = Path.Combine(site, "Store.Basket.ascx");
+            File.WriteAllText(control, "<%@ Control Language=\"C#\" %>\n<asp:Label ID=\"lblBasket\" runat=\"server\" Text=\"The basket is empty\" />\n");
+            var options = new CompilerParameters(new[] { "System.dll", "System.ComponentModel.Composition.dll", typeof(IAddOnModule).Assembly.Location },
+                Path.Combine(site, "bin", "Briraria.WebKart.AddOns.Store.dll"));
+            options.EmbeddedResources.Add(control);
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(options,
+                "using System.Collections.Generic; using System.ComponentModel.Composition; using Briraria.WebKart.AddOnsProvider;\n" +
+                "[Export(typeof(IAddOnModule))] public class StoreModule : IAddOnModule {\n" +
+                "  public string ConnectonString { get; set; }\n  public string ModuleName { get { return \"Store\"; } }\n" +
+                "  public string ModuleFarsiName { get { return \"Store\"; } }\n" +
+                "  public List<ModuleAddOnControlMetaData> ModuleUserLevelControls { get { return new List<ModuleAddOnControlMetaData> { new ModuleAddOnControlMetaData(\"Basket\", \"Store.Basket\") }; } }\n" +
+                "  public List<ModuleAddOnControlMetaData> ModuleAdminLevelControls { get { return new List<ModuleAddOnControlMetaData>(); } }\n" +
+                "  public List<ModuleAddOnControlMetaData> ModuleNotInMenuControls { get { return new List<ModuleAddOnControlMetaData>(); } }\n" +
+                "  public List<string> ModuleResources { get { return new List<string> { \"Store.Basket.ascx\" }; } }\n}").Errors);
+
+            // The menu's link to the control, on both viewer pages, as the administrator.
+            var host = SiteJob.SiteHost.For(site);
+            foreach (string page in new[] { "talriVan/AddOnViewerPage.aspx", "talriVan/AddOnViewerPageBlank.aspx" })
+            {
+                string result = host.Run(page, "p1=~/App_Resource/Briraria.WebKart.AddOns.Store.dll&p2=Store.Basket",
+                    new[] { "perno=" + BrirariaUtility.EncodeContent("brirariaWebKartAdmin"), "pTheme=1" }, new string[0]);
+                Assert.Contains("The basket is empty", result);
+                Assert.DoesNotContain("Location:", result);
+            }
+            Directory.Delete(site, true);
+        }
+
+        [Fact]
+        public void AThemeChangeIsSaved()
+        {
+            string page = Portal.Page("talriVan/brirariaChangeThem.aspx", Employee);
+            Assert.Matches("\nLocation: [^\n]*brirariaChangeThem.aspx\n", Portal.Page("talriVan/brirariaChangeThem.aspx", Employee, page, "ddlThemList=2", "rblLoginType=0", "btnChangeThem=x"));
+            Assert.Equal("2", Personels.BrirariaPersonelDetail(Employee).Them.Trim());
         }
     }
 }
