@@ -13,7 +13,8 @@ namespace WinKart.Tests
 {
     // The portal's request, inbox and view pages through their own handlers, as a signed-in person opens them behind the
     // licence door. Employee 9141 works in section 914; 9140 manages it with the rights to its overtime inbox (position 11),
-    // its merged in/out (53) and his staff's overtime (58), and approves their overtime finally; 9141 may change his theme (25).
+    // its merged in/out (53) and his staff's overtime (58), and approves their overtime finally; 9141 may ask for clock
+    // corrections (his right 3).
     public class PortalPageTests
     {
         static readonly string Year = BrirariaUtility.TodayDate()[4].ToString();
@@ -24,14 +25,14 @@ namespace WinKart.Tests
         {
             Portal.Ready();
             Db.Execute("DELETE FROM Person WHERE PERNO IN (@p0, @p1); INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Reza', 'Boss'); " +
-                "INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p1, 'Leila', 'Worker', @p3); DELETE FROM Section WHERE CODE = '914'; " +
+                "INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p1, 'Leila', 'Worker', '0001'); DELETE FROM Section WHERE CODE = '914'; " +
                 "INSERT INTO Section (CODE, NAME) VALUES ('914', 'Packing'); DELETE FROM " + YearDb + "PrjRule WHERE PERNO IN (@p0, @p1); " +
                 "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/29', '9140', 1, '914'); " +
                 "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p1, '01/01', '12/29', '9141', 1, '914'); " +
                 "DELETE FROM webClockDmp WHERE PERNO = @p1; DELETE FROM " + YearDb + "webExtraWorkRequest WHERE PERNO = @p1; DELETE FROM webSection WHERE perno = @p0; " +
                 "INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, @p2); " +
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
-                Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')), new string('0', 25) + "1");
+                Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
             // The pages' access as Config's page list sets it.
             foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
@@ -112,7 +113,9 @@ namespace WinKart.Tests
         {
             // A copy of the site with an add-on in its bin, as others hand one in: an IAddOnModule part with its control as
             // a resource. The copy starts on its own, so the add-on is loaded at its start.
-            string site = Path.Combine(Path.GetTempPath(), "addon-site-" + Guid.NewGuid().ToString("N")), source = Path.Combine(Portal.Root, "007_WebKart", "src");
+            string site = Path.Combine(Portal.Root, "run", "addon-site"), source = Path.Combine(Portal.Root, "007_WebKart", "src");
+            if (Directory.Exists(site))
+                Directory.Delete(site, true);
             foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(site + file.Substring(source.Length)));
@@ -142,7 +145,6 @@ namespace WinKart.Tests
                 Assert.Contains("The basket is empty", result);
                 Assert.DoesNotContain("Location:", result);
             }
-            Directory.Delete(site, true);
         }
 
         [Fact]
