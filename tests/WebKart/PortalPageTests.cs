@@ -27,8 +27,8 @@ namespace WinKart.Tests
             Db.Execute("DELETE FROM Person WHERE PERNO IN (@p0, @p1); INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Reza', 'Boss'); " +
                 "INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p1, 'Leila', 'Worker', '0001'); DELETE FROM Section WHERE CODE = '914'; " +
                 "INSERT INTO Section (CODE, NAME) VALUES ('914', 'Packing'); DELETE FROM " + YearDb + "PrjRule WHERE PERNO IN (@p0, @p1); " +
-                "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/29', '9140', 1, '914'); " +
-                "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p1, '01/01', '12/29', '9141', 1, '914'); " +
+                "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/30', '9140', 1, '914'); " +
+                "INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p1, '01/01', '12/30', '9141', 1, '914'); " +
                 "DELETE FROM webClockDmp WHERE PERNO = @p1; DELETE FROM " + YearDb + "webExtraWorkRequest WHERE PERNO = @p1; DELETE FROM webSection WHERE perno = @p0; " +
                 "INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, @p2); " +
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
@@ -49,7 +49,7 @@ namespace WinKart.Tests
         {
             Db.Execute("INSERT INTO webClockDmp (KARTNO, CLOCKDATE, CLOCKTIME, PERNO, IO_TYPE, status, requestDate, requestTime, lastChangeDate, isTransfer, ClockCode, ComCode) " +
                 "VALUES ('9141', @p1, '07:40', @p0, '1', 0, @p1, '09:00', @p1, 0, 0, 1)", Employee, Year + "/02/03");
-            Assert.Matches(Year + "/02/03</td><td>07:40", Portal.Page("talriVan/ioList.aspx", Employee));
+            Assert.Contains(Year + "/02/03</td><td>07:40", Portal.Page("talriVan/ioList.aspx", Employee));
         }
 
         [Fact]
