@@ -83,6 +83,7 @@ namespace WebKart
                 foreach (var addOnModule in addOnModules)
                 {
                     var module = addOnModule.Value;
+                    module.ConnectonString = BrirariaDbConnection.CreatedConnectionSting().WinkartConnectionString;
                     string moduleName = Path.GetFileName(module.GetType().Assembly.CodeBase);
                     RegisterModuleResources(module, moduleName);
                 }

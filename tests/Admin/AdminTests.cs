@@ -181,6 +181,8 @@ namespace WinKart.Tests
             IAddOnModule module = Global.AddOnsManager.Container.GetExports<IAddOnModule>().Single().Value;
             Assert.Equal(new[] { "Store shop", "Store.Basket.ascx" }, new[] { module.ModuleFarsiName, module.ModuleUserLevelControls.Single().FullControlName });
             Assert.Equal("Briraria.WebKart.AddOns.Test.dll", Global.AddOnsManager.IsRegisteredAddOnResource("~/App_Resource/Basket.ascx"));
+            Assert.Equal(BrirariaDbConnection.CreatedConnectionSting().WinkartConnectionString, module.ConnectonString);
+            Assert.Contains("database=", module.ConnectonString);
         }
     }
 }
