@@ -4,7 +4,6 @@ namespace WebKart.talriVan
 
     using System;
     using System.Data;
-    using System.Linq;
     using System.Web.UI.WebControls;
 
     using Briraria.WebKart.Domain;
@@ -38,11 +37,7 @@ namespace WebKart.talriVan
             this.lblMsg.Text = " تغییر دسترسی روند " + Pattern.PatternName(PatternId);
             this.chkPermission.DataSource = Permission.AdminPermissionList();
             this.chkPermission.DataBind();
-            string permission = Pattern.PatternPermission(PatternId) ?? string.Empty;
-            foreach (ListItem item in this.chkPermission.Items)
-            {
-                item.Selected = int.Parse(item.Value) < permission.Length && permission[int.Parse(item.Value)] == '1';
-            }
+            brirariaAdminPermissionList.ShowPermission(this.chkPermission, Pattern.PatternPermission(PatternId) ?? string.Empty);
 
             // One row a request kind (1 leave and 2 mission by type, 3 in/out, 4 overtime, 5 special overtime with code -1).
             var degrees = new DataTable();
@@ -69,13 +64,7 @@ namespace WebKart.talriVan
 
         protected void btnSetpermission_Click(object sender, EventArgs e)
         {
-            var perm = Enumerable.Repeat('0', 100).ToArray();
-            foreach (ListItem item in this.chkPermission.Items.Cast<ListItem>().Where(x => x.Selected))
-            {
-                perm[int.Parse(item.Value)] = '1';
-            }
-
-            Pattern.UpdatePermission(new string(perm), PatternId);
+            Pattern.UpdatePermission(brirariaAdminPermissionList.SelectedPermission(this.chkPermission), PatternId);
 
             foreach (RepeaterItem item in this.rptDegree.Items)
             {

@@ -34,23 +34,38 @@ namespace WebKart.talriVan
             this.chkIsManager.Checked = section["isManager"].Equals(true);
             this.chkPermission.DataSource = Permission.AdminPermissionList();
             this.chkPermission.DataBind();
-            string permission = section["adminPermission"].ToString();
-            foreach (ListItem item in this.chkPermission.Items)
+            ShowPermission(this.chkPermission, section["adminPermission"].ToString());
+        }
+
+        protected void btnSetpermission_Click(object sender, EventArgs e)
+        {
+            Sections.UpdateWebSectionProperties(this.chkIsManager.Checked ? "1" : "0", SelectedPermission(this.chkPermission), Request.QueryString["id"]);
+            lblChangeMsg.Text = Properties.talriVanResource.functionDone;
+        }
+
+        /// <summary>
+        /// Ticks the admin permissions whose position (the item's value) holds '1' in the permission string.
+        /// </summary>
+        internal static void ShowPermission(CheckBoxList permissions, string permission)
+        {
+            foreach (ListItem item in permissions.Items)
             {
                 item.Selected = int.Parse(item.Value) < permission.Length && permission[int.Parse(item.Value)] == '1';
             }
         }
 
-        protected void btnSetpermission_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The 100-position permission string with '1' at the ticked permissions' positions.
+        /// </summary>
+        internal static string SelectedPermission(CheckBoxList permissions)
         {
             var perm = Enumerable.Repeat('0', 100).ToArray();
-            foreach (ListItem item in this.chkPermission.Items.Cast<ListItem>().Where(x => x.Selected))
+            foreach (ListItem item in permissions.Items.Cast<ListItem>().Where(x => x.Selected))
             {
                 perm[int.Parse(item.Value)] = '1';
             }
 
-            Sections.UpdateWebSectionProperties(this.chkIsManager.Checked ? "1" : "0", new string(perm), Request.QueryString["id"]);
-            lblChangeMsg.Text = Properties.talriVanResource.functionDone;
+            return new string(perm);
         }
     }
 }

@@ -283,14 +283,7 @@ namespace Briraria.WebKart.Domain
             query.Append("LTRIM(RTRIM(Ext.Section)) LIKE LTRIM(RTRIM(@section)) + '%'\n  ");
             query.Append("AND Ext.beginPeriod >= '" + EscapeSqlLiteral(beginDate) + "' AND Ext.endperiod <= '" + EscapeSqlLiteral(endDate) + "' ");
             if (isManger)
-            {
-                query.Append("      AND LTRIM(RTRIM(pr.SECTION)) IN (  SELECT LTRIM(RTRIM(ds.subsCode)) \n ");
-                query.Append("                                         FROM " + DbName + "..webSection  ws \n ");
-                query.Append("                                         LEFT OUTER JOIN (  SELECT s.Code AS Code, subs.Code AS subsCode \n ");
-                query.Append("                                                            FROM " + DbName + "..Section AS s \n ");
-                query.Append("                                                            FULL OUTER JOIN " + DbName + "..Section AS subs ON subs.Code = s.Code OR LTRIM(RTRIM(subs.Code)) LIKE LTRIM(RTRIM(s.Code)) + '%' ) ds ON ws.SectionCode = ds.Code \n ");
-                query.Append("                                         WHERE perno = @AdminPerno  ) \n ");
-            }
+                query.Append(WebSectionDetailPermission.ManagerSectionFilter());
 
             if (editedByMe)
             {

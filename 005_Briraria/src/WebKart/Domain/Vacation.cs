@@ -390,14 +390,7 @@ namespace Briraria.WebKart.Domain
 
 
             if (isManger)
-            {
-                strQuery.Append("      AND LTRIM(RTRIM(pr.SECTION)) IN (  SELECT LTRIM(RTRIM(ds.subsCode)) \n "); 
-                strQuery.Append("                                         FROM " + Dbname + "..webSection  ws \n " );
-                strQuery.Append("                                         LEFT OUTER JOIN (  SELECT s.Code AS Code, subs.Code AS subsCode \n " );
-                strQuery.Append("                                                            FROM " + Dbname + "..Section AS s \n " );
-                strQuery.Append("                                                            FULL OUTER JOIN " + Dbname + "..Section AS subs ON subs.Code = s.Code OR LTRIM(RTRIM(subs.Code)) LIKE LTRIM(RTRIM(s.Code)) + '%' ) ds ON ws.SectionCode = ds.Code \n " );
-                strQuery.Append("                                         WHERE perno = @AdminPerno  ) \n ");
-            }
+                strQuery.Append(WebSectionDetailPermission.ManagerSectionFilter());
 
             if (!string.IsNullOrEmpty(section))
                 strQuery.Append("      AND LTRIM(RTRIM(pr.SECTION)) LIKE LTRIM(RTRIM(@Section)) + '%' \n ");
@@ -415,36 +408,7 @@ namespace Briraria.WebKart.Domain
 
         public static int CountVacationListForAdmins(string adminPerno)
         {
-            StringBuilder strQuery = new StringBuilder();
-
-            int totalRowCount = 0;
-
-            try
-            {
-                var param = new SqlParameter[]
-					{
-						new SqlParameter { ParameterName = "AdminPerno", Value = adminPerno },
-                        new SqlParameter { ParameterName = "today", Value = BrirariaUtility.TodayDate()[6]},
-					};
-
-                string totalRowCountValue = string.Empty;
-
-                bool isFreeOFAdmin = Personels.IsFreeOFGroupManager(adminPerno);
-                if (!Personels.isWebKartAdmin() && !isFreeOFAdmin)
-                {
-                    totalRowCountValue = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(Request.CreateQueryGetRequestCountForManger(1, 35, 30, false), param);
-                }
-
-                if (isFreeOFAdmin)
-                    totalRowCountValue = BrirariaDbConnection.BrirariaExecuteScalarWithParameters(Request.CreateQueryGetRequestCountForFreeOfGroupManager(1, 35, 30), param);
-
-                totalRowCount = string.IsNullOrEmpty(totalRowCountValue) ? 0 : System.Convert.ToInt32(totalRowCountValue);
-            }
-            catch
-            {
-                totalRowCount = 0;
-            }
-            return totalRowCount;
+            return WebSectionDetailPermission.CountForAdmins(adminPerno, 1, 35, 30, false);
         }
 
         public static System.Collections.ArrayList RemainMorakhasiUntilNow(string iDate, string perno, string year,bool ForShow)

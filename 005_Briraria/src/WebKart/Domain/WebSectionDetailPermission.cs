@@ -64,7 +64,7 @@ namespace Briraria.WebKart.Domain
 
         /// <summary>
         /// The condition that keeps the requests of the sections (and their subsections) the manager
-        /// @AdminPerno heads, as Vacation builds it.
+        /// @AdminPerno heads.
         /// </summary>
         public static string ManagerSectionFilter()
         {
@@ -98,8 +98,8 @@ namespace Briraria.WebKart.Domain
         }
 
         /// <summary>
-        /// The pending requests of a kind that wait for the manager, as Vacation.CountVacationListForAdmins
-        /// counts leave; 0 for the WebKart administrator or on an error.
+        /// The pending requests of a kind that wait for the manager; 0 for the WebKart administrator or
+        /// on an error.
         /// </summary>
         public static int CountForAdmins(string adminPerno, int pageKind, int hierarchyCode, int permission, bool checkOwn)
         {
