@@ -71,15 +71,15 @@ namespace BRIRARIA.ReportGenerator.Data.StiClassess
         }
 
         /// <summary>
-        /// Compares fieldValue against Name, not Alias, so the result is either fieldValue itself
-        /// or an empty string.
+        /// Compares fieldValue against Alias and returns the Name of the last matching field, or
+        /// an empty string.
         /// </summary>
         public string GetFieldKey(IReportGeneratorTable repGenTable, string fieldValue)
         {
             var fieldKey = string.Empty;
             foreach (IReportGeneratorField field in repGenTable.ReportGeneratorFields)
             {
-                if (fieldValue == field.Name)
+                if (fieldValue == field.Alias)
                 {
                     fieldKey = field.Name;
                 }
