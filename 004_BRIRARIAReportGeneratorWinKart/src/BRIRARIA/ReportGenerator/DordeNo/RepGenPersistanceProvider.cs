@@ -55,7 +55,11 @@ namespace BRIRARIA.ReportGenerator.WinKart
 
                 return _command = new SqlCommand("", sqlConnection);
             }
-            set { _command = value; }
+            set
+            {
+                if (_command != null && _command != value && _command.Connection != null) _command.Connection.Close();
+                _command = value;
+            }
         }
 
         /// <summary>
@@ -843,7 +847,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
 
             try
@@ -1492,9 +1496,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
         }
 
         /// <summary>
-        /// Only one level of nesting is rebuilt. Fields with no ParentId become top-level fields. A
-        /// field whose parent is another top-level field is attached to that parent. A field whose
-        /// parent is itself a child is read but attached nowhere, so it is not returned.
+        /// Every level of nesting is rebuilt. Fields with no ParentId become top-level fields. Any
+        /// other field is attached to the field its ParentId points at.
         /// </summary>
         private void LoadFieldsListFromDb(long tableId, RepGenReport repGenReport)
         {
@@ -1516,6 +1519,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
                 var sqlDataReader = sqlCommand.ExecuteReader();
                 var repGenFieldDictionary = new Dictionary<long, RepGenField>();
                 var repGenFieldDictionaryLinearList = new Dictionary<RepGenField, long?>();
+                var repGenFieldIdList = new Dictionary<RepGenField, long>();
                 while (sqlDataReader.Read())
                 {
                     long? parentId = null;
@@ -1560,17 +1564,19 @@ namespace BRIRARIA.ReportGenerator.WinKart
 
                     // Children are held back, keyed by their parent id, until every row has been
                     // read, because a child row can come before its parent.
+                    repGenFieldIdList.Add(repGenField, fieldId);
                     if (parentId != null) repGenFieldDictionaryLinearList.Add(repGenField, parentId);
                     else repGenFieldDictionary.Add(fieldId, repGenField);
                 }
-                // Each top-level field receives the children that point at it. A top-level field
-                // with no children gets an empty list.
-                foreach (var repGenField in repGenFieldDictionary)
+                // Each field receives the children that point at it. A top-level field with no
+                // children gets an empty list.
+                foreach (var repGenField in repGenFieldIdList)
                 {
                     var list =
-                        repGenFieldDictionaryLinearList.Where(x => x.Value == repGenField.Key).Select(x => x.Key).ToList();
-                    repGenField.Value.HierarchyFieldList = new List<IReportGeneratorField>();
-                    repGenField.Value.HierarchyFieldList.AddRange(list);
+                        repGenFieldDictionaryLinearList.Where(x => x.Value == repGenField.Value).Select(x => x.Key).ToList();
+                    if (list.Count == 0 && !repGenFieldDictionary.ContainsKey(repGenField.Value)) continue;
+                    repGenField.Key.HierarchyFieldList = new List<IReportGeneratorField>();
+                    repGenField.Key.HierarchyFieldList.AddRange(list);
                 }
                 // Only top-level fields are added. Children can be reached through
                 // HierarchyFieldList.
