@@ -78,6 +78,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
         /// Rows for one person in one period are told apart only by mission type, so removing the
         /// key flag would make such rows collide as one entity.
         /// </summary>
+        [DataMember]
         [DisplayName("نوع ماموريت")]
         [Browsable(true)]
         [ReportGenerator(IsBrowsable = true, IsSystemProperty = true)]
