@@ -281,14 +281,16 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             get {
                 return _AttendanceAmount;
             }
-            // No equality guard: the same value still notifies on a key property.
+            // Equality guard: the same value does not notify on a key property.
             set {
-                OnAttendanceAmountChanging(value);
-                ReportPropertyChanging("AttendanceAmount");
-                // false makes null throw, since this is a key part.
-                _AttendanceAmount = StructuralObject.SetValidValue(value, false);
-                ReportPropertyChanged("AttendanceAmount");
-                OnAttendanceAmountChanged();
+                if (_AttendanceAmount != value) {
+                    OnAttendanceAmountChanging(value);
+                    ReportPropertyChanging("AttendanceAmount");
+                    // false makes null throw, since this is a key part.
+                    _AttendanceAmount = StructuralObject.SetValidValue(value, false);
+                    ReportPropertyChanged("AttendanceAmount");
+                    OnAttendanceAmountChanged();
+                }
             }
         }
         private string _AttendanceAmount;
@@ -309,14 +311,16 @@ namespace BRIRARIA.ReportGenerator.WinKart {
             get {
                 return _CalItemDBEGINDATE;
             }
-            // Always notifies, because there is no equality check.
+            // Notifies only on an actual change, because of the equality check.
             set {
-                OnCalItemDBEGINDATEChanging(value);
-                ReportPropertyChanging("CalItemDBEGINDATE");
-                // A key part, so null is refused.
-                _CalItemDBEGINDATE = StructuralObject.SetValidValue(value, false);
-                ReportPropertyChanged("CalItemDBEGINDATE");
-                OnCalItemDBEGINDATEChanged();
+                if (_CalItemDBEGINDATE != value) {
+                    OnCalItemDBEGINDATEChanging(value);
+                    ReportPropertyChanging("CalItemDBEGINDATE");
+                    // A key part, so null is refused.
+                    _CalItemDBEGINDATE = StructuralObject.SetValidValue(value, false);
+                    ReportPropertyChanged("CalItemDBEGINDATE");
+                    OnCalItemDBEGINDATEChanged();
+                }
             }
         }
         private string _CalItemDBEGINDATE;
