@@ -1406,10 +1406,9 @@ namespace BRIRARIA.ReportGenerator.WinKart
             {
                 OnSectionChanging(value);
                 ReportPropertyChanging("Section");
-                // The false argument makes SetValidValue throw on a null string, even though the
-                // mapping attribute marks the column nullable. Assign an empty value rather than
-                // null, or the setter fails before any tracking happens.
-                _Section = StructuralObject.SetValidValue(value, false, "Section");
+                // The true argument lets a null string through, matching the nullable column in
+                // the mapping attribute.
+                _Section = StructuralObject.SetValidValue(value, true, "Section");
                 ReportPropertyChanged("Section");
                 OnSectionChanged();
             }
@@ -1791,8 +1790,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             {
                 OnLastEditUserCodeChanging(value);
                 ReportPropertyChanging("LastEditUserCode");
-                // LastEditUserCode has the same null rule as Section: a null assignment throws.
-                _LastEditUserCode = StructuralObject.SetValidValue(value, false, "LastEditUserCode");
+                // LastEditUserCode has the same null rule as Section: a null assignment is accepted.
+                _LastEditUserCode = StructuralObject.SetValidValue(value, true, "LastEditUserCode");
                 ReportPropertyChanged("LastEditUserCode");
                 OnLastEditUserCodeChanged();
             }
@@ -1821,8 +1820,8 @@ namespace BRIRARIA.ReportGenerator.WinKart
             {
                 OnLastEditDateChanging(value);
                 ReportPropertyChanging("LastEditDate");
-                // A null assignment throws here as well, for the same reason as on Section.
-                _LastEditDate = StructuralObject.SetValidValue(value, false, "LastEditDate");
+                // A null assignment is accepted here as well, for the same reason as on Section.
+                _LastEditDate = StructuralObject.SetValidValue(value, true, "LastEditDate");
                 ReportPropertyChanged("LastEditDate");
                 OnLastEditDateChanged();
             }
