@@ -487,10 +487,10 @@ namespace BRIRARIA.ReportGenerator.WinKart
 
             foreach (var filter in paramList)
             {
-                report = report + " " + filter.FilterModeType + " ";
                 var map = MappedFiled.MappStructList.Find(mappStruct => mappStruct.VirtualFeildName.ToLower() == filter.FieldName.ToLower());
                 if (map.MasterFeildName == null)
                     continue;
+                report = report + " " + filter.FilterModeType + " ";
                 report = GetConditionString(filter, report, map.MasterFeildName);
             }
 
@@ -558,7 +558,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
                       " and mor.Perno = p.Perno  and mt.Code = mor.Type  and prj.Perno = p.Perno  and prj.BeginDate <='" + currentDate + @"' and prj.EndDate >='" + currentDate + @"'" +
                       " And Cast(mor.PageNo As Varchar(6)) + '_' + mor.PerNo Not In (Select Cast(MorkhasiSheetCode As Varchar(6)) + '_' + PerNo " +
                       " From  " + FullDbNameYear + "[TimeTab] tt " +
-                      " Where (tt.MorkhasiType Is Not Null ) And (tt.EndDate >= '" + filterMorkhasiEndDate2 + "' And  tt.BeginDate <= '" + filterMorkhasiEndDate2 + "') " +
+                      " Where (tt.MorkhasiType Is Not Null ) And (tt.EndDate >= '" + filterMorkhasiBeginDate2 + "' And  tt.BeginDate <= '" + filterMorkhasiEndDate2 + "') " +
                       " And(tt.MorkhasiType In (Select Code From  " + FullDbName + " [MorType] mt1 Where mt1.Isdaily = 0))) "
                       , " union "                     
                     , " Select cast(dm.PageNo as varchar) as DayMorPageNo , dm.Perno as  DayMorPerno,  dm.BeginDate as  DayMorBeginDate, dm.EndDate as  DayMorEndDate,  '  :   ' BeginTime , '  :   'EndTime,P.PERNO as PersonPERNO,P.FIRSTNAME as PERSONFIRSTNAME,P.LASTNAME as PERSONLASTNAME,P.SortLastName as PersonSortLastName ,  prj.Section as  PrjRuleSection, prj.WorkGroup as  PrjRuleSection, 1 MorMam, cast(dm.Type as varchar) as DayMorType,  mt.Name as MorTypeName , s.name as SectionName, wg.name as WorkGrpName "
@@ -1840,7 +1840,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
                 }
                 unionText += "Select " + ConstScripts.PersonSelect + @" , " + ConstScripts.DayWorkSelect + @" ,s.name as SectionName, wg.name as WorkGrpName " +
                            @" from  " + FullDbName + @"[person] as p  , "
-                            + FullDbNameYear + @"[DayWork] as DW , "
+                            + "[" + DbName + "_" + curYear2.ToString() + "]" + BaseDb + @"[DayWork] as DW , "
                             + FullDbName + @"[WorkGrp]  as wg , "
                             + FullDbName + @"[Section]  as s "
                             + @" where DW.Perno = p.Perno  and DW.Section = s.Code and DW.workgroup = wg.code "
@@ -1886,7 +1886,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
                     unionText += " Union All ";
                 }
                 unionText += "Select " + ConstScripts.ScriptIoRecords
-                            + " from  " + FullDbNameYear + "[IoInfo] info "
+                            + " from  " + "[" + DbName + "_" + curYear2.ToString() + "]" + BaseDb + "[IoInfo] info "
                             + " where (info.PerNo IN " + ConstScripts.SelectValidPersonList + ") and (" + filterDateStr + ") ";
                 curYear = curYear + 1;
             }
@@ -2266,7 +2266,7 @@ namespace BRIRARIA.ReportGenerator.WinKart
                 switch (masterFieldName.ToLower())
                 {
                     case ("a.requestdate"):
-                    case ("a.LastChangedate"):
+                    case ("a.lastchangedate"):
                     case ("pa.registerdate"):
                         break;
                     case ("per.birthdate"):
