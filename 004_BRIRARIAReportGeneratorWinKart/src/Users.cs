@@ -83,18 +83,18 @@ namespace BRIRARIA.ReportGenerator.WinKart
         /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [Browsable(true)]
-        [ReportGenerator(IsBrowsable = true, IsSystemProperty = true)]
+        [Browsable(false)]
+        [ReportGenerator(IsBrowsable = false, IsSystemProperty = true)]
         [DisplayName()]
-        [Sortable(true)]
+        [Sortable(false)]
         public global::System.String Password
         {
             get
             {
                 return _Password;
             }
-            // Stored and exposed as a plain string, with the same browsable and sortable
-            // attributes as every other column here.
+            // Stored as a plain string, and marked neither browsable nor sortable so it is
+            // not offered as a report column.
             set
             {
                 OnPasswordChanging(value);
