@@ -503,14 +503,14 @@ namespace BRIRARIA.ReportGenerator.WinKart {
         partial void adminUserNameChanged();
         
         /// <summary>
-        /// Like every other field here, this property is marked browsable and sortable for the
-        /// report generator, so it appears in the same field lists.
+        /// Unlike the other fields here, this property is not browsable or sortable for the
+        /// report generator, so it does not appear in the report field lists.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DisplayName()]
-        [System.ComponentModel.Browsable(true)]
-        [ReportGeneratorAttribute(IsBrowsable=true, IsSystemProperty=true)]
-        [Sortable(true)]
+        [System.ComponentModel.Browsable(false)]
+        [ReportGeneratorAttribute(IsBrowsable=false, IsSystemProperty=true)]
+        [Sortable(false)]
         public string adminPWD {
             get {
                 return this._adminPWD;
@@ -774,14 +774,14 @@ namespace BRIRARIA.ReportGenerator.WinKart {
         partial void portalAccessUserNameChanged();
         
         /// <summary>
-        /// Like every other field here, this property is exposed as a browsable, sortable report
-        /// field.
+        /// Unlike the other fields here, this property is not exposed as a browsable, sortable
+        /// report field.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DisplayName()]
-        [System.ComponentModel.Browsable(true)]
-        [ReportGeneratorAttribute(IsBrowsable=true, IsSystemProperty=true)]
-        [Sortable(true)]
+        [System.ComponentModel.Browsable(false)]
+        [ReportGeneratorAttribute(IsBrowsable=false, IsSystemProperty=true)]
+        [Sortable(false)]
         public string portalAccessPassword {
             get {
                 return this._portalAccessPassword;
