@@ -196,11 +196,13 @@ namespace Briraria.WebKart.Domain
         public static string CreatedWinkartDbYearName(string year = "")
         {
             CreatedConnectionSting();
+            string yearDbName;
             if (string.IsNullOrEmpty(year) || year == "0")
-                 NewConnectionObject.WinKartYearDbName = NewConnectionObject.WinKartDBname + "_" + BrirariaUtility.TodayDate()[4];
+                 yearDbName = NewConnectionObject.WinKartDBname + "_" + BrirariaUtility.TodayDate()[4];
             else
-                NewConnectionObject.WinKartYearDbName = NewConnectionObject.WinKartDBname + "_" + year;
-            return NewConnectionObject.WinKartYearDbName;
+                yearDbName = NewConnectionObject.WinKartDBname + "_" + year;
+            NewConnectionObject.WinKartYearDbName = yearDbName;
+            return yearDbName;
         }
 
         public static SqlConnection WinkartSqlConnection()
