@@ -226,7 +226,7 @@ namespace Briraria.WebKart.Domain
                         if (nextDay != 0)
                         {
                             System.Collections.Generic.List<DateTime> calendar = Personels.getPersonWorkCalendar(endDate, perno,
-                                vacationUseWorkCalendar(), userHasCalender);
+                                requestType != requestTypeEnum.IO && vacationUseWorkCalendar(), userHasCalender);
                             var latestDays = calendar.Where(x => x.Date > endDateGregorian).OrderBy(x => x.Date).Take(nextDay).ToList();
                             if (latestDays.Contains(System.DateTime.Now.Date))
                                 return true;
@@ -930,6 +930,11 @@ namespace Briraria.WebKart.Domain
                                 days.Add(year + "/" + dataSet.Tables[0].Rows[0][1]);
                             }
 
+                        }
+                        if (days.Count == 0)
+                        {
+                            days.Add(year + "/" + dataSet.Tables[0].Rows[0][0]);
+                            days.Add(year + "/" + dataSet.Tables[0].Rows[0][1]);
                         }
 
                     }
