@@ -65,14 +65,14 @@ namespace Briraria.WebKart.Domain
                 List<string> allYears = WebSetting.GetAllYears();
                 if (allYears.Contains(previousYear.ToString()))
                 {
-                    commandText.Append(" select d.Perno, SUM(d.SumINMISSION) AS SumINMISSION  Into ##tmpRepMapna From ( "); //جدول موقت کارهای ماموریتی روزانه
+                    commandText.Append(" select d.Perno, SUM(d.SumINMISSION) AS SumINMISSION  Into #tmpRepMapna From ( "); //جدول موقت کارهای ماموریتی روزانه
                     commandText.Append(CreateInsertQuery(previousYear.ToString(), beginDate, "12/30"));
                     commandText.Append(" UNION ");
                     commandText.Append(CreateInsertQuery(dataYear.ToString(), "01/01", endDate));
                     commandText.Append(" ) d group by d.perno ");
 
                     //گروه بندی کردن بر اساس پرسنلی     20220424
-                    commandText.Append(" select d1.Perno, SUM(d1.ezafehmamoreyatroz) AS ezafehmamoreyatroz  Into ##tmpRepMapna1 From ( "); //جدول موقت کارهای ماموریتی روزانه
+                    commandText.Append(" select d1.Perno, SUM(d1.ezafehmamoreyatroz) AS ezafehmamoreyatroz  Into #tmpRepMapna1 From ( "); //جدول موقت کارهای ماموریتی روزانه
                     commandText.Append(CreateInsertQueryEzafeKar(previousYear.ToString(), beginDate, "12/30"));
                     commandText.Append(" UNION ");
                     commandText.Append(CreateInsertQueryEzafeKar(dataYear.ToString(), "01/01", endDate));
@@ -81,8 +81,8 @@ namespace Briraria.WebKart.Domain
 
                     commandText.Append(AddCommandToQuery(dataYear.ToString(), beginDate, endDate, sectionCode));
                     commandText.Append(" order by period, perno ");
-                    commandText.Append(" DROP TABLE ##tmpRepMapna ");
-                    commandText.Append(" DROP TABLE ##tmpRepMapna1 ");
+                    commandText.Append(" DROP TABLE #tmpRepMapna ");
+                    commandText.Append(" DROP TABLE #tmpRepMapna1 ");
                 }
                 else
                 {
@@ -91,18 +91,18 @@ namespace Briraria.WebKart.Domain
             }
             else // در غیر این صورت سال جاری را می فرستیم داخل دیت
             {
-                commandText.Append(" select d.Perno, d.SumINMISSION AS SumINMISSION  Into ##tmpRepMapna From ( "); //جدول موقت کارهای ماموریتی روزانه
+                commandText.Append(" select d.Perno, d.SumINMISSION AS SumINMISSION  Into #tmpRepMapna From ( "); //جدول موقت کارهای ماموریتی روزانه
                 commandText.Append(CreateInsertQuery(dataYear.ToString(), beginDate, endDate));
                 commandText.Append(" ) d");
 
                 //گروه بندی کردن بر اساس پرسنلی     20220424
-                commandText.Append(" select d1.Perno, SUM(d1.ezafehmamoreyatroz) AS ezafehmamoreyatroz  Into ##tmpRepMapna1 From ( "); //جدول موقت کارهای ماموریتی روزانه
+                commandText.Append(" select d1.Perno, SUM(d1.ezafehmamoreyatroz) AS ezafehmamoreyatroz  Into #tmpRepMapna1 From ( "); //جدول موقت کارهای ماموریتی روزانه
                 commandText.Append(CreateInsertQueryEzafeKar(dataYear.ToString(), beginDate, endDate));
                 commandText.Append(" ) d1 group by d1.perno ");
                 commandText.Append(AddCommandToQuery(dataYear.ToString(), beginDate, endDate, sectionCode));
                 commandText.Append(" order by period,perno ");
-                commandText.Append(" DROP TABLE ##tmpRepMapna ");
-                commandText.Append(" DROP TABLE ##tmpRepMapna1 ");
+                commandText.Append(" DROP TABLE #tmpRepMapna ");
+                commandText.Append(" DROP TABLE #tmpRepMapna1 ");
             }
             SqlParameter[] sqlParam = new SqlParameter[1];
             sqlParam[0] = new SqlParameter("@period", period);
@@ -272,7 +272,7 @@ namespace Briraria.WebKart.Domain
                 }
                 catch
                 {
-                    return null;
+                    throw;
                 }
 
             }
@@ -318,9 +318,9 @@ namespace Briraria.WebKart.Domain
             commandText.Append(" left outer join (select perno,Sum(amount) as MorStelaji from " + BrirariaDbConnection.CreatedWinkartDbYearName(year) + "..prdmordt where period=@period  and morkhasicode in (3) group by perno)mor2 on mor2.perno=pw.perno ");
             commandText.Append(" left outer join (select perno,Sum(amount) as mam from " + BrirariaDbConnection.CreatedWinkartDbYearName(year) + "..prdmamdt where period=@period and mamuriatcode in (1,2) group by perno)mam1 on mam1.perno=pw.perno ");
 
-            commandText.Append(" left outer join (select perno,Sum(ezafehmamoreyatroz) as ezafehmamoreyatroz from ##tmpRepMapna1  group by perno) ezf  on ezf.perno=pw.perno ");
+            commandText.Append(" left outer join (select perno,Sum(ezafehmamoreyatroz) as ezafehmamoreyatroz from #tmpRepMapna1  group by perno) ezf  on ezf.perno=pw.perno ");
 
-            commandText.Append(" left outer join (select perno, sum(SumINMISSION) SumINMISSION1 from ##tmpRepMapna group by perno) abc on abc.perno=pw.perno ");
+            commandText.Append(" left outer join (select perno, sum(SumINMISSION) SumINMISSION1 from #tmpRepMapna group by perno) abc on abc.perno=pw.perno ");
 
             commandText.Append(" where pw.period=@period");
             commandText.Append(" AND pw.Section like '" + (sectionCode ?? string.Empty).Replace("'", "''") + "%' ");
