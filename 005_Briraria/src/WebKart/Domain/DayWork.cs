@@ -537,7 +537,7 @@ namespace Briraria.WebKart.Domain
                             if (dsAbsence.Tables[0].Rows[i]["DDATE"].Equals(dsCalendar.Tables[0].Rows[l]["DBeginDate"]))
                             {
                                 sum++;
-                                if (sum > int.Parse(motavaliDay))
+                                if (sum >= int.Parse(motavaliDay))
                                     return true;
                                 l++;
                             }
