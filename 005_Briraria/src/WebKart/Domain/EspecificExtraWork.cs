@@ -475,7 +475,8 @@ namespace Briraria.WebKart.Domain
                 {
                     if (status == "10")
                     {
-                        TransferEspecificExtraWorkToWinkart(especificExtraWorkInfo, year);
+                        if (TransferEspecificExtraWorkToWinkart(especificExtraWorkInfo, year) != "1")
+                            return false;
                     }
                     DataBase.LogPages(BrirariaUtility.ConevertFarsiNumberToLatin(pageNo), approveBy, (status), year, (int)ePageType.EspecificExtraWork);
                 }
@@ -719,7 +720,7 @@ namespace Briraria.WebKart.Domain
                     amount = newEspecificExtraWork.Amount + amount;
                     query.Clear();
                     query.Append("UPDATE " + dbName + "..MsExtDef SET Amount = @amount \n ");
-                    query.Append("WHERE perno = @perno AND MAH = @period \n ");
+                    query.Append("WHERE perno = @perno AND MAH = @period AND KIND = 0 \n ");
                     param[3].Value = BrirariaUtility.ConvertMinuteToHour3Section(amount.ToString(), 3);
                     BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(query.ToString(), param);
                 }
