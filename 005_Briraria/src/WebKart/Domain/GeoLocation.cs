@@ -89,15 +89,23 @@ namespace Briraria.WebKart.Domain
             try
             {
                 DataTable dt = BrirariaDbConnection.BrirariaExecuteReader(sql).Tables[0];
-                // Only the first row's image is converted; a page with no rows throws and returns
+                // Every row's image is converted; a page with no rows throws and returns
                 // an empty table.
                 byte[] img = (byte[])dt.Rows[0]["image"];
                 string str = "data:image/octet-stream;base64," + Convert.ToBase64String(img);
+                string[] strs = new string[dt.Rows.Count];
+                for (int i = 1; i < strs.Length; i++)
+                {
+                    byte[] b = dt.Rows[i]["image"] as byte[];
+                    if (b != null) strs[i] = "data:image/octet-stream;base64," + Convert.ToBase64String(b);
+                }
                 dt.Columns.Remove("image");
                 // Replaces the binary column with a string column so a data URI can be stored; it
                 // becomes the third column, index 2.
                 dt.Columns.Add("image", typeof(string));
                 dt.Rows[0][2] = str;
+                for (int i = 1; i < strs.Length; i++)
+                    if (strs[i] != null) dt.Rows[i][2] = strs[i];
                 return dt;
             }
             catch
