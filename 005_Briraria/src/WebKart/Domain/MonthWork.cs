@@ -450,9 +450,6 @@ SELECT     ISNULL(Amount, 0) + CASE WHEN
                              FROM         SYSTEM) = {2} THEN isnull(InitialValue, 0) ELSE 0 END
 FROM         {0}..MorLMah
 WHERE     (PERNO = '{1}')", winkartName, SqlText(perno), month)));
-                mandeAzSaleGhabl = int.Parse(BrirariaDbConnection.BrirariaExecuteScalar(string.Format(
-                    "SELECT ISNULL(Amount, 0) AS Amount, ISNULL(InitialValue, 0) AS InitialValue FROM {0}..MorLMah WHERE (Perno = '{1}')",
-                    winkartName, SqlText(perno))));
             }
             catch
             {
