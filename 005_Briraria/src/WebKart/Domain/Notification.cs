@@ -157,7 +157,7 @@ WITH mangers
 
             strSql += @" SELECT TOP 1 perno
      FROM mangers
-     WHERE perno <> @approvedBy
+     WHERE (@approvedBy IS NULL OR perno <> @approvedBy)
            AND statusCode > @pageStatus
      ORDER BY statusCode ASC;";
             return BrirariaDbConnection.BrirariaExecuteScalar(strSql);
