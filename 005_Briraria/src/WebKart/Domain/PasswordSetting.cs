@@ -524,6 +524,10 @@ namespace Briraria.WebKart.Domain
                 enryptionResult.Success = false;
                 return enryptionResult;
             }
+            finally
+            {
+                sqlConection.Dispose();
+            }
         }
 
         /// <summary>
