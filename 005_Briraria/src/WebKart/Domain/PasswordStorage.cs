@@ -105,7 +105,7 @@ namespace Briraria.WebKart.Domain
             sbInsert.AppendLine(" (PERNO,Password, [ORDER],PersistOn) VALUES  ");
             sbInsert.AppendLine(" (@perno, @password,  ");
             sbInsert.AppendLine(" ISNULL(@Count, 1) + 1 ,  ");
-            sbInsert.AppendLine(" '" + now.ToString("yyyy-MM-dd") + "' )");
+            sbInsert.AppendLine(" '" + now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' )");
 
             var sqlParameters = new[]
                                     {
