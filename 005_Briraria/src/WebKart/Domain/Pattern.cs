@@ -33,6 +33,11 @@ namespace Briraria.WebKart.Domain
             return value == null ? null : value.Replace("'", "''");
         }
 
+        private static string SqlQuoted(string value)
+        {
+            return "'" + SqlLiteral(value) + "'";
+        }
+
         #region AddPattern
         public static void AddPatern(Pattern newPattern)
         {
@@ -75,6 +80,7 @@ namespace Briraria.WebKart.Domain
         #region PatternPermission
         public static string PatternPermission(string id)
         {
+            id = SqlQuoted(id);
 
 
             string strQryBuilder = "select PatternPermission from " + BrirariaDbConnection.CreatedConnectionSting().WinKartDBname + "..Pattern where PatternId=" + id;
@@ -86,6 +92,7 @@ namespace Briraria.WebKart.Domain
         #region UpdatePermission
         public static void UpdatePermission(string adminPermission, string id)
         {
+            id = SqlQuoted(id);
 
             StringBuilder strQryBuilder = new StringBuilder();
 
@@ -111,6 +118,7 @@ namespace Briraria.WebKart.Domain
         #region AddPatternDetailvacationPermission
         public static bool AddPatternDetailvacationPermission(string patternId, string code, string statusCode)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code); statusCode = SqlQuoted(statusCode);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append(" if not exists (select 1 from " + dbName + "..PatternDetail where PatternID= " + patternId + " and pageKind=1 and Code=" + code + ")");
@@ -151,6 +159,7 @@ namespace Briraria.WebKart.Domain
         }
         public static bool DeleteDetailPermission(string patternId, string code, int pageKind)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append("DELETE FROM " + Dbname + "..WebSectionDetail ");
@@ -167,6 +176,7 @@ namespace Briraria.WebKart.Domain
         }
         public static bool DeletePatternDetailPermission(string patternId, string code, int pageKind)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append("DELETE FROM " + Dbname +  "..PatternDetail ");
@@ -189,6 +199,7 @@ namespace Briraria.WebKart.Domain
         #region AddPatternDetailMissionPermission
         public static bool AddPatternDetailMissionPermission(string patternId, string code, string statusCode)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code); statusCode = SqlQuoted(statusCode);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append(" if not exists (select 1 from " + dbName + "..PatternDetail where PatternID= " + patternId + " and pageKind=2 and Code=" + code + ")");
@@ -230,6 +241,7 @@ namespace Briraria.WebKart.Domain
         #region AddPatternDetailIoPermission
         public static bool AddPatternDetailIoPermission(string patternId, string code, string statusCode)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code); statusCode = SqlQuoted(statusCode);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append(" if not exists (select 1 from " + dbName + "..PatternDetail where PatternID= " + patternId + " and pageKind=3 and Code=" + code + ")");
@@ -271,6 +283,7 @@ namespace Briraria.WebKart.Domain
         #region AddPatternDetailExtraWorkPermission
         public static bool AddPatternDetailExtraWorkPermission(string patternId, string code, string statusCode)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code); statusCode = SqlQuoted(statusCode);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append(" if not exists (select 1 from " + dbName + "..PatternDetail where PatternID= " + patternId + " and pageKind=4 and Code=" + code + ")");
@@ -312,6 +325,7 @@ namespace Briraria.WebKart.Domain
         #region AddWebSectionDetailSpecificExtraWorkPermission
         public static bool AddWebSectionDetailSpecificExtraWorkPermission(string patternId, string code, string statusCode)
         {
+            patternId = SqlQuoted(patternId); code = SqlQuoted(code); statusCode = SqlQuoted(statusCode);
             StringBuilder strQryBuilder = new StringBuilder();
             string dbName = BrirariaDbConnection.CreatedConnectionSting().WinKartDBname;
             strQryBuilder.Append(" if not exists (select 1 from " + dbName + "..PatternDetail where PatternID= " + patternId + " and pageKind=5 and Code=" + code + ")");
@@ -354,6 +368,7 @@ namespace Briraria.WebKart.Domain
         #region DedicatePattern
         public static bool DedicatePattern(string patternId, string sectionId)
         {
+            patternId = SqlQuoted(patternId); sectionId = SqlQuoted(sectionId);
             StringBuilder strQryBuilder = new StringBuilder();
 
             strQryBuilder.Append("Update webSection set adminPermission = (select PatternPermission from Pattern where PatternId = " + patternId+ ") where id = " + sectionId);
@@ -396,6 +411,7 @@ namespace Briraria.WebKart.Domain
         #region UpdatePatternName
         public static bool UpdatePatternName(string patternId, string patternName)
         {
+            patternId = SqlQuoted(patternId);
             StringBuilder strQryBuilderInsert = new StringBuilder();
             strQryBuilderInsert.Append("update Pattern set PatternName='" + SqlLiteral(patternName) + "' where PatternId = " + patternId);
             BrirariaDbConnection.BrirariaExecuteNonQuery(strQryBuilderInsert.ToString());
@@ -406,6 +422,7 @@ namespace Briraria.WebKart.Domain
         #region DeletePattern
         public static bool DeletePattern(string patternId)
         {
+            patternId = SqlQuoted(patternId);
             StringBuilder strQryBuilder = new StringBuilder();
             strQryBuilder.Append(" delete from Pattern where PatternId=" + patternId);
             strQryBuilder.Append(" delete from PatternDetail where PatternID=" + patternId);
