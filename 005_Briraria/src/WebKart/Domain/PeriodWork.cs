@@ -301,7 +301,7 @@ FROM         (SELECT     pw.PERNO, pw.PERIOD, pr.SECTION, pw.DAYSWORKED, pw.EXTR
                                           - int.Parse(dsPrdWorkPrevPeriod.Tables[0].Rows[0]["PYMorLeftUsed"].ToString());
             }
             else
-                if (period == int.Parse(StartMorLeft) && dsPrdWorkPrevPeriod.Tables[0].Rows.Count > 0)
+                if (period == int.Parse(StartMorLeft) && dsPrdWorkPrevPeriod.Tables[0].Rows.Count > 0 && dsMorLPrd.Tables[0].Rows.Count > 0)
                 {
                     mandeAzMaheGhabl =   int.Parse(dsMorLPrd.Tables[0].Rows[0]["Amount"].ToString()) +
                                         int.Parse(dsMorLPrd.Tables[0].Rows[0]["InitialValue"].ToString());
@@ -356,7 +356,7 @@ SELECT     ISNULL
                               WHERE      (perno = @Perno) AND (PERIOD = @Period)), 0)",
                                                             oldWinkartDbName),
                                                             new[] { new SqlParameter("Perno", perno), new SqlParameter("Period", period) }));
-            // If either carry-over query returns nothing or text that is not an integer, x1 falls
+            // If the carry-over query returns nothing or text that is not an integer, x1 falls
             // back to 0 instead of failing the whole projection.
             try
             {
@@ -367,8 +367,6 @@ SELECT     ISNULL(Amount, 0) + CASE WHEN
 FROM         {0}..MorLPrd
 WHERE     (PERNO = @Perno)", oldWinkartDbName),
                     new[] { new SqlParameter("Perno", perno), new SqlParameter("Period", period) }));
-                x1 = int.Parse(ExecuteScalarWithParams(string.Format("SELECT ISNULL(Amount, 0) AS Amount, ISNULL(InitialValue, 0) AS InitialValue FROM {0}..MorLPrd WHERE (Perno = @Perno)", oldWinkartDbName),
-                    new[] { new SqlParameter("Perno", perno) }));
             }
             catch
             {
