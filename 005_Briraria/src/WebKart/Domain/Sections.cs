@@ -181,11 +181,12 @@ namespace Briraria.WebKart.Domain
 
                 // The insert runs first, inside the argument list, and the SCOPE_IDENTITY it
                 // returns becomes the id of the row to update. Any failure in either step is
-                // swallowed, so the caller gets no signal.
+                // passed on to the caller.
                 UpdateWebSectionProperties("0", defaulValueForNewRow, BrirariaDbConnection.BrirariaExecuteScalarWithParameters(sqlString.ToString(), sqlParameters));
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -779,10 +780,10 @@ namespace Briraria.WebKart.Domain
             // date exclusive, and a jobInfo row with an empty or null ENDDATE.
             sqlString.Append(" where pr.perno=@perno and pr.beginDate <= '" + BrirariaUtility.TodayDate()[6] + "' and pr.endDate > '" + BrirariaUtility.TodayDate()[6] + "' and (isnull(ji.ENDDATE, '') = '') ");
             sqlString.Append(" and (pr.section in ");
-            // A section matches when its trimmed code contains the manager's section code
-            // anywhere, not only as a prefix; this branch applies only when the flag at position 2
+            // A section matches when its trimmed code starts with the manager's section code;
+            // this branch applies only when the flag at position 2
             // is 0.
-            sqlString.Append(" ( Select Distinct ISNULL(S.Code, - 1) AS  Code from " + dbName + "..Section As S Right outer join Websection As W on Ltrim(Rtrim(S.Code)) like '%'+Ltrim(Rtrim(W.SectionCode))+'%' ");
+            sqlString.Append(" ( Select Distinct ISNULL(S.Code, - 1) AS  Code from " + dbName + "..Section As S Right outer join Websection As W on Ltrim(Rtrim(S.Code)) like Ltrim(Rtrim(W.SectionCode))+'%' ");
             sqlString.Append(" WHERE  W.perno=@adminPerno AND  (SUBSTRING(W.AdminPermission, @permission, 1) = 1) AND (SUBSTRING(W.AdminPermission, 2, 1) = 0) ");
             // This branch matches the section code exactly and applies only when the flag at
             // position 2 of adminPermission is 1.
