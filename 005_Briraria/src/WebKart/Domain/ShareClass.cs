@@ -25,9 +25,9 @@ namespace Briraria.WebKart.Domain
                 // employee matches that code exactly or with exactly two more characters, so only
                 // one level down qualifies.
                 StrAdmin.Append(" (( LTRIM(RTRIM(sectionCode)) like '' + " +
-                            "(select LTRIM(RTRIM(sectionCode)) from webSection where perno = '" + EscapeSql(adminperno) + "')  + '__') " +
+                            "(select LTRIM(RTRIM(sectionCode)) from " + winkart + "..webSection where perno = '" + EscapeSql(adminperno) + "')  + '__') " +
                             "or (LTRIM(RTRIM(sectionCode)) like '' + " +
-                            "(select LTRIM(RTRIM(sectionCode)) from webSection where perno = '" + EscapeSql(adminperno) + "'))) ");
+                            "(select LTRIM(RTRIM(sectionCode)) from " + winkart + "..webSection where perno = '" + EscapeSql(adminperno) + "'))) ");
                 return BrirariaDbConnection.BrirariaExecuteScalar(StrAdmin.ToString()) == "1";
             }
             else
