@@ -765,7 +765,7 @@ namespace Briraria.WebKart.Domain
                 ", IsCommentRequiredForIo = @commentRequiredForIo" +
                 ", InBeginTimeVacation = @inBeginTimeVacation, InBeginTimeMission = @inBeginTimeMission" +
                 ", CheckIoForFirstTimeVacation = @checkIoInVacation, CheckIoForFirstTimeMission = @checkIoInMission" +
-                ", limitForOrdinaryVacation = @limitForOrdinaryVacation, MaxhourlyVacationPerYear = " + maxhourlyVacationPerYear.ToString() +
+                ", limitForOrdinaryVacation = @limitForOrdinaryVacation, MaxhourlyVacationPerYear = " + maxhourlyVacationPerYear.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", CheckBeginTimeVacationForNextDays = '" + checkBeginTimeVacationForNextDays.ToString() +
                 "', CheckBeginTimeMissionForNextDays = '" + checkBeginTimeMissionForNextDays.ToString() + "' " +
                 " , AutoAcceptGeoIo = '" + AutoAcceptGeoIo.ToString() + "' , CheckBeginVacationConflict = '" + CheckBeginVacationConflict.ToString() + "' ";
@@ -839,9 +839,9 @@ namespace Briraria.WebKart.Domain
 
             // The extra conditions mean an empty or NULL stored username or password never grants
             // access, even when the inputs match it.
-            return BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams(
+            return Convert.ToString(BrirariaDbConnection.BrirariaExecuteScalarObjectWithParams(
                 " select 1 from webkartSetting where portalAccessUserName = @portalAccessUserName and portalAccessPassword= @portalAccessPassword and (portalAccessUserName is not null and portalAccessUserName <> '') and (portalAccessPassword is not null and portalAccessPassword <> '') ",
-                sqlParameters).ToString().Equals("1");
+                sqlParameters)) == "1";
         }
 
         public static void SetActiveDirectory(String activeDirectoryName)
