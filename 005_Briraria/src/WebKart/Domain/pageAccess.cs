@@ -94,7 +94,7 @@ WHERE     ('{1}' NOT IN
         {
             try
             {
-                BrirariaDbConnection.BrirariaExecuteNonQuery(string.Format(@"UPDATE {0}..pageAccess SET Title = '{1}', AdminAllowAccess = {2}, ManagerAllowAccess = {3}, EmployeeAllowAccess = {4} WHERE (pageAccessId = {5})", BrirariaDbConnection.CreatedConnectionSting().WinKartDBname, EscapeSql(Title), AdminAllowAccess ? 1 : 0, ManagerAllowAccess ? 1 : 0, EmployeeAllowAccess ? 1 : 0, pageAccessId));
+                BrirariaDbConnection.BrirariaExecuteNonQuery(string.Format(@"UPDATE {0}..pageAccess SET Title = N'{1}', AdminAllowAccess = {2}, ManagerAllowAccess = {3}, EmployeeAllowAccess = {4} WHERE (pageAccessId = {5})", BrirariaDbConnection.CreatedConnectionSting().WinKartDBname, EscapeSql(Title), AdminAllowAccess ? 1 : 0, ManagerAllowAccess ? 1 : 0, EmployeeAllowAccess ? 1 : 0, pageAccessId));
                 _dsPages = null;
                 return true;
             }
