@@ -65,9 +65,9 @@ namespace WebKart.ASCX
                 // 27 characters throws here; an empty string skips every rule.
                 if (permission.Length > 0)
                 {
-                    // A single char converted to a string can never equal "22" or "23", so in
-                    // practice only positions 6 and 17 decide this section.
-                    if (permission[6].ToString() == "1" || permission[17].ToString() == "1" || permission[17].ToString() == "22" || permission[17].ToString() == "23")
+                    // The section is shown when any of positions 6, 17, 22 or 23 grants one of
+                    // its child items.
+                    if (permission[6].ToString() == "1" || permission[17].ToString() == "1" || permission[22].ToString() == "1" || permission[23].ToString() == "1")
                         siteMenu.Items[1].Visible = true;
                     else
                         siteMenu.Items[1].Visible = false;
