@@ -42,7 +42,8 @@ namespace WebKart
                 System.Web.HttpContext.Current.Response.Redirect(ws.PortalHomePage);
             else if (ws.LogOutMode == "3")
                 System.Web.HttpContext.Current.Response.Write("<script>window.close();</script>");
-            System.Web.Security.FormsAuthentication.RedirectToLoginPage();
+            else
+                System.Web.Security.FormsAuthentication.RedirectToLoginPage();
         }
     }
 }
