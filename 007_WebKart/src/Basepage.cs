@@ -161,7 +161,7 @@ namespace WebKart
                   "aprovedvacation.aspx", "approvedmission.aspx", "approvedextrawork.aspx",
                   "viewpersonelvacation.aspx", "viewpersonmission.aspx", "viewpersonio.aspx",
                   "viewpersonextrawork.aspx","outbox.aspx","sendmessage.aspx", "customreport.aspx" ,"rppersonneldetailword.aspx " 
-                 ,"AdminInfo.aspx","customreports.aspx","customreportview.aspx","especificextraworkrequest.aspx","addespecificextrawork.aspx","especificextraworkrequest.aspx ","specificextraworklist.aspx"  
+                 ,"admininfo.aspx","customreports.aspx","customreportview.aspx","especificextraworkrequest.aspx","addespecificextrawork.aspx","especificextraworkrequest.aspx ","specificextraworklist.aspx"  
                 }.Contains(drPage.Url))
                 accessAllowed = true;
 
@@ -298,7 +298,7 @@ namespace WebKart
                         else if (drPage.Url == "iorequest.aspx" && clist[9])
                             accessAllowed = true;
 
-                        else if (drPage.Url == "AdminInfo.aspx" && ( clist[9] || clist[7] || clist[5] || clist[10] || clist[63]))
+                        else if (drPage.Url == "admininfo.aspx" && ( clist[9] || clist[7] || clist[5] || clist[10] || clist[63]))
                             accessAllowed = true;
 
                         else if (drPage.Url == "extraworkrequest.aspx" && clist[10])
@@ -561,6 +561,8 @@ namespace WebKart
                 else if (ws.LogOutMode == "3")
                 {
                     System.Web.HttpContext.Current.Response.Write("<script>window.close();</script>");                    
+                    System.Web.HttpContext.Current.Response.End();
+                    return;
                 }
             }
             System.Web.Security.FormsAuthentication.RedirectToLoginPage();
