@@ -44,6 +44,8 @@ namespace WebKart
             // Throws if the background file is absent, failing the whole request.
             bckImg = System.Drawing.Image.FromFile(System.Web.HttpContext.Current.Server.MapPath("~/talriVanFiles/captcha.png"));
             gr.DrawImage(bckImg, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+            bckImg.Dispose();
+            gr.Dispose();
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
@@ -90,6 +92,8 @@ namespace WebKart
             context.Response.ExpiresAbsolute = DateTime.Now.AddDays(-1d);
             context.Response.Cache.SetCacheability(HttpCacheability.NoCache);
             bmp.Save(context.Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+            g.Dispose();
+            bmp.Dispose();
         }
     }
 }
