@@ -453,9 +453,10 @@ namespace WebKart
 
                 brirariaWinkartClass.DatabaseAutomaticUpdate.BeginUpdate(true);
             }
-            catch
+            catch (Exception ex)
             {
-                //ignored
+                if (!fromApi)
+                    SetPromptFail(string.Format("خطا در بروز رسانی پایگاه داده: {0}", ex.Message));
             }
         }
         private void ChangeYearDB(bool fromApi = false)
