@@ -553,9 +553,8 @@ namespace WebKart.brirariaWinkartClass
 
                         foreach (DataRow io in iosNeedTostausChange)
                         {
-                            // Cached per manager only, without the request type, so the first
-                            // row's approval degree is used for all of this manager's requests.
-                            var key = $"{perNo}-{3}";
+                            // Cached per manager, page kind, section and request type.
+                            var key = $"{perNo}-{3}-{io["Section"]}-{io["Type"]}";
                             if (!selectedSection.ContainsKey(key))
                             {
                                 var approveDegree = IoInfo.GetApproveDegree(
