@@ -163,9 +163,10 @@ namespace WebKart.talriVan
             LoadReports();
             Filters.Clear();
             tblFilter.Rows.Clear();
-            // Convert.ToInt32 throws when the new zone lists no permitted report and SelectedValue
-            // is empty.
-            AddFilterControls(Convert.ToInt32(ddlReports.SelectedValue), true);
+            // When the new zone lists no permitted report, SelectedValue is empty and no filter
+            // controls are built.
+            if (!string.IsNullOrEmpty(ddlReports.SelectedValue))
+                AddFilterControls(Convert.ToInt32(ddlReports.SelectedValue), true);
         }
 
         /// <summary>
@@ -278,7 +279,7 @@ namespace WebKart.talriVan
                                    var filterTextBox = new TextBox
                                        {
                                            ID = String.Format("Filter{0}", index),
-                                           Text = filter.Value1.Substring(0, 10),
+                                           Text = filter.Value1 != null && filter.Value1.Length > 10 ? filter.Value1.Substring(0, 10) : filter.Value1,
                                            ClientIDMode = ClientIDMode.Static
                                        };
                                    filterCell1.Controls.Add(filterTextBox);
@@ -305,7 +306,7 @@ namespace WebKart.talriVan
                                        var filterTextBox2 = new TextBox
                                        {
                                            ID = String.Format("Filter{0}", index),
-                                           Text = filter.Value2.Substring(0, 10),
+                                           Text = filter.Value2 != null && filter.Value2.Length > 10 ? filter.Value2.Substring(0, 10) : filter.Value2,
                                            ClientIDMode = ClientIDMode.Static
                                        };
                                        filterCell3.Controls.Add(filterTextBox2);
