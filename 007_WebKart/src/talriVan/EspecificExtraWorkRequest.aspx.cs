@@ -295,6 +295,7 @@ namespace WebKart.talriVan
                             {
                                 gridSortExpression.FieldName = e.SortExpression;
                                 gridSortExpression.SortOrder = GridSortOrder.Ascending;
+                                SortType = "ASC";
 
                                 e.Item.OwnerTableView.SortExpressions.AddSortExpression(gridSortExpression);
                             }
@@ -616,7 +617,7 @@ namespace WebKart.talriVan
                 var beginEnd = BrirariaDbConnection.GetBeginAndEndOfPeriod(ddlPeriods.SelectedValue);
                 // When period 1 starts in month 12, its start lies in the year before, so the
                 // begin year is today's year minus one while the end keeps today's year.
-                if (ddlPeriods.SelectedValue == "1" && beginEnd[0].Substring(0, 4) == "12")
+                if (ddlPeriods.SelectedValue == "1" && beginEnd[0].Substring(0, 2) == "12")
                 {
                     EspecificExtraWork.BeginDateP = (tday - 1).ToString() + "/" + beginEnd[0];
                     EspecificExtraWork.EndDateP = (tday).ToString() + "/" + beginEnd[1];
