@@ -180,6 +180,7 @@ namespace WebKart.talriVan
                     {
                         sortExpr.FieldName = e.SortExpression;
                         sortExpr.SortOrder = GridSortOrder.Ascending;
+                        SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortExpr);
                     }
                     break;
@@ -239,7 +240,6 @@ namespace WebKart.talriVan
         protected void ddlSections_OnSelectedIndexChanged(object sender, System.EventArgs e)
         {
             LoadGrdPersons();
-            GetPrintUrl();
             // Resets to the first page so a page index from another section is not reused.
             CurrentPageIndex = 0;
             SetSearchParameter();
