@@ -54,7 +54,7 @@ namespace WebKart.talriVan
             
             pnlSections.Visible = true;
             LoadSectionList();
-            Perno = ddlSections.SelectedValue;
+            ViewState["Perno"] = ddlSections.SelectedValue;
             LoadZone();
             LoadReport();
             LoadReportPermission(ddlSections.SelectedValue);
@@ -186,14 +186,14 @@ namespace WebKart.talriVan
                 LoadZone();
                 LoadReportPermission(ddlSections.SelectedValue);
                 grdPersonel.Visible = false;
-                Perno = "-1";
+                ViewState["Perno"] = "-1";
             }
             else
             {
                 chkReport.ClearSelection();
                 LoadZone();
                 grdPersonel.Visible = true;
-                Perno = string.Empty;
+                ViewState["Perno"] = string.Empty;
                 grdPersonel.Rebind();
             }
 
@@ -207,7 +207,7 @@ namespace WebKart.talriVan
                 var item = e.Item as GridDataItem;
                 e.Item.Selected = true;
                 var perno = BrirariaUtility.ConevertFarsiNumberToLatin(item["PerNo"].Text);
-                Perno = perno;
+                ViewState["Perno"] = perno;
                 LoadZone();
                 LoadReport();
                 LoadReportPermission(perno);
@@ -217,7 +217,7 @@ namespace WebKart.talriVan
         protected void ZonesSelectedIndexChanged(object sender, EventArgs e)
         {
             LoadReport();
-            LoadReportPermission(Perno);
+            LoadReportPermission(ViewState["Perno"] as string);
         }
 
         void LoadZone()
