@@ -212,6 +212,7 @@ namespace WebKart.talriVan
                         {
                             newSortExpression.FieldName = e.SortExpression;
                             newSortExpression.SortOrder = GridSortOrder.Ascending;
+                            SortType = "ASC";
                             e.Item.OwnerTableView.SortExpressions.AddSortExpression(newSortExpression);
                         }
                     }
