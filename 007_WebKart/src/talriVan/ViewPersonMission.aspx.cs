@@ -13,7 +13,7 @@ namespace WebKart.talriVan
     {
         private string _perno = string.Empty;
 
-        private static DataSet _personsList;
+        private DataSet _personsList;
 
         protected void Page_Load(object sender, EventArgs e)
         {
