@@ -193,8 +193,9 @@ namespace WebKart.talriVan
         }
         private void showExtraWorkDetailForEdit(System.Data.DataSet extraWorkDS)
         {
-            // Only the begin date is loaded here; the end date box is left as it was.
+            // The begin and end dates are loaded here.
             txtbeginDate.Text = extraWorkDS.Tables[0].Rows[0]["BEGINDATE"].ToString();
+            txtEndDate.Text = extraWorkDS.Tables[0].Rows[0]["ENDDATE"].ToString();
             txtBeginTime.Text = extraWorkDS.Tables[0].Rows[0]["BEGINTIME"].ToString();
             txtEndTime.Text = extraWorkDS.Tables[0].Rows[0]["ENDTIME"].ToString();
             txtDescript.Text = extraWorkDS.Tables[0].Rows[0]["userDescription"].ToString();
