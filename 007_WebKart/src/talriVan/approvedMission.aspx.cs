@@ -214,6 +214,7 @@ namespace WebKart.talriVan
                         {
                             sortExpression.FieldName = e.SortExpression;
                             sortExpression.SortOrder = GridSortOrder.Ascending;
+                            this.SortType = "ASC";
                             e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortExpression);
                         }
                         break;
