@@ -56,6 +56,7 @@ namespace WebKart.talriVan
                 this.ddlMonth.DataSource = null;
                 this.ddlMonth.DataBind();
                 this.ddlMonth.ClearSelection();
+                this.btnShowMonthWork.Enabled = false;
             }
         }
         protected void btnShowMonthWork_Click(object sender, EventArgs e)
