@@ -105,7 +105,7 @@ namespace WebKart.talriVan
 
         protected void grdAbsencePersonels_ItemDataBound(object sender, GridItemEventArgs e)
         {
-            if (e.Item.ItemType != GridItemType.SelectedItem && e.Item.ItemType != GridItemType.Item)
+            if (e.Item.ItemType != GridItemType.SelectedItem && e.Item.ItemType != GridItemType.Item && e.Item.ItemType != GridItemType.AlternatingItem)
             {
                 return;
             }
