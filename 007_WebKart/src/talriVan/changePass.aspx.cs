@@ -39,7 +39,10 @@ namespace WebKart.talriVan
         protected void Page_Load(object sender, EventArgs e)
         {
             if (IsPostBack)
-                ChangePass();
+            {
+                if (Request.Form[btnCancle.UniqueID] == null && Request.Form["__EVENTTARGET"] != btnCancle.UniqueID)
+                    ChangePass();
+            }
             else
             {
                 if(SecurityPolicy.ExpiredPassword(PersonnelNo))
