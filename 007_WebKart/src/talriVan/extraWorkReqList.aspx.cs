@@ -441,6 +441,7 @@ namespace WebKart.talriVan
                     {
                         sortExpr.FieldName = e.SortExpression;
                         sortExpr.SortOrder = GridSortOrder.Ascending;
+                        SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortExpr);
                     }
                     break;
@@ -459,6 +460,7 @@ namespace WebKart.talriVan
                     break;
             }
             e.Canceled = true;
+            SetSearchParameter();
             grdExtraWorks.Rebind();
             loadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value));
         }
