@@ -712,7 +712,7 @@ namespace WebKart.talriVan
 
                 if (!string.IsNullOrEmpty(extrarequest.Tables[0].Rows[0]["PersonelsName"].ToString()))
                 {
-                    lblpersonelList.Text = extrarequest.Tables[0].Rows[0]["PersonelsName"].ToString();
+                    lblpersonelList.Text = HttpUtility.HtmlEncode(extrarequest.Tables[0].Rows[0]["PersonelsName"].ToString());
                     lblRequestType.Text = "درخواست گروهی";
                     lblpersonelList.Visible = true;
                 }
