@@ -214,9 +214,10 @@ namespace WebKart.talriVan {
                 {
                     var itm = e.Item as GridDataItem;
                     e.Item.Selected = true;
-                    // Year is static, so it is shared by every request in the application, and
-                    // edit uses it later.
+                    // Year is static, so it is shared by every request in the application; edit
+                    // uses the copy kept in view state.
                     Year = BrirariaUtility.ConevertFarsiNumberToLatin(itm["CLOCKDATE"].Text).Substring(0, 4);
+                    ViewState["Year"] = Year;
                     var date = BrirariaUtility.ConevertFarsiNumberToLatin(itm["CLOCKDATE"].Text).Substring(5, 5);
                     var time = BrirariaUtility.ConevertFarsiNumberToLatin(itm["CLOCKTIME"].Text);
                     var DBkind = BrirariaUtility.ConevertFarsiNumberToLatin(itm["DBKind"].Text);
@@ -240,8 +241,7 @@ namespace WebKart.talriVan {
 
         /// <summary>
         /// Sort direction is tracked in SortType instead of the grid's own cycle. From no sort, a
-        /// stored "ASC" becomes descending and "DESC" becomes ascending; note that the "DESC"
-        /// branch does not update SortType.
+        /// stored "ASC" becomes descending and "DESC" becomes ascending.
         /// </summary>
         protected void grdIOrequest_SortCommand(object source, GridSortCommandEventArgs e) {
             SortExpression = e.SortExpression;
@@ -260,6 +260,7 @@ namespace WebKart.talriVan {
                     {
                         sortOrder.FieldName = e.SortExpression;
                         sortOrder.SortOrder = GridSortOrder.Ascending;
+                        this.SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortOrder);
                     }
                     break;
@@ -279,6 +280,7 @@ namespace WebKart.talriVan {
             // The grid's built-in sort is canceled; the sort expression added above and the stored
             // SortType drive the rebind.
             e.Canceled = true;
+            SetSearchParameter();
             grdIOrequest.Rebind();
             loadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value));
         }
@@ -409,8 +411,8 @@ namespace WebKart.talriVan {
         }
 
         protected void btnEdit_Click(object sender, EventArgs e) {
-            // Edit passes the id and the static Year from the last row clicked.
-            Response.Redirect("addIoInfo.aspx?id=" + lblID.Text.Trim() + "&year=" + Year);
+            // Edit passes the id and the year of the last row clicked on this page.
+            Response.Redirect("addIoInfo.aspx?id=" + lblID.Text.Trim() + "&year=" + Convert.ToString(ViewState["Year"]));
         }
 
         #endregion
