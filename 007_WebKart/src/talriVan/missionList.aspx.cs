@@ -371,6 +371,7 @@ namespace WebKart.talriVan
                     {
                         sortOrderNew.FieldName = e.SortExpression;
                         sortOrderNew.SortOrder = GridSortOrder.Ascending;
+                        SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortOrderNew);
                     }
                     break;
@@ -389,6 +390,7 @@ namespace WebKart.talriVan
             }
 
             e.Canceled = true;
+            SetSearchParameter();
             grdMamoriatList.Rebind();
             loadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value));
            
