@@ -595,14 +595,14 @@ namespace WebKart.talriVan
                 else
                     lblStatus.Text += " - انتقال داده نشده - ";
 
-                lblDesc.Text = lblName.Text + " : " + ds.Tables[0].Rows[0]["userDescription"];
+                lblDesc.Text = HttpUtility.HtmlEncode(lblName.Text) + " : " + HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["userDescription"].ToString());
                 lblDesc.Text += "<br/>";
                 lblDesc.Text += "تائيد / رد کننده : ";
                 if (ds.Tables[0].Rows[0]["ApprovedPerson"] != null)
                 {
-                    lblDesc.Text += string.Format(" {0} ", Personels.PesonnelFullName(ds.Tables[0].Rows[0]["ApprovedPerson"].ToString()));
+                    lblDesc.Text += string.Format(" {0} ", HttpUtility.HtmlEncode(Personels.PesonnelFullName(ds.Tables[0].Rows[0]["ApprovedPerson"].ToString())));
                 }
-                lblDesc.Text += ds.Tables[0].Rows[0]["RejectCommand"].ToString();
+                lblDesc.Text += HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["RejectCommand"].ToString());
                 lblYear.Text = year;
                 lblCity.Text = " " + ds.Tables[0].Rows[0]["cityName"];
                 lblLocation.Text = " " + ds.Tables[0].Rows[0]["LOCATION"];
