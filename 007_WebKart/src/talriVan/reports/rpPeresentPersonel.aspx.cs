@@ -87,7 +87,7 @@ namespace WebKart.talriVan.reports
             // "0", empty and "-1" all mean every section. The code is reset to empty before
             // PresentPersonel is called, so that call always receives "" in that case rather than
             // the sentinel.
-            if (sectionCode == "0" || sectionCode == "" || sectionCode == "-1")
+            if (sectionCode == "0" || string.IsNullOrEmpty(sectionCode) || sectionCode == "-1")
             {
                 sectionCode = "";
                 infoDataSet.Tables[0].Rows[0]["sectionCode"] = "-";
