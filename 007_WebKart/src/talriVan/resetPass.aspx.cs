@@ -105,6 +105,8 @@ namespace WebKart.talriVan
             }
 
             personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
+            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
+                personNo = string.Empty;
             if (!string.IsNullOrEmpty(personNo))
             {
                 var activeSecurity = SecurityPolicy.IsActvieSecurity();
@@ -143,6 +145,8 @@ namespace WebKart.talriVan
             
 
             personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
+            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
+                personNo = string.Empty;
             if (!string.IsNullOrEmpty(personNo))
             {
                 var password = personNo.Trim();
