@@ -193,6 +193,7 @@ namespace WebKart.talriVan
                     {
                         sExp.FieldName = e.SortExpression;
                         sExp.SortOrder = GridSortOrder.Ascending;
+                        SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sExp);
                     }
                     break;
