@@ -222,8 +222,9 @@ namespace WebKart.talriVan
             double maxHourlyVacPerYear = BrirariaUtility.ConvertHourMinToMin(txtMaxHourlyVacationPerYear.Text);
 
             // Only one validation message is set per click. If any check fails, nothing is saved.
-            // int.Parse throws when txtIoNextDay holds non-numeric text.
-            if (!chkAllowIoInCurrentDay.Checked && !string.IsNullOrEmpty(txtIoNextDay.Text) && int.Parse(txtIoNextDay.Text) == 0)
+            // Non-numeric text in txtIoNextDay is rejected with the same message as zero.
+            int ioNextDay;
+            if (!chkAllowIoInCurrentDay.Checked && !string.IsNullOrEmpty(txtIoNextDay.Text) && (!int.TryParse(txtIoNextDay.Text, out ioNextDay) || ioNextDay == 0))
             {
                 lblExitEntryError.Text = "درج عدد صفر با توجه به اینکه اجازه ثبت ورود و خروج در روز جاری وجود ندارد، امکان پذیر نیست";
             }
