@@ -254,7 +254,7 @@ namespace WebKartApi.Controllers
 
                 responseResultWeb.ResponseResultType = ResponseResultType.Ok;
                 responseResultWeb.Values = result;
-                responseResultWeb.TotalRow = int.Parse(result[0].TotalRowNumber);
+                responseResultWeb.TotalRow = result.Count > 0 ? int.Parse(result[0].TotalRowNumber) : 0;
             }
             catch (Exception ex)
             {
@@ -295,7 +295,7 @@ namespace WebKartApi.Controllers
 
                 responseResultWeb.ResponseResultType = ResponseResultType.Ok;
                 responseResultWeb.Values = result;
-                responseResultWeb.TotalRow = int.Parse(result[0].TotalRow);
+                responseResultWeb.TotalRow = result.Count > 0 ? int.Parse(result[0].TotalRow) : 0;
             }
             catch (Exception ex)
             {
@@ -337,7 +337,7 @@ namespace WebKartApi.Controllers
 
                 responseResultWeb.ResponseResultType = ResponseResultType.Ok;
                 responseResultWeb.Values = result;
-                responseResultWeb.TotalRow = int.Parse(result[0].TotalRow);
+                responseResultWeb.TotalRow = result.Count > 0 ? int.Parse(result[0].TotalRow) : 0;
             }
             catch (Exception ex)
             {
