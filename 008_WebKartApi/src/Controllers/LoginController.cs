@@ -142,13 +142,10 @@ namespace WebKartApi.Controllers
                 else
                 {
 
-                    if (stPass == "*")
+                    bool isCachedPass = stPass == "*";
+                    if (isCachedPass)
                     {
                         stPass = WebKartAuthorizationFilterAttribute.GetActiveDirectoryPass(reqLogin.UserName);
-                    }
-                    else
-                    {
-                        WebKartAuthorizationFilterAttribute.AddActiveDirectoryUser(reqLogin.UserName, stPass);
                     }
                     if (string.IsNullOrEmpty(stPass))
                     {
@@ -157,6 +154,10 @@ namespace WebKartApi.Controllers
                     else
                     {
                         resSDK = login.AuthenticateWithAD(reqLogin.UserName, stPass);
+                        if (!isCachedPass && resSDK.Status != "-1")
+                        {
+                            WebKartAuthorizationFilterAttribute.AddActiveDirectoryUser(reqLogin.UserName, stPass);
+                        }
                     }
                     reqLogin.UserName = resSDK.Status.Trim();
 
