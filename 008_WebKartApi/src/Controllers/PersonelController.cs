@@ -745,7 +745,7 @@ namespace WebKartApi.Controllers
             return Json(respons);
         }
         [HttpGet]
-        public IHttpActionResult getPersonelsSection(string[] pernos)
+        public IHttpActionResult getPersonelsSection([FromUri] string[] pernos)
         {
             ResponseResultWeb<List<Personels>> respons = new ResponseResultWeb<List<Personels>>();
             try
