@@ -715,8 +715,10 @@ namespace WebKartApi.Controllers
 
         /// <summary>
         /// Runs the request deadline check at most once per calendar day for this application. The
-        /// last run date is kept in the CheckConfiremReqestDeadLine app setting.
+        /// last run date is kept in memory, starting from the CheckConfiremReqestDeadLine app setting.
         /// </summary>
+        private static string lastDeadLineCheck;
+
         [HttpGet]
         public IHttpActionResult CheckConfiremReqestDeadLine()
         {
@@ -725,7 +727,7 @@ namespace WebKartApi.Controllers
             {
                 // An empty or missing setting means no run has been recorded, so the check goes
                 // ahead.
-                var checkDate = System.Configuration.ConfigurationManager.AppSettings["CheckConfiremReqestDeadLine"];
+                var checkDate = lastDeadLineCheck ?? System.Configuration.ConfigurationManager.AppSettings["CheckConfiremReqestDeadLine"];
                 if (!string.IsNullOrEmpty(checkDate))
                 {
                     DateTime addofCheckDate;
@@ -740,7 +742,7 @@ namespace WebKartApi.Controllers
                 }
                 // The day is stamped before the check runs, so a check that then throws still
                 // counts as done for today and is not retried until tomorrow.
-                System.Configuration.ConfigurationManager.AppSettings["CheckConfiremReqestDeadLine"] = DateTime.Today.ToString();
+                lastDeadLineCheck = DateTime.Today.ToString();
 
                 // The true argument is passed straight to AutomaticUpdate. Its meaning is defined
                 // there.
