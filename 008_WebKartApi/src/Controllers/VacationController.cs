@@ -758,7 +758,7 @@ namespace WebKartApi.Controllers
                                                 daysInMonth = 31;
                                             }
                                             tmpEndDateVar = BrirariaUtility.ConevertFarsiNumberToLatin(tmpEndDateVar).Trim();
-                                            tmpEndDateVar = tmpEndDateVar.Replace(BrirariaUtility.ConevertFarsiNumberToLatin(tmpVarEndDate), endDateMonth);
+                                            tmpEndDateVar = tmpEndDateVar.Remove(5, 2).Insert(5, endDateMonth);
                                             tmpEndDateVar = tmpEndDateVar.Remove(8);
                                             tmpEndDateVar = tmpEndDateVar.Insert(8, daysInMonth.ToString());
                                         }
