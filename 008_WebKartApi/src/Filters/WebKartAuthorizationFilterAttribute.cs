@@ -78,9 +78,10 @@ namespace WebKartApi.Filters
 
 
         /// <summary>
-        /// Static and unsynchronised. Entries live for the process lifetime and never expire.
+        /// Static; access is guarded by _ActiveDirectoryUsersLock. Entries live for the process lifetime and never expire.
         /// </summary>
         private static List<ActiveDirectoryUsers> _ActiveDirectoryUsers = new List<ActiveDirectoryUsers>();
+        private static readonly object _ActiveDirectoryUsersLock = new object();
 
         private class ActiveDirectoryUsers
         {
@@ -93,8 +94,11 @@ namespace WebKartApi.Filters
         /// </summary>
         public static string GetActiveDirectoryPass(string username)
         {
-            var _ActiveDirectoryUsers1 = _ActiveDirectoryUsers.FirstOrDefault(user => user.Username == username)??new ActiveDirectoryUsers();
-            return _ActiveDirectoryUsers1.Password;
+            lock (_ActiveDirectoryUsersLock)
+            {
+                var _ActiveDirectoryUsers1 = _ActiveDirectoryUsers.FirstOrDefault(user => user.Username == username)??new ActiveDirectoryUsers();
+                return _ActiveDirectoryUsers1.Password;
+            }
         }
 
         /// <summary>
@@ -102,12 +106,15 @@ namespace WebKartApi.Filters
         /// </summary>
         public static void AddActiveDirectoryUser(string username, string password)
         {
-            var _ActiveDirectoryUsers1 = _ActiveDirectoryUsers.FirstOrDefault(u => u.Username == username);
-            if (_ActiveDirectoryUsers1 != null)
+            lock (_ActiveDirectoryUsersLock)
             {
-                _ActiveDirectoryUsers.Remove(_ActiveDirectoryUsers1);
+                var _ActiveDirectoryUsers1 = _ActiveDirectoryUsers.FirstOrDefault(u => u.Username == username);
+                if (_ActiveDirectoryUsers1 != null)
+                {
+                    _ActiveDirectoryUsers.Remove(_ActiveDirectoryUsers1);
+                }
+                _ActiveDirectoryUsers.Add(new ActiveDirectoryUsers { Username = username, Password = password });
             }
-            _ActiveDirectoryUsers.Add(new ActiveDirectoryUsers { Username = username, Password = password });
         }
     }
 }
