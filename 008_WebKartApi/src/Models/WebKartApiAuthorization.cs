@@ -37,52 +37,63 @@ namespace WebKartApi.Models
     }
 
     /// <summary>
-    /// In-memory session list. It has no locking, so concurrent requests share it without
-    /// synchronisation.
+    /// In-memory session list. Its methods lock a shared object, so concurrent requests
+    /// access it one at a time.
     /// </summary>
     public class WebKartAuthorizations : List<WebKartAuthorization>
     {
+        private readonly object _sync = new object();
+
         public int Duration { get; set; }
 
         public void RemoveAllExpiredUser()
         {
             // ToList copies the matches first, because removing items while enumerating the list
             // itself would throw.
-            foreach (var item in this.Where(item => item.IsExpired).ToList())
+            lock (_sync)
             {
-                Remove(item);
+                foreach (var item in this.Where(item => item.IsExpired).ToList())
+                {
+                    Remove(item);
+                }
             }
         }
 
         public bool IsAuthorization(string username, string token)
         {
-            var user = this.FirstOrDefault(o => o.Username == username && o.Token == token);
-            if (user == null) return false;
-
-            // An expired match is removed here, so stale entries get cleaned up even without a
-            // full sweep.
-            if (user.IsExpired)
+            lock (_sync)
             {
-                Remove(user);
-                return false;
-            }
+                var user = this.FirstOrDefault(o => o.Username == username && o.Token == token);
+                if (user == null) return false;
 
-            // Sliding expiry: every successful check pushes the deadline back.
-            user.RefreshDate();
-            return true;
+                // An expired match is removed here, so stale entries get cleaned up even without a
+                // full sweep.
+                if (user.IsExpired)
+                {
+                    Remove(user);
+                    return false;
+                }
+
+                // Sliding expiry: every successful check pushes the deadline back.
+                user.RefreshDate();
+                return true;
+            }
         }
 
         public void AddUser(string username, string token)
         {
             // Keyed by username only, so a new login replaces the old token and the earlier token
             // stops working.
-            var  user = this.FirstOrDefault(o => o.Username == username);
-            if(user==null)
-                Add(new WebKartAuthorization(username,token,Duration));
-            else
+            lock (_sync)
             {
-                user.Token = token;
-                user.RefreshDate();
+                var  user = this.FirstOrDefault(o => o.Username == username);
+                if(user==null)
+                    Add(new WebKartAuthorization(username,token,Duration));
+                else
+                {
+                    user.Token = token;
+                    user.RefreshDate();
+                }
             }
         }
 
@@ -91,8 +102,11 @@ namespace WebKartApi.Models
         /// </summary>
         public int GetActiveCurrentCount()
         {
-            RemoveAllExpiredUser();
-            return Count;
+            lock (_sync)
+            {
+                RemoveAllExpiredUser();
+                return Count;
+            }
         }
     }
 }
