@@ -72,7 +72,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                 var webSetting = WebSetting.ReadWebKartSetting();
                 // The requested range is checked against the portal settings before the per-time
                 // checks run, so a range outside the allowed periods fails first.
-                if (!_brirariaUtility.checkInvalidRange(webSetting, perno, beginDate, endDate, BrirariaUtilityDAL.requestTypeEnum.ExtraWork))
+                if (!_brirariaUtility.checkInvalidRange(webSetting, tempPerno, beginDate, endDate, BrirariaUtilityDAL.requestTypeEnum.ExtraWork))
                 {
                     var webVacationOfWorkResult = new ResultOfMethod
                     {
