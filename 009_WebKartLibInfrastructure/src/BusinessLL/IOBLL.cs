@@ -26,11 +26,10 @@ namespace WebKartLib.Infrastructure.BusinessLL
                 perno = Utility.CreateValidPerson(perno);
 
                 var resultOfMethod = new ResultOfMethod();
-                // When an id is given, that id is passed where IsValidIoOnfo expects the person
-                // number. Otherwise the normalized perno is passed.
+                // The normalized perno is passed to IsValidIoOnfo whether or not an id is given.
                 if (id != null)
                 {
-                    resultOfMethod = IsValidIoOnfo(id, iDate, iTime);
+                    resultOfMethod = IsValidIoOnfo(perno, iDate, iTime);
                 }
                 else
                 {
@@ -877,7 +876,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                             var dt = dsIoTbl.Tables[0].AsEnumerable()
                                 .Where(p => p.Field<string>("PERNO") == q1["PERNO"].ToString())
                                 .Where(p => p.Field<string>("BEGINDATE") == q1["CLOCKDATE"].ToString().Substring(5))
-                                .Where(p => p.Field<string>("BEGINTIME") == q1["CLOCKTIME"].ToString().Substring(5)).ToList();
+                                .Where(p => p.Field<string>("BEGINTIME") == q1["CLOCKTIME"].ToString()).ToList();
 
                             if (dt.Count <= 0)
                             {
@@ -1085,7 +1084,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                         var dt = dsIoTbl.Tables[0].AsEnumerable()
                             .Where(p => p.Field<string>("PERNO") == q1["PERNO"].ToString())
                             .Where(p => p.Field<string>("BEGINDATE") == q1["CLOCKDATE"].ToString().Substring(5))
-                            .Where(p => p.Field<string>("BEGINTIME") == q1["CLOCKTIME"].ToString().Substring(5)).ToList();
+                            .Where(p => p.Field<string>("BEGINTIME") == q1["CLOCKTIME"].ToString()).ToList();
 
                         if (dt.Count <= 0)
                         {
@@ -1329,8 +1328,8 @@ namespace WebKartLib.Infrastructure.BusinessLL
                 }
                 if (!string.IsNullOrEmpty(employeeIoInfo.EndTime.Trim()))
                 {
-                    // End time earlier than begin time is refused with 4, whatever the dates.
-                    if (WinKartWebService.Infrastructure.Common.Utility.LessThan(employeeIoInfo.EndTime.Trim(), employeeIoInfo.BeginTime.Trim()))
+                    // End time earlier than begin time on the same date is refused with 4.
+                    if (employeeIoInfo.EndDate.Trim() == employeeIoInfo.BeginDate.Trim() && WinKartWebService.Infrastructure.Common.Utility.LessThan(employeeIoInfo.EndTime.Trim(), employeeIoInfo.BeginTime.Trim()))
 
                     {
                         return 4;//e.EndTimeLessThanBeginTime;
