@@ -29,6 +29,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
         /// <returns></returns>
         public string GetPersonWorkGroupType(string perno, string month, string year)
         {
+            perno = Utility.CreateValidPerson(perno);
             return _monthWork.GetPersonWorkGroupType(perno, month, year);
         }
 
