@@ -353,8 +353,8 @@ namespace WebKartLib.Infrastructure.BusinessLL
         public Personels BrirariaPersonelDetail(string perno, string year = null)
         {
             perno = Utility.CreateValidPerson(perno);
-            // The year parameter is ignored; the DAL always receives null for the year.
-            string yrs=null;
+            // The year parameter is passed to the DAL as received.
+            string yrs=year;
             return _personels.BrirariaPersonelDetail(perno, yrs);
         }
 
