@@ -524,7 +524,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                             if (_personelBLL.HasHierarchy(adminPerno, 35, "-1"))
                                 //if he's charter administration
                             {
-                                if ((Convert.ToInt32(status) + 1) == Convert.ToInt32(approveDegree))
+                                if (!string.IsNullOrEmpty(approveDegree) && (Convert.ToInt32(status) + 1) == Convert.ToInt32(approveDegree))
                                 //he can decide on it timely, no condition is required
                                 {
                                     // A group administrator who is also a chart administrator at
@@ -534,7 +534,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
                                     pageState.Edit = false;
                                 }
                             }
-                            else if (Convert.ToInt32(status) < Convert.ToInt32(approveDegree))
+                            else if (!string.IsNullOrEmpty(approveDegree) && Convert.ToInt32(status) < Convert.ToInt32(approveDegree))
                             {
                                 pageState.Approve = true;
                                 pageState.Reject = true;
