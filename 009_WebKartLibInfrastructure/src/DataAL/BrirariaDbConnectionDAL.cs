@@ -74,10 +74,11 @@ namespace WebKartLib.Infrastructure.DataAL
             // Called first so the main database name is current before the suffix is added.
             CreatedConnectionSting();
 
-            NewConnectionObject.WinKartYearDbName = string.IsNullOrEmpty(year) || year == "0" ?
+            var yearDbName = string.IsNullOrEmpty(year) || year == "0" ?
                                                   NewConnectionObject.WinKartDBname + "_" + Utility.TodayDate()[4] :
                                                   NewConnectionObject.WinKartDBname + "_" + year;
-            return NewConnectionObject.WinKartYearDbName;
+            NewConnectionObject.WinKartYearDbName = yearDbName;
+            return yearDbName;
         }
         /// <summary>
         /// Returns an unopened connection; the caller opens it and owns its disposal.
