@@ -622,8 +622,8 @@ namespace WebKartLib.Infrastructure.DataAL
 
                 PersianCalendar pc = new PersianCalendar();
                 DateTime t1 = pc.ToDateTime(t, m, d, 0, 0, 0, 0);
-                t1 = t1.AddYears(Sal);
-                t1 = t1.AddMonths(mah);
+                t1 = pc.AddYears(t1, Sal);
+                t1 = pc.AddMonths(t1, mah);
                 t1 = t1.AddDays(rooz);
 
 
@@ -649,8 +649,8 @@ namespace WebKartLib.Infrastructure.DataAL
 
                 PersianCalendar pc = new PersianCalendar();
                 DateTime t1 = pc.ToDateTime(y, m, d, 0, 0, 0, 0);
-                t1 = t1.AddYears(Sal);
-                t1 = t1.AddMonths(mah);
+                t1 = pc.AddYears(t1, Sal);
+                t1 = pc.AddMonths(t1, mah);
                 t1 = t1.AddDays(rooz);
 
                 string y1 = pc.GetYear(t1).ToString("0000");
@@ -1056,7 +1056,7 @@ namespace WebKartLib.Infrastructure.DataAL
         public List<string> FindBeginAndEndDate1(string perno, string idate, int year)
         {
             var inputNumber = GetPeriodOrMonth(idate);
-            var month = Convert.ToInt32(idate.Substring(0, 4));
+            var month = Convert.ToInt32(idate.Substring(idate.Length - 5, 2));
             var beginAndEndDateLst = new List<string>();
             if (!IsMonth(perno))
             {
@@ -1119,21 +1119,21 @@ namespace WebKartLib.Infrastructure.DataAL
                     var eEndDate = periodes.Tables[0].Rows[0][1].ToString();
                     if (string.CompareOrdinal(bEndDate, eEndDate) > 0)
                     {
-                        if (string.CompareOrdinal(bDate.Substring(3, 2), bEndDate.Substring(0, 4)) >= 0)
+                        if (string.CompareOrdinal(bDate.Substring(5, 5), bEndDate) >= 0)
                         {
-                            bEndDate = bDate.Substring(0, 3) + bEndDate;
+                            bEndDate = bDate.Substring(0, 5) + bEndDate;
                             eEndDate = (int.Parse(bDate.Substring(0, 4)) + 1) + "/" + eEndDate;
                         }
                         else
                         {
                             bEndDate = (int.Parse(bDate.Substring(0, 4)) - 1) + "/" + bEndDate;
-                            eEndDate = bDate.Substring(0, 3) + eEndDate;
+                            eEndDate = bDate.Substring(0, 5) + eEndDate;
                         }
                     }
                     else
                     {
-                        bEndDate = bDate.Substring(0, 3) + bEndDate;
-                        eEndDate = bDate.Substring(0, 3) + eEndDate;
+                        bEndDate = bDate.Substring(0, 5) + bEndDate;
+                        eEndDate = bDate.Substring(0, 5) + eEndDate;
                     }
                     beginAndEndDateLst.Add(bEndDate);
                     beginAndEndDateLst.Add(eEndDate);
@@ -1141,8 +1141,8 @@ namespace WebKartLib.Infrastructure.DataAL
             }
             else
             {
-                beginAndEndDateLst.Add(bDate.Substring(0, 5) + "/01");
-                beginAndEndDateLst.Add(bDate.Substring(0, 5) + "/31");
+                beginAndEndDateLst.Add(bDate.Substring(0, 7) + "/01");
+                beginAndEndDateLst.Add(bDate.Substring(0, 7) + "/31");
             }
             return beginAndEndDateLst;
         }
@@ -1219,9 +1219,9 @@ namespace WebKartLib.Infrastructure.DataAL
 
         public DateTime ConvertShamsiToMildiDateTime(String dateTime)
         {
-            DateTime asDate = ConvertShamsiToMiladi(String.Format("{0}/{1}/{2}", dateTime.Substring(0, 4), dateTime.Substring(3, 2), dateTime.Substring(6, 2)));
+            DateTime asDate = ConvertShamsiToMiladi(String.Format("{0}/{1}/{2}", dateTime.Substring(0, 4), dateTime.Substring(5, 2), dateTime.Substring(8, 2)));
 
-            return new DateTime(asDate.Year, asDate.Month, asDate.Day, Convert.ToInt32(dateTime.Substring(8, 2)), Convert.ToInt32(dateTime.Substring(11, 2)), 0);
+            return new DateTime(asDate.Year, asDate.Month, asDate.Day, Convert.ToInt32(dateTime.Substring(10, 2)), Convert.ToInt32(dateTime.Substring(13, 2)), 0);
         }
 
         /// <summary>
@@ -1235,7 +1235,7 @@ namespace WebKartLib.Infrastructure.DataAL
             month = month.PadLeft(2, '0');
             var periods = new List<string>();
             var end = month.CompareTo("06") <= 0 ? "31" : month.CompareTo("12") == 0 ? "29" : "30";
-            periods.Add(String.Format("{0}/{1}", month, "1"));
+            periods.Add(String.Format("{0}/{1}", month, "01"));
             periods.Add(String.Format("{0}/{1}", month, end));
             return periods.ToArray();
         }
