@@ -119,14 +119,14 @@ namespace WebKartLib.Infrastructure.DataAL
             return Vacation.IsOrdinaryVacation(vacationType);
         }
         /// <summary>
-        /// The date parameter is ignored; beginDate is passed in both of the first two date
+        /// The date parameter and beginDate are passed in the first two date
         /// positions.
         /// </summary>
         public bool HourlyVacationsOverflowed(string perNo, string date, string beginDate, string beginTime, string endDate, string endTime, string pageNo = null)
         {
             // Every argument is trimmed except perNo and pageNo, and a null date or time throws
             // here.
-            return Vacation.HourlyVacationsOverflowed(perNo, beginDate.Trim(), beginDate.Trim(), beginTime.Trim(), endDate.Trim(), endTime.Trim(), pageNo);
+            return Vacation.HourlyVacationsOverflowed(perNo, date.Trim(), beginDate.Trim(), beginTime.Trim(), endDate.Trim(), endTime.Trim(), pageNo);
         }
 
         public DataSet GetWebVacationTypeList()
