@@ -304,6 +304,7 @@ namespace WinKartWebService.Infrastructure.BAL
             if (ok & ok1 & ok2)
             {
                 DataSet dsTmp = new DataSet();
+                isOvTime = true;
 
                 if (ds.Tables[0].Rows[0]["HOLIDAY"].ToString() != "0")
                 {
