@@ -124,9 +124,9 @@ namespace WinKartWebService.Infrastructure.BAL
                             var cl2st = item["cl2st"].ToString();
                             if (!Utility.LessThan(cl2st.Substring(11, 1), "1"))
                             {
-                                // Zero and positive Holiday values both count as normal extra
-                                // work; only a negative value is treated as in-holiday.
-                                if (model.Holiday >= 0)
+                                // Only a zero Holiday value counts as normal extra work; any
+                                // other value is treated as in-holiday.
+                                if (model.Holiday == 0)
                                 {
                                     model.ExtraWork = model.ExtraWork | Enums.Enums.ExtraWorking.Normal;
                                 }
