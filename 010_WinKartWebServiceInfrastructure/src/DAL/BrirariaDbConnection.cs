@@ -653,19 +653,21 @@ namespace WinKartWebService.Infrastructure.DAL
         {
             // Settings are re-read first so the base name reflects the current configuration.
             CreatedConnectionSting();
+            string yearDbName;
             if (string.IsNullOrEmpty(year) || year == "0")
             {
                 // An empty year or "0" uses element 4 of Utility.TodayDate(). Base "WK" gives
                 // "WK_" followed by that element.
-                NewConnectionObject.WinKartYearDbName = NewConnectionObject.WinKartDBname + "_"
+                yearDbName = NewConnectionObject.WinKartDBname + "_"
                                                         + Utility.TodayDate()[4];
             }
             else
             {
-                NewConnectionObject.WinKartYearDbName = NewConnectionObject.WinKartDBname + "_" + year;
+                yearDbName = NewConnectionObject.WinKartDBname + "_" + year;
             }
 
-            return NewConnectionObject.WinKartYearDbName;
+            NewConnectionObject.WinKartYearDbName = yearDbName;
+            return yearDbName;
         }
 
         /// <summary>
