@@ -165,9 +165,9 @@ namespace WinKartWebService.Infrastructure.DAL
                         return null;
                     }
                     sbCteRow.AppendLine("Cte_RowNumber AS (");
-                    // Row numbers always follow ascending order of the sort column. The requested
-                    // direction applies only to the final ORDER BY over the page already selected.
-                    sbCteRow.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + ") AS RowNumber,* FROM PagingCTE)");
+                    // Row numbers follow the sort column in the requested direction. The final
+                    // ORDER BY applies the same order to the page already selected.
+                    sbCteRow.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + " " + paging.sortDirection.ToString() + ") AS RowNumber,* FROM PagingCTE)");
                     sbOrderBy.AppendLine("order by " + paging.sortByColumnName + " " + paging.sortDirection.ToString());
                     sb.Clear();
 
