@@ -284,9 +284,9 @@ namespace WinKartWebService.Infrastructure.DAL
             var yearActual = BrirariaDbConnection.CreatedWinkartDbYearName("");
             var sb = new StringBuilder();
             sb.Append(" select count(*) as countMission from ( ");
-            sb.Append(" (select pageNo from " + yearActual + "..AskMission where perno ='" + Escape(perno) + "' and BeginDate >= '" + Escape(date) + "' and EndDate <= '" + Escape(date) + "') ");
-            sb.Append(" union (select pageNo from " + yearActual + "..DayMam where perno = '" + Escape(perno) + "' and BeginDate >= '" + Escape(date) + "' and EndDate <= '" + Escape(date) + "') ");
-            sb.Append(" union (select pageNo from " + yearActual + "..Mission where perno = '" + Escape(perno) + "' and BeginDate >=  '" + Escape(date) + "' and EndDate <=  '" + Escape(date) + "') ) as result");
+            sb.Append(" (select pageNo from " + yearActual + "..AskMission where perno ='" + Escape(perno) + "' and BeginDate <= '" + Escape(date) + "' and EndDate >= '" + Escape(date) + "') ");
+            sb.Append(" union (select pageNo from " + yearActual + "..DayMam where perno = '" + Escape(perno) + "' and BeginDate <= '" + Escape(date) + "' and EndDate >= '" + Escape(date) + "') ");
+            sb.Append(" union (select pageNo from " + yearActual + "..Mission where perno = '" + Escape(perno) + "' and BeginDate <=  '" + Escape(date) + "' and EndDate >=  '" + Escape(date) + "') ) as result");
             return int.Parse(BrirariaDbConnection.BrirariaExecuteScalar(sb.ToString()));
         }
 
