@@ -227,12 +227,12 @@ namespace WinKartWebService.Infrastructure.DAL
             perno = perno.Trim();
          
             query.Append(" select count(*) as countExtraWork from ( ");
-            // A row matches only if it begins on or after @date and ends on or before it. When
-            // BeginDate <= EndDate, that means both dates equal @date.
-            query.Append(" (select pageNo from " + QuoteDbName(year) + "..webExtraWorkRequest where ltrim(rtrim(perno)) = @perno and BeginDate >= @date and EndDate <= @date) ");
+            // A row matches if it begins on or before @date and ends on or after it, so entries
+            // spanning several days that include @date are counted.
+            query.Append(" (select pageNo from " + QuoteDbName(year) + "..webExtraWorkRequest where ltrim(rtrim(perno)) = @perno and BeginDate <= @date and EndDate >= @date) ");
             // UNION removes duplicates, so a pageNo found in both tables, or twice in one, counts
             // once.
-            query.Append(" union (select pageNo from " + QuoteDbName(year) + "..DayExPrm where ltrim(rtrim(perno)) = @perno and BeginDate >= @date and EndDate <= @date) ");
+            query.Append(" union (select pageNo from " + QuoteDbName(year) + "..DayExPrm where ltrim(rtrim(perno)) = @perno and BeginDate <= @date and EndDate >= @date) ");
             query.Append("  ) as result");
             var parameters = new List<SqlParameter>
                 {
