@@ -478,7 +478,7 @@ namespace WinKartWebService.Infrastructure.DAL
                                                   UserCode = userId,
                                                   ActionDate = Utility.TodayDate()[3].ToString(),
                                                   ActionTime = DateTime.Now.ToString("T"),
-                                                  ActionType = 1,
+                                                  ActionType = 3,
                                                   RecYear = year
                                               };
                     foreach (DataRow item in dt.Rows)
@@ -700,9 +700,9 @@ namespace WinKartWebService.Infrastructure.DAL
 
             var sb = new StringBuilder();
             sb.Append(" select count(*) as countVacation from ( ");
-            sb.Append(" (select pageNo from " + dbWinkart + "..askAbsence where perno ='" + SqlText(perno) + "' and BeginDate >= '" + SqlText(date) + "' and EndDate <= '" + SqlText(date) + "') ");
-            sb.Append(" union (select pageNo from " + dbWinkart + "..DayMor where perno = '" + SqlText(perno) + "' and BeginDate >= '" + SqlText(date) + "' and EndDate <= '" + SqlText(date) + "') ");
-            sb.Append(" union (select pageNo from " + dbWinkart + "..Morkhasi where perno = '" + SqlText(perno) + "' and BeginDate >=  '" + SqlText(date) + "' and EndDate <=  '" + SqlText(date) + "') ) as result");
+            sb.Append(" (select pageNo from " + dbWinkart + "..askAbsence where perno ='" + SqlText(perno) + "' and BeginDate <= '" + SqlText(date) + "' and EndDate >= '" + SqlText(date) + "') ");
+            sb.Append(" union (select pageNo from " + dbWinkart + "..DayMor where perno = '" + SqlText(perno) + "' and BeginDate <= '" + SqlText(date) + "' and EndDate >= '" + SqlText(date) + "') ");
+            sb.Append(" union (select pageNo from " + dbWinkart + "..Morkhasi where perno = '" + SqlText(perno) + "' and BeginDate <=  '" + SqlText(date) + "' and EndDate >=  '" + SqlText(date) + "') ) as result");
 
             return int.Parse(BrirariaDbConnection.BrirariaExecuteScalar(sb.ToString()));
         }
