@@ -280,11 +280,10 @@ namespace WinKartWebService.Infrastructure.DAL
                     }
 
                     cte_RowNumberCommand.AppendLine("Cte_RowNumber AS (");
-                    // RowNumber always follows the ascending order of the sort column, and
-                    // sortDirection is applied only to the final ORDER BY. So a descending request
-                    // still takes its page from the ascending numbering and then shows that page
-                    // reversed. For example, page 0 of 10 shows ascending rows 1 to 10 in reverse.
-                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + ") AS RowNumber,* FROM PagingCTE)");
+                    // RowNumber follows the sort column in the requested sortDirection, and the
+                    // final ORDER BY uses the same direction, so each page is cut from the same
+                    // numbering it is shown in.
+                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + " " + paging.sortDirection.ToString() + ") AS RowNumber,* FROM PagingCTE)");
 
                     pagingOrderByComand.AppendLine("order by " + paging.sortByColumnName + " " + paging.sortDirection.ToString());
 
@@ -388,7 +387,7 @@ namespace WinKartWebService.Infrastructure.DAL
                     }
 
                     cte_RowNumberCommand.AppendLine("Cte_RowNumber AS (");
-                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + ") AS RowNumber,* FROM PagingCTE)");
+                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + " " + paging.sortDirection.ToString() + ") AS RowNumber,* FROM PagingCTE)");
 
                     pagingOrderByComand.AppendLine("order by " + paging.sortByColumnName + " " + paging.sortDirection.ToString());
 
@@ -677,7 +676,7 @@ namespace WinKartWebService.Infrastructure.DAL
                     }
 
                     cte_RowNumberCommand.AppendLine("Cte_RowNumber AS (");
-                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + ") AS RowNumber,* FROM PagingCTE)");
+                    cte_RowNumberCommand.AppendLine("SELECT ROW_NUMBER() OVER (ORDER BY " + paging.sortByColumnName + " " + paging.sortDirection.ToString() + ") AS RowNumber,* FROM PagingCTE)");
 
                     // The sort direction is written as the enum's name.
                     pagingOrderByComand.AppendLine("order by " + paging.sortByColumnName + " " + paging.sortDirection.ToString());
@@ -772,11 +771,8 @@ VALUES     (@kartNo, @clockDate, @clockTime, @perno, {1}, 0, 0, 0, 0, @ioType, N
                     { "@ioType", ioType }
                 };
 
-                // The helper's return value is ignored. This method returns true whenever no
-                // exception was thrown.
-                BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(selectCommand.ToString(), CreateParameters(values));
-
-                return true;
+                // The helper's result is returned as is.
+                return BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(selectCommand.ToString(), CreateParameters(values));
             }
             catch (Exception ex)
             {
@@ -1091,6 +1087,7 @@ VALUES     (@kartNo, @clockDate, @clockTime, @perno, {1}, 0, 0, 0, 0, @ioType, N
                     ds.Tables[0].Rows.RemoveAt(counter);
                 } else 
                 {
+                    statusName = "";
                     // Status 10 is checked before the numeric range, so it never falls into the 3
                     // to 9 band.
                     if (ds.Tables[0].Rows[counter]["status"].ToString().Equals("10"))
