@@ -373,11 +373,13 @@ namespace WinKartWebService.Infrastructure.DAL
                                        }
                              };
 
-                BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(__sqlQuery.ToString(), param.ToArray());
+                DataTable dt = GetAllByPersonIdRuleNo(oldRRule.PersonId, oldRRule.RuleNo, year).Tables[0];
+
+                if (!BrirariaDbConnection.BrirariaExecuteNonQueryWithParametrs(__sqlQuery.ToString(), param.ToArray()))
+                    return false;
 
                 if (PrjRuleProcess(rule.PersonId, rule.KartNo, year))
                 {
-                    DataTable dt = GetAllByPersonIdRuleNo(oldRRule.PersonId, oldRRule.RuleNo, year).Tables[0];
 
                     var rRule = new Entities.Entities.RRule()
                     {
@@ -409,7 +411,7 @@ namespace WinKartWebService.Infrastructure.DAL
 
                     return true;
                 }
-                return true;
+                return false;
             }
             catch
             {
