@@ -177,7 +177,7 @@ namespace WinKartWebService.Infrastructure.DAL
                 var end = string.Format("{0}{1}", eDate, eTime);
                 sb.Append("SELECT * FROM " + createdWinkartDbYearName + "..Mission ");
                 sb.Append("WHERE Ltrim(Rtrim(PERNO)) = '" + perno.Trim().Replace("'", "''") + "' AND ");
-                sb.Append("PAGENO <> " + pageno + " AND NOT ( ( (BEGINDATE + BEGINTIME) >= '" + end.Replace("'", "''") + "' ) OR ");
+                sb.Append((pageno.HasValue ? "PAGENO <> " + pageno + " AND " : string.Empty) + "NOT ( ( (BEGINDATE + BEGINTIME) >= '" + end.Replace("'", "''") + "' ) OR ");
                 sb.Append("( (ENDDATE + ENDTIME) <= '" + begin.Replace("'", "''") + "' ) )");
                 return BrirariaDbConnection.BrirariaExecuteReader(sb.ToString());
             }
@@ -245,10 +245,10 @@ namespace WinKartWebService.Infrastructure.DAL
                         new SqlParameter { ParameterName = "beginTime", Value = mis.BeginTime },
                         new SqlParameter { ParameterName = "endDate", Value = mis.EndDate },
                         new SqlParameter { ParameterName = "endTime", Value = mis.EndTime },
-                        new SqlParameter { ParameterName = "descript", Value = mis.Descript },
+                        new SqlParameter { ParameterName = "descript", Value = (object)mis.Descript ?? DBNull.Value },
                         new SqlParameter { ParameterName = "recDate", Value = mis.RecDate },
                         new SqlParameter { ParameterName = "type", Value = mis.Type },
-                        new SqlParameter { ParameterName = "location", Value = mis.Location },
+                        new SqlParameter { ParameterName = "location", Value = (object)mis.Location ?? DBNull.Value },
                         new SqlParameter { ParameterName = "city", SqlDbType = SqlDbType.Decimal, Value = (object)mis.City ?? DBNull.Value }
                     };
 
