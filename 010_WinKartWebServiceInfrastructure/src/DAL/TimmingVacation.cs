@@ -156,7 +156,7 @@ namespace WinKartWebService.Infrastructure.DAL
                 string e = eDate + eTime;
                 query.Append("SELECT * FROM " + dbName + "..Morkhasi ");
                 query.Append("WHERE Ltrim(Rtrim(PERNO)) = '" + EscapeSql(perno.Trim()) + "' AND ");
-                query.Append("PAGENO != " + pageno + " AND ");
+                query.Append(pageno.HasValue ? "PAGENO != " + pageno + " AND " : "");
                 query.Append("NOT ( BEGINDATE + BEGINTIME >= '" + EscapeSql(e) + "' OR ");
                 query.Append("ENDDATE + ENDTIME <= '" + EscapeSql(b) + "' )");
                 return BrirariaDbConnection.BrirariaExecuteReader(query.ToString());
