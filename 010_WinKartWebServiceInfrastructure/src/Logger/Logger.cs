@@ -10,6 +10,8 @@ namespace WinKartWebService.Infrastructure.Logger
     {
         #region Private Function
 
+        private static readonly object _logLock = new object();
+
         private static StreamWriter SingleStreamWriter
         {
             get
@@ -35,26 +37,35 @@ namespace WinKartWebService.Infrastructure.Logger
 
         public static void AppendText(string text)
         {
-            var sw = SingleStreamWriter;
-            sw.WriteLine(text);
-            sw.Close();
-            sw.Dispose();
+            lock (_logLock)
+            {
+                var sw = SingleStreamWriter;
+                sw.WriteLine(text);
+                sw.Close();
+                sw.Dispose();
+            }
         }
 
         public static void StartLog(string title = "")
         {
-            var sw = SingleStreamWriter;
-            sw.WriteLine(string.Format("==============={0} - {1:G}===============", title, DateTime.Now));
-            sw.Close();
-            sw.Dispose();
+            lock (_logLock)
+            {
+                var sw = SingleStreamWriter;
+                sw.WriteLine(string.Format("==============={0} - {1:G}===============", title, DateTime.Now));
+                sw.Close();
+                sw.Dispose();
+            }
         }
 
         public static void EndLog()
         {
-            var sw = SingleStreamWriter;
-            sw.WriteLine("============================================================");
-            sw.Close();
-            sw.Dispose();
+            lock (_logLock)
+            {
+                var sw = SingleStreamWriter;
+                sw.WriteLine("============================================================");
+                sw.Close();
+                sw.Dispose();
+            }
         }
 
         #endregion
@@ -66,7 +77,7 @@ namespace WinKartWebService.Infrastructure.Logger
             Directory.CreateDirectory(dirName);
             try
             {
-                var securityIdentifier = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                var securityIdentifier = WindowsIdentity.GetCurrent().User;
                 var dinfo = Directory.GetAccessControl(dirName);
                 FileSystemAccessRule fsAccessRule = new FileSystemAccessRule(
                     securityIdentifier,
@@ -82,7 +93,7 @@ namespace WinKartWebService.Infrastructure.Logger
             }
             catch
             {
-                return string.Empty;
+                return dirName;
             }
         }
         #endregion
