@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using Briraria.WebKart.Domain;
 using BRIRARIA.ReportGenerator.Data.BussinessObjects;
 using BRIRARIA.ReportGenerator.Data.BussinessObjectsInterfaces;
 using BRIRARIA.ReportGenerator.Data.Helper;
@@ -49,6 +52,37 @@ namespace WinKart.Tests.ReportGenerator
             var today = PersianDateEx.Grigorian2Persian(DateTime.Now, Enums.PersianDateFormatType.DateWithSlash);
 
             Assert.Contains("prj.BeginDate <= '" + today + "'", ConstScripts.ScriptZone7[ConstScripts.WhereStr]);
+        }
+
+        [Fact]
+        public void SavedReportLoadsItsFieldsNestedTwoLevelsDeep()
+        {
+            Portal.Ready();
+            var connect = BrirariaDbConnection.CreatedConnectionSting();
+            var provider = new RepGenProvider { DbName = connect.WinKartDBname, UserName = connect.WinKartDbUsername, Password = connect.WinkartDbPassword,
+                ServerName = BrirariaDbConnection.WinkartSqlConnection().DataSource };
+            var persistance = new RepGenPersistanceProvider { ConnectionString = provider.ConnectionString };
+            Directory.CreateDirectory(ExtensionsMethod.GetInstallPath("") + "\\DordenoSqlFunction");
+            persistance.InitializeDataBase();
+            var table = StiReportHelper.CreateReportTable(typeof(EntityZone25), null);
+            var fields = table.ReportGeneratorFields.Take(3).ToList();
+            fields[0].HierarchyFieldList = new List<IReportGeneratorField> { fields[1] };
+            fields[1].HierarchyFieldList = new List<IReportGeneratorField> { fields[2] };
+            table.ReportGeneratorFields = new List<IReportGeneratorField> { fields[0] };
+            persistance.SaveReport(new RepGenReport { ZoneId = 9925, ReportParams = new RepGenReportParams { Name = "Nested fields" }, ReportGeneratorTable = table });
+
+            var loaded = persistance.LoadReportWithNameAndZoneId("Nested fields", 9925).ReportGeneratorTable.ReportGeneratorFields.Single();
+
+            Assert.Equal(fields[2].Name, loaded.HierarchyFieldList.Single().HierarchyFieldList.Single().Name);
+        }
+
+        [Fact]
+        public void SavingAReportWhenTheServerCannotBeReachedFails()
+        {
+            var persistance = new RepGenPersistanceProvider("Data Source=127.0.0.1,1;Initial Catalog=WinKart;User ID=sa;Password=x;Connect Timeout=2");
+            var report = new RepGenReport { ZoneId = 9925, ReportParams = new RepGenReportParams { Name = "Unsaved" }, ReportGeneratorTable = new RepGenTable() };
+
+            Assert.ThrowsAny<Exception>(() => persistance.SaveReport(report));
         }
     }
 }
