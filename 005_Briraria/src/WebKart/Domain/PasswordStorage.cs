@@ -92,7 +92,7 @@ namespace Briraria.WebKart.Domain
                 if (PasswordSetting.IsRepeatPassInRangeDate)
                 {
                     var lastDateTime = now.AddDays(-1 * PasswordSetting.LongLifePassDays);
-                    sb1.AppendLine(" And PersistOn < '" + lastDateTime.ToString("yyyy-MM-dd") + "' ");
+                    sb1.AppendLine(" And PersistOn < '" + lastDateTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "' ");
                 }
 
                 BrirariaDbConnection.BrirariaExecuteNonQuery(sb1.ToString());
