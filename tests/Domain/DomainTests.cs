@@ -97,5 +97,55 @@ namespace WinKart.Tests
             Assert.Equal(new[] { "Reza Domain", "905" }, new[] { person.PersonName, person.Section.Trim() });
             Assert.Equal(new[] { false, true, true, true, false }, Personels.permissionToBooleanArray(person.Permission).Take(5));
         }
+
+        [Fact]
+        public void YearEndLeaveOfAMonthlyPersonCountsTheOpeningBalanceInTheStartMonth()
+        {
+            // 9006 is reckoned by month (userPermission position 21); month 1 is SYSTEM's StartMorLeft.
+            const string monthly = "      9006";
+            string y = BrirariaDbConnection.CreatedWinkartDbYearName(Year) + "..";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p0, 'Ali', 'Monthly', @p1); " +
+                "DELETE FROM WorkGrp WHERE CODE = 906; INSERT INTO WorkGrp (CODE, CALCODE, MAH_ABS_OK) VALUES (906, 905, 150); " +
+                "DELETE FROM " + y + "PrjRule WHERE PERNO = @p0; INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/30', '9006', 906, '905'); " +
+                "DELETE FROM " + y + "MorLMah WHERE PERNO = @p0; INSERT INTO " + y + "MorLMah (PERNO, AMOUNT, INITIALVALUE) VALUES (@p0, 300, 600); " +
+                "DELETE FROM " + y + "MahWork WHERE PERNO = @p0; INSERT INTO " + y + "MahWork (PERNO, MMONTH, MORKHASILEFT) VALUES (@p0, 1, 120)",
+                monthly, new string('0', 20) + "1");
+
+            // 300 carried over + 600 opening + 120 left in month 1, and 150 for each of the 11 months to come.
+            Assert.Equal(BrirariaUtility.ConevertLatinNumberToFarsi("44:30"), Vacation.TotalVacationRemain(Year, 1, false, monthly)["MandeTapayanSal"]);
+        }
+
+        [Fact]
+        public void ASectionManagerReachesHisSubSectionButNotASectionThatOnlyContainsHisCode()
+        {
+            // 9003 manages section 906 with right 6 and his sub-sections (position 2 off); 9004 works in 90601, 9007 in 1906.
+            string y = BrirariaDbConnection.CreatedWinkartDbYearName(Year) + "..";
+            Db.Execute("DELETE FROM Section WHERE CODE IN ('906', '90601', '1906'); INSERT INTO Section (CODE, NAME) VALUES ('906', 'a'); " +
+                "INSERT INTO Section (CODE, NAME) VALUES ('90601', 'b'); INSERT INTO Section (CODE, NAME) VALUES ('1906', 'c'); " +
+                "DELETE FROM webSection WHERE perno = @p0; INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('906', @p0, @p3); " +
+                "DELETE FROM JobInfo WHERE PERNO IN (@p1, @p2); INSERT INTO JobInfo (PERNO) VALUES (@p1); INSERT INTO JobInfo (PERNO) VALUES (@p2); " +
+                "DELETE FROM " + y + "PrjRule WHERE PERNO IN (@p1, @p2); " +
+                "INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p1, '01/01', '12/30', '9004', 905, '90601'); " +
+                "INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p2, '01/01', '12/30', '9007', 905, '1906')",
+                "      9003", "      9004", "      9007", "100001" + new string('0', 94));
+
+            Assert.True(Sections.CanAccessThisPersonInThisPermission("      9004", "      9003", "6"));
+            Assert.False(Sections.CanAccessThisPersonInThisPermission("      9007", "      9003", "6"));
+        }
+
+        [Fact]
+        public void FinallyApprovedSpecialOvertimeIsAddedToItsOwnPayrollLineOnly()
+        {
+            string y = BrirariaDbConnection.CreatedWinkartDbYearName(Year) + "..";
+            Db.Execute("DELETE FROM " + y + "WebSpecificExtraWork WHERE PERNO = @p0; DELETE FROM " + y + "MSExtDef WHERE PERNO = @p0; " +
+                "INSERT INTO " + y + "MSExtDef (PAGENO, PERNO, MAH, KIND, AMOUNT) VALUES (90051, @p0, 10, 0, '001:00'); " +
+                "INSERT INTO " + y + "MSExtDef (PAGENO, PERNO, MAH, KIND, AMOUNT) VALUES (90052, @p0, 10, 1, '002:00'); " +
+                "INSERT INTO " + y + "WebSpecificExtraWork (PERNO, SECTION, PERIOD, AMOUNT, RECDATE, STATUS) VALUES (@p0, '905', 10, '30', '10/01', 0)", Perno);
+            string pageNo = Db.Query("SELECT PAGENO FROM " + y + "WebSpecificExtraWork WHERE PERNO = @p0", Perno).Rows[0][0].ToString();
+
+            Assert.True(EspecificExtraWork.Approve(pageNo, "10", Year, "brirariaWebKartAdmin"));
+            Assert.Equal(new[] { "001:30", "002:00" }, Db.Query("SELECT AMOUNT FROM " + y + "MSExtDef WHERE PERNO = @p0 ORDER BY KIND", Perno)
+                .Rows.Cast<DataRow>().Select(r => r["AMOUNT"].ToString().Trim()));
+        }
     }
 }
