@@ -701,8 +701,8 @@ namespace WebKart.brirariaWinkartClass
 
                         foreach (DataRow extraWork in extraWorksNeedTostausChange)
                         {
-                            // Cached per manager only, like clock-in/out requests.
-                            var key = $"{perNo}-{4}";
+                            // Cached per manager, page kind, section and request type.
+                            var key = $"{perNo}-{4}-{extraWork["Section"]}-{extraWork["Type"]}";
                             if (!selectedSection.ContainsKey(key))
                             {
                                 var approveDegree = ExtraWork.GetApproveDegree(
