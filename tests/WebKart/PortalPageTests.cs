@@ -34,7 +34,7 @@ namespace WinKart.Tests
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
                 Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
             // The pages' access as Config's page list sets it.
-            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx" })
+            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
         }
 
@@ -129,6 +129,23 @@ namespace WinKart.Tests
             // addPersonToSection gives the manager the pattern; his AdminInfo shows the level.
             Pattern.DedicatePattern(id, Db.Query("SELECT id FROM webSection WHERE perno = @p0", Boss).Rows[0][0].ToString());
             Assert.Contains("<td>تایید درجه دو</td>", Portal.Page("talriVan/AdminInfo.aspx", Boss));
+        }
+
+        // 9143 manages section 914 with the group overtime right (52) and opens his group request of 03/10 to 03/12 to edit it.
+        [Fact]
+        public void AGroupOvertimeRequestOpenedForEditShowsItsEndDate()
+        {
+            const string groupManager = "      9143";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Sara', 'Group'); " +
+                "DELETE FROM webSection WHERE perno = @p0; INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, @p1); " +
+                "DELETE FROM " + YearDb + "webExtraWorkRequest WHERE PERNO = @p0; INSERT INTO " + YearDb + "webExtraWorkRequest (PERNO, BEGINDATE, BEGINTIME, ENDDATE, ENDTIME, REQUESTDATE, STATUS, PersonelsPerno) " +
+                "VALUES (@p0, '03/10', '16:00', '03/12', '18:00', @p2, 0, @p3)", groupManager, string.Concat(Enumerable.Range(1, 100).Select(i => i == 52 ? '1' : '0')), Year + "/03/01", Employee + ";");
+            string pageNo = Db.Query("SELECT PAGENO FROM " + YearDb + "webExtraWorkRequest WHERE PERNO = @p0", groupManager).Rows[0][0].ToString();
+            string page = "talriVan/addExtraWorkGroupRequest.aspx?paid=" + pageNo + "&y=" + Year + "&dbk=1";
+            string form = Portal.Page(page, groupManager);
+            // Next (with a person ticked) shows the request's fields.
+            string ticked = Regex.Match(form, "chkPersonelList\\$\\d+(?=\" checked=\"checked\" value=\"" + Employee + "\")").Value + "=" + Employee;
+            Assert.Contains("value=\"" + Year + "/03/12\"", Portal.Page(page, groupManager, form, ticked, "btnNext=x"));
         }
 
         [Fact]
