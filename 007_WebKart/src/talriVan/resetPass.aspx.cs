@@ -178,6 +178,8 @@ namespace WebKart.talriVan
 
 
             personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
+            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
+                personNo = string.Empty;
 
             if (!string.IsNullOrEmpty(personNo))
             {
@@ -207,6 +209,8 @@ namespace WebKart.talriVan
 
 
             personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
+            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
+                personNo = string.Empty;
 
             if (!string.IsNullOrEmpty(personNo))
             {
