@@ -408,7 +408,7 @@ namespace WebKart.talriVan
                 }
                 else
                 {
-                    lblPersonelsName.Text = dr["PersonelsName"].ToString();
+                    lblPersonelsName.Text = HttpUtility.HtmlEncode(dr["PersonelsName"].ToString());
                     lblPersonelsName.Visible = true;
                     lblPageKind.Text = "درخواست گروهی";
                 }
