@@ -605,7 +605,7 @@ namespace WebKart.talriVan
                 lblDesc.Text += HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["RejectCommand"].ToString());
                 lblYear.Text = year;
                 lblCity.Text = " " + ds.Tables[0].Rows[0]["cityName"];
-                lblLocation.Text = " " + ds.Tables[0].Rows[0]["LOCATION"];
+                lblLocation.Text = " " + HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["LOCATION"].ToString());
                 txtAdminParaf.Text = "";
                 if (ds.Tables[0].Rows[0]["isDaily"].ToString() == "True")
                 {
