@@ -34,7 +34,7 @@ namespace WinKart.Tests
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
                 Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
             // The pages' access as Config's page list sets it.
-            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx" })
+            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx", "changepass.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
         }
 
@@ -193,6 +193,25 @@ namespace WinKart.Tests
             string page = Portal.Page("talriVan/brirariaChangeThem.aspx", Employee);
             Assert.Matches("\nLocation: [^\n]*brirariaChangeThem.aspx\n", Portal.Page("talriVan/brirariaChangeThem.aspx", Employee, page, "ddlThemList=2", "rblLoginType=0", "btnChangeThem=x"));
             Assert.Equal("2", Personels.BrirariaPersonelDetail(Employee).Them.Trim());
+        }
+
+        // 9143 may change his password (his right 25): Cancel on the filled-in form leaves it, the change button sets the new one.
+        [Fact]
+        public void CancelOnThePasswordPageKeepsThePasswordAndChangeSetsTheNewOne()
+        {
+            const string person = "      9143";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p0, 'Sara', 'Key', @p1)", person, new string('0', 24) + "1");
+            Personels.BrirariaChangePassword(person, "1234", false);
+            string page = Portal.Page("talriVan/changePass.aspx", person);
+            foreach (string button in new[] { "btnCancle", "btnChangePass" })
+            {
+                var form = Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
+                    .Select(m => m.Groups[1].Value + "=" + System.Net.WebUtility.HtmlDecode(m.Groups[2].Value))
+                    .Concat(new[] { "encryptedOldPass=1234", "encryptedNewPass=5678", Regex.Match(page, "name=\"([^\"]*\\$" + button + ")\"").Groups[1].Value + "=x" });
+                Portal.Ready().Run("talriVan/changePass.aspx", "", new[] { "perno=" + BrirariaUtility.EncodeContent(person), "Them=brirariaMainThem", "pTheme=1" }, form.ToArray());
+                Assert.Equal(button == "btnCancle", Personels.Eoslogin(person, "1234"));
+            }
+            Assert.True(Personels.Eoslogin(person, "5678"));
         }
     }
 }
