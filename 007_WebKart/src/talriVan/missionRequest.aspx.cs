@@ -253,6 +253,7 @@ namespace WebKart.talriVan
                                 {
                                     newSort.FieldName = e.SortExpression;
                                     newSort.SortOrder = GridSortOrder.Ascending;
+                                    SortType = "ASC";
                                     e.Item.OwnerTableView.SortExpressions.AddSortExpression(newSort);
                                 }
                                 break;
@@ -270,6 +271,7 @@ namespace WebKart.talriVan
                                 break;
                         }
                         e.Canceled = true;
+                        SetSearchParameter();
                         grdVacationList.Rebind();
                         LoadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value), "", ddlSections.SelectedItem.Value);
                     }
