@@ -249,6 +249,7 @@ namespace WebKart.talriVan
                                 {
                                     newSortOrder.FieldName = e.SortExpression;
                                     newSortOrder.SortOrder = GridSortOrder.Ascending;
+                                    SortType = "ASC";
                                     e.Item.OwnerTableView.SortExpressions.AddSortExpression(newSortOrder);
                                 }
 
@@ -272,6 +273,7 @@ namespace WebKart.talriVan
                         }
 
                         e.Canceled = true;
+                        SetSearchParameter();
                         grdExtraReqList.Rebind();
                         LoadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value), "", ddlSections.SelectedItem.Value);
                     }
