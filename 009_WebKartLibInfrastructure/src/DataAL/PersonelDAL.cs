@@ -46,7 +46,7 @@ namespace WebKartLib.Infrastructure.DataAL
 
         public Personels BrirariaPersonelDetail(string perno, string year = null)
         {
-            return Personels.BrirariaPersonelDetail(perno, null, null);
+            return Personels.BrirariaPersonelDetail(perno, year, null);
         }
 
         public bool AbleToDeleteRejectedPage(string pageNo)
