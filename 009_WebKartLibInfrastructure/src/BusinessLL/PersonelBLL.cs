@@ -329,7 +329,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
         /// <remarks>18 آذر 90</remarks>
         public bool CheckHokm(string userName)
         {
-            return _personels.CheckHokm(userName);
+            return _personels.CheckHokm(Utility.CreateValidPerson(userName));
         }
 
         /// <summary>
