@@ -51,7 +51,7 @@ namespace WinKart.Tests
                 "DELETE FROM " + y + "PrjRule WHERE PERNO = " + p,
                 "INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (" + p + ", '01/01', '12/29', '9008', 908, '908')",
                 "DELETE FROM " + y + "CalItem WHERE CALCODE = 908"
-            }.Concat(new[] { "AskAbsence", "AskMission", "webExtraWorkRequest", "MORKHASI", "DayMor", "Mission", "DayMam", "DayWork" }
+            }.Concat(new[] { "AskAbsence", "AskMission", "webExtraWorkRequest", "MORKHASI", "DayMor", "Mission", "DayMam", "DayWork", "IOInfo" }
                 .Select(t => "DELETE FROM " + y + t + " WHERE PERNO = " + p))
             .Concat(new[] { "DELETE FROM webClockDmp WHERE PERNO = " + p })
             .Concat(Enumerable.Range(1, 20).Select(d => string.Format(
@@ -277,6 +277,36 @@ namespace WinKart.Tests
             var report = Send(HttpMethod.Get, "api/DayWork/GetPersonDayWorks?perno=9008&beginDate=" + Year + "/01/01&endDate=" + Year + "/01/03");
             Assert.Equal(1, (int)report["ResponseResultType"]);
             Assert.Single(report["Values"]);
+        }
+
+        // The in-out jobs run on WinKartService's data layer, which reads the site's Web.config.
+        static string[] SignedInToSite() =>
+            new[] { "Username: " + Perno, "Token: " + SendToSite("POST", "LoginPersonel", new { UserName = Perno, Password })["Values"] };
+
+        [Fact]
+        public void AnInOutListWithoutRowsIsOk()
+        {
+            var list = SendToSite("GET", "GetEmployeeIoInfo?employeeId=9008&fromDate=" + Year + "/01/25&toDate=" + Year +
+                "/01/26&itemPerPage=10&pageNo=1&sortColumnName=BeginDate&sortDirection=0", null, SignedInToSite());
+            Assert.Equal(1, (int)list["ResponseResultType"]);
+            Assert.Empty(list["Values"]);
+        }
+
+        [Fact]
+        public void AnInOutPairOverMidnightIsSaved()
+        {
+            var added = SendToSite("POST", "AddIoInfo", new
+            {
+                BeginDate = Year + "/01/15", BeginTime = "22:00", EndDate = Year + "/01/16", EndTime = "06:00", Descript = "night", Perno
+            }, SignedInToSite());
+            Assert.Equal(1, (int)added["ResponseResultType"]);
+        }
+
+        [Fact]
+        public void TheSectionsOfPersonsInTheQueryAreRead()
+        {
+            var persons = Send(HttpMethod.Get, "api/Personel/getPersonelsSection?pernos=9008");
+            Assert.Equal("Api", (string)persons["Values"].Single()["LastName"]);
         }
 
         [Fact]
