@@ -39,7 +39,7 @@ namespace WinKart.Tests
                 "DELETE FROM " + y + "CalItem WHERE CALCODE = 901"
             }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork", "DSExtDef", "MSExtDef" }
                 .Select(t => "DELETE FROM " + y + t + " WHERE PERNO = " + p))
-            .Concat(new[] { "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10" }.Select(d => string.Format(
+            .Concat(new[] { "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10", "08/10" }.Select(d => string.Format(
                 "INSERT INTO {0}CalItem (CALCODE, DBEGINDATE, DBEGINTIME, DENDDATE, DENDTIME, EBEGINDATE, EBEGINTIME, EENDDATE, EENDTIME, " +
                 "BBEGINDATE, BBEGINTIME, BENDDATE, BENDTIME, ENDDATE, ENDTIME, HOLIDAY) VALUES (901, '{1}', '08:00', '{1}', '16:00', '{1}', '07:00', " +
                 "'{1}', '20:00', '{1}', '12:00', '{1}', '12:30', '{1}', '23:59', 0)", y, d)))
@@ -111,6 +111,43 @@ namespace WinKart.Tests
 
             Assert.Equal("002:00", Assert.Single(_service.GetSpecialDailyOvertime("07/10", int.Parse(Year), Perno)).Amount);
             Assert.Equal("030:15", Assert.Single(_service.GetSpecialMonthlyOvertime(int.Parse(Year), 7, Perno)).Amount);
+        }
+
+        [Fact]
+        public void DailyMissionOnAWorkingDayMeetsTheHourlyLeaveOfThatDay()
+        {
+            Assert.Equal(-1, _service.InsertTimmingVacation(Perno, Year + "/08/10", Year + "/08/10", "10:00", "12:00", 902, "h"));
+
+            Assert.Equal(9, _service.InsertDailyMission(Perno, Year + "/08/10", Year + "/08/10", 901, 0, "site", "m"));
+        }
+
+        [Fact]
+        public void AMissionOfSeveralDaysCountsOnEachOfItsDays()
+        {
+            Assert.Equal(-1, _service.InsertDailyMission(Perno, Year + "/09/10", Year + "/09/12", 901, 0, "site", "m"));
+
+            Assert.Equal(1, _service.GetMissionCountForOneDay(Perno, "09/11"));
+        }
+
+        [Fact]
+        public void ADescendingPageOfIoStartsWithTheLatestDay()
+        {
+            foreach (string day in new[] { "10/10", "10/11", "10/12" })
+                Assert.Equal(-1, _service.InsertIo(new Entities.IoInfo { PerNo = Perno, BeginDate = day, BeginTime = "08:00", EndDate = day, EndTime = "16:00", Descript = "" }, Year));
+
+            var page = _service.GetEmployeeIoInfo(Perno, Year + "/10/01", Year + "/10/30",
+                new Utility.Paging { itemPerPage = 2, pageNo = 0, sortByColumnName = "BeginDate", sortDirection = Utility.SortDirection.Desc });
+            Assert.Equal(new[] { Year + "/10/12", Year + "/10/11" }, page.Select(e => e.BeginDate));
+        }
+
+        [Fact]
+        public void APunchAfterAnApprovedMissionHasNoStatusName()
+        {
+            Assert.Equal(-1, _service.InsertDailyMission(Perno, Year + "/11/10", Year + "/11/10", 901, 0, "site", "m"));
+            Assert.Equal(-1, _service.InsertInputOrOutput(Perno, Year + "/11/11", "08:00", "1"));
+
+            var rows = _service.GetPersonMergeIo(Perno, "11", int.Parse(Year));
+            Assert.Equal(new[] { "تائید نهایی", "" }, rows.Select(e => e.StatusName));
         }
 
         [Fact]
