@@ -411,10 +411,10 @@ namespace WinKartWebService.Infrastructure.DAL
                                        new SqlParameter {ParameterName = "perno", Value = mis.PerNo},
                                        new SqlParameter {ParameterName = "beginDate", Value = mis.BeginDate},
                                        new SqlParameter {ParameterName = "endDate", Value = mis.EndDate},
-                                       new SqlParameter {ParameterName = "descript", Value = mis.Descript},
+                                       new SqlParameter {ParameterName = "descript", Value = (object)mis.Descript ?? DBNull.Value},
                                        new SqlParameter {ParameterName = "recDate", Value = mis.RecDate},
                                        new SqlParameter {ParameterName = "type", Value = mis.Type},
-                                       new SqlParameter {ParameterName = "location", Value = mis.Location},
+                                       new SqlParameter {ParameterName = "location", Value = (object)mis.Location ?? DBNull.Value},
                                        new SqlParameter
                                        {
                                            ParameterName = "city",
