@@ -59,7 +59,7 @@ namespace WinKartWebService.Infrastructure.DAL
                 var sb = new StringBuilder();
                 sb.Append("SELECT * ");
                 sb.Append("FROM " + yearActual + "..DayMam ");
-                sb.Append("Where Ltrim(Rtrim(PERNO)) = '" + Escape(perno.Trim()) + "' AND PAGENO != " + pageno + " AND ");
+                sb.Append("Where Ltrim(Rtrim(PERNO)) = '" + Escape(perno.Trim()) + "' AND " + (pageno.HasValue ? "PAGENO != " + pageno + " AND " : string.Empty));
                 sb.Append(
                     "NOT ( BEGINDATE > '" + Escape(eDate) + "' OR ENDDATE < '" + Escape(bDate) + "' ) "
                     );
