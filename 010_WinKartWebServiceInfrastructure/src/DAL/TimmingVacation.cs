@@ -225,7 +225,7 @@ namespace WinKartWebService.Infrastructure.DAL
                     new SqlParameter(){ParameterName = "beginTime", Value = vac.BeginTime},
                     new SqlParameter(){ParameterName = "endDate", Value = vac.EndDate},
                     new SqlParameter(){ParameterName = "endTime", Value = vac.EndTime},
-                    new SqlParameter(){ParameterName = "descript", Value = vac.Descript},
+                    new SqlParameter(){ParameterName = "descript", Value = (object)vac.Descript ?? DBNull.Value},
                     new SqlParameter(){ParameterName = "recDate", Value = vac.RecDate},
                     new SqlParameter(){ParameterName = "type", SqlDbType = SqlDbType.Decimal, Value = (object)vac.Type ?? DBNull.Value},
                 };
