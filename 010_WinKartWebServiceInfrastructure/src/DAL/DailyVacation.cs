@@ -36,7 +36,7 @@ namespace WinKartWebService.Infrastructure.DAL
                                    new SqlParameter {ParameterName = "perno", Value = vac.PerNo, SqlDbType = SqlDbType.Char, Size = 10},
                                    new SqlParameter {ParameterName = "beginDate", Value = vac.BeginDate, SqlDbType = SqlDbType.Char, Size = 5},
                                    new SqlParameter {ParameterName = "endDate", Value = vac.EndDate, SqlDbType = SqlDbType.Char, Size = 5},
-                                   new SqlParameter {ParameterName = "descript", Value = vac.Descript, SqlDbType = SqlDbType.Char, Size = 10},
+                                   new SqlParameter {ParameterName = "descript", Value = (object)vac.Descript ?? DBNull.Value, SqlDbType = SqlDbType.Char, Size = 10},
                                    new SqlParameter {ParameterName = "recDate", Value = vac.RecDate, SqlDbType = SqlDbType.Char, Size = 5},
                                    new SqlParameter {ParameterName = "type", Value = vac.Type}
                                };
