@@ -727,7 +727,7 @@ namespace WinKartWebService.Infrastructure.DAL
                                   new SqlParameter(){ParameterName = "begintime", Value = ioInfo.BeginTime},
                                   new SqlParameter(){ParameterName = "endTime", Value = ioInfo.EndTime},
                                   new SqlParameter(){ParameterName = "duration", Value = duration},
-                                  new SqlParameter(){ParameterName = "descript", Value = ioInfo.Descript},
+                                  new SqlParameter(){ParameterName = "descript", Value = (object)ioInfo.Descript ?? DBNull.Value},
                                   new SqlParameter(){ParameterName = "lastEditUserCode", Value = lastEditUserCode},
                                   new SqlParameter(){ParameterName = "lastEditDate", Value = lastEditDate}
                               };
