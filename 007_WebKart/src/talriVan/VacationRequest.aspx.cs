@@ -224,6 +224,7 @@ namespace WebKart.talriVan
                                 {
                                     sortExpr.FieldName = e.SortExpression;
                                     sortExpr.SortOrder = GridSortOrder.Ascending;
+                                    SortType = "ASC";
                                     e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortExpr);
                                 }
                                 break;
@@ -245,9 +246,9 @@ namespace WebKart.talriVan
                         }
                             e.Canceled = true;
                             pnlvacationDetail.Visible = false;                    
+                            SetSearchParameter();
                             grdVacationList.Rebind();
                         
-                        SetSearchParameter();
                         LoadGridView(searchKindMode(ddlSerachKind.SelectedItem.Value), "",
                                      ddlSections.SelectedItem.Value);
                     }
