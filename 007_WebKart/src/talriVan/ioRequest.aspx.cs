@@ -230,6 +230,7 @@ namespace WebKart.talriVan
                             {
                                 objsortExpr.FieldName = e.SortExpression;
                                 objsortExpr.SortOrder = GridSortOrder.Ascending;
+                                SortType = "ASC";
                                 e.Item.OwnerTableView.SortExpressions.AddSortExpression(objsortExpr);
                             }
                             break;
@@ -250,6 +251,7 @@ namespace WebKart.talriVan
                     }
 
                     e.Canceled = true;
+                    SetSearchParameter();
                     grdIOList.Rebind();
                     LoadGridView(SearchKindMode(ddlSerachKind.SelectedItem.Value), "",
                         ddlSections.SelectedItem.Value);
