@@ -316,6 +316,7 @@ namespace WebKart.talriVan
                     {
                         sortExpr.FieldName = e.SortExpression;
                         sortExpr.SortOrder = Telerik.Web.UI.GridSortOrder.Ascending;
+                        SortType = "ASC";
                         e.Item.OwnerTableView.SortExpressions.AddSortExpression(sortExpr);
                     }
                     break;
