@@ -331,7 +331,7 @@ namespace WebKart.talriVan
             // the request is treated as individual and the list label is hidden.
             if (!string.IsNullOrEmpty(infoDr["PersonelsName"].ToString()))
             {
-                ((Label)e.Item.FindControl("lblpersonelList")).Text = infoDr["PersonelsName"].ToString();
+                ((Label)e.Item.FindControl("lblpersonelList")).Text = HttpUtility.HtmlEncode(infoDr["PersonelsName"].ToString());
                 ((Label)e.Item.FindControl("lblRequestType")).Text = "درخواست گروهی";
             }
             else
