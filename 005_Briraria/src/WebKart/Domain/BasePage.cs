@@ -45,6 +45,8 @@ namespace Briraria.WebKart.Domain
                 else if (ws.LogOutMode == "3")
                 {
                     HttpContext.Current.Response.Write("<script>window.close();</script>");
+                    HttpContext.Current.Response.End();
+                    return;
                 }
             }
             System.Web.Security.FormsAuthentication.RedirectToLoginPage();
