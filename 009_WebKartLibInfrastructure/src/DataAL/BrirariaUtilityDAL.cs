@@ -268,7 +268,7 @@ namespace WebKartLib.Infrastructure.DataAL
             }
             else if (endDateGregorian.Date < DateTime.Now.Date && postDays != 0)
             {
-                var selected = Personels.getPersonWorkCalendar(endDate, perno, vacationUseWorkCalendar(), hasCalender)
+                var selected = Personels.getPersonWorkCalendar(endDate, perno, requestType != requestTypeEnum.IO && vacationUseWorkCalendar(), hasCalender)
                     .Where(x => x.Date > endDateGregorian).OrderBy(x => x.Date).Take(postDays).ToList();
                 if (selected.Contains(DateTime.Now.Date)) return true;
 
