@@ -502,7 +502,7 @@ namespace WinKartWebService.Infrastructure.BAL
         #region InsertIoInfo
         /// <summary>
         /// Result codes: -1 saved, 1 only one of end date and end time given, 2 end date before
-        /// begin date, 4 end time before begin time, 18 span longer than 3 by SubtractDate, 19 a
+        /// begin date, 4 end time before begin time on the same date, 18 span longer than 3 by SubtractDate, 19 a
         /// record with the same person, begin date and begin time exists, 20 the save failed, 17
         /// any exception.
         /// </summary>
@@ -521,8 +521,8 @@ namespace WinKartWebService.Infrastructure.BAL
                 // which lets a record run across a year boundary.
                 if (!isNullEndTime && (Utility.LessThan(employeeIoInfo.EndDate.Trim(), employeeIoInfo.BeginDate.Trim()) && Math.Abs(Utility.DateToDay(employeeIoInfo.EndDate.Trim()) - Utility.DateToDay(employeeIoInfo.BeginDate.Trim())) < 300))
                     return 2;
-                // Times are compared on their own, without regard to the dates.
-                if (!string.IsNullOrEmpty(employeeIoInfo.EndTime.Trim()) && Utility.LessThan(employeeIoInfo.EndTime.Trim(), employeeIoInfo.BeginTime.Trim()))
+                // Times are compared only when the two dates are the same.
+                if (!string.IsNullOrEmpty(employeeIoInfo.EndTime.Trim()) && employeeIoInfo.EndDate.Trim() == employeeIoInfo.BeginDate.Trim() && Utility.LessThan(employeeIoInfo.EndTime.Trim(), employeeIoInfo.BeginTime.Trim()))
                     return 4;
                 if (!string.IsNullOrEmpty(employeeIoInfo.EndDate.Trim()) && Utility.SubtractDate(employeeIoInfo.BeginDate, employeeIoInfo.EndDate, year, false) > 3)
                     return 18;
