@@ -151,6 +151,12 @@ namespace WinKart.Tests
         }
 
         [Fact]
+        public void AnIoPairOverMidnightIsSaved()
+        {
+            Assert.Equal(-1, _service.InsertIo(new Entities.IoInfo { PerNo = Perno, BeginDate = "12/10", BeginTime = "22:00", EndDate = "12/11", EndTime = "06:00", Descript = "" }, Year));
+        }
+
+        [Fact]
         public void LoginUserChecksThePassword()
         {
             Assert.True(_service.LoginUser("wk010", "pass010"));
