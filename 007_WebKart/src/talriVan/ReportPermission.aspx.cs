@@ -17,7 +17,6 @@ namespace WebKart.talriVan
     public class ReportPermission : BasePage
     {
         List<RepGenZone> _loadedZoneList = new List<RepGenZone>();
-        public static string Perno;
 
         IRepGenProvider _iprovider;
         IStiReportDataManager _reportManager;
