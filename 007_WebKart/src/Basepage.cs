@@ -546,26 +546,7 @@ namespace WebKart
 
         public static void SignOut()
         {
-            System.Web.Security.FormsAuthentication.SignOut();
-            System.Web.HttpContext.Current.Session.Clear();
-            System.Web.HttpContext.Current.Server.ClearError();
-
-            var ws = WebSetting.ReadWebKartSetting();
-            if (ws != null)
-            {
-                if (ws.LogOutMode == "2")
-                {
-                    System.Web.HttpContext.Current.Response.Redirect(ws.PortalHomePage);
-                    return;
-                }
-                else if (ws.LogOutMode == "3")
-                {
-                    System.Web.HttpContext.Current.Response.Write("<script>window.close();</script>");                    
-                    System.Web.HttpContext.Current.Response.End();
-                    return;
-                }
-            }
-            System.Web.Security.FormsAuthentication.RedirectToLoginPage();
+            Briraria.WebKart.Domain.BasePage.SignOut();
         }
 
         private static ILogProvider _logProvider;
