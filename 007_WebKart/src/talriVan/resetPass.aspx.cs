@@ -90,6 +90,18 @@ namespace WebKart.talriVan
             ddlPersons.DataBind();
         }
 
+        /// <summary>
+        /// Finds the person by name or number. Anyone outside this user's person list is
+        /// not found, except for the web administrator.
+        /// </summary>
+        private string FindListedPerson(string personNo)
+        {
+            personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
+            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
+                return string.Empty;
+            return personNo;
+        }
+
         private void ChangePass()
         {
             string personNo = string.Empty;
@@ -104,9 +116,7 @@ namespace WebKart.talriVan
                 return;
             }
 
-            personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
-            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
-                personNo = string.Empty;
+            personNo = FindListedPerson(personNo);
             if (!string.IsNullOrEmpty(personNo))
             {
                 var activeSecurity = SecurityPolicy.IsActvieSecurity();
@@ -144,9 +154,7 @@ namespace WebKart.talriVan
             }
             
 
-            personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
-            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
-                personNo = string.Empty;
+            personNo = FindListedPerson(personNo);
             if (!string.IsNullOrEmpty(personNo))
             {
                 var password = personNo.Trim();
@@ -177,9 +185,7 @@ namespace WebKart.talriVan
             }
 
 
-            personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
-            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
-                personNo = string.Empty;
+            personNo = FindListedPerson(personNo);
 
             if (!string.IsNullOrEmpty(personNo))
             {
@@ -208,9 +214,7 @@ namespace WebKart.talriVan
             }
 
 
-            personNo = Personels.BrirariaFindPersonByNameORperno(personNo);
-            if (!isWebKartAdmin() && !string.IsNullOrEmpty(personNo) && ddlPersons.FindItemByValue(personNo) == null)
-                personNo = string.Empty;
+            personNo = FindListedPerson(personNo);
 
             if (!string.IsNullOrEmpty(personNo))
             {
