@@ -48,24 +48,12 @@ namespace WinKartWebService.Infrastructure.Logger
 
         public static void StartLog(string title = "")
         {
-            lock (_logLock)
-            {
-                var sw = SingleStreamWriter;
-                sw.WriteLine(string.Format("==============={0} - {1:G}===============", title, DateTime.Now));
-                sw.Close();
-                sw.Dispose();
-            }
+            AppendText(string.Format("==============={0} - {1:G}===============", title, DateTime.Now));
         }
 
         public static void EndLog()
         {
-            lock (_logLock)
-            {
-                var sw = SingleStreamWriter;
-                sw.WriteLine("============================================================");
-                sw.Close();
-                sw.Dispose();
-            }
+            AppendText("============================================================");
         }
 
         #endregion
