@@ -353,9 +353,7 @@ namespace WebKartLib.Infrastructure.BusinessLL
         public Personels BrirariaPersonelDetail(string perno, string year = null)
         {
             perno = Utility.CreateValidPerson(perno);
-            // The year parameter is passed to the DAL as received.
-            string yrs=year;
-            return _personels.BrirariaPersonelDetail(perno, yrs);
+            return _personels.BrirariaPersonelDetail(perno, year);
         }
 
         public bool CheckHasAccessToReport(string perno)
