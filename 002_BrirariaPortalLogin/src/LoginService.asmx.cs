@@ -99,7 +99,7 @@ namespace Briraria.PortalLogin
                                                new SqlParameter("@adminPassword", adminPassword)
                                            };
             object result = BrirariaExecuteScalar(sb.ToString(), sqlParameters);
-            return (result.ToString() == "1") ? true : false;
+            return (Convert.ToString(result) == "1") ? true : false;
         }
         private object BrirariaExecuteScalar(string queryString, IEnumerable<SqlParameter> sqlParametrs)
         {
