@@ -122,6 +122,14 @@ namespace WinKart.Tests
         }
 
         [Fact]
+        public void HourlyLeaveOverAnHourlyMissionIsRefused()
+        {
+            Assert.Equal(-1, _service.InsertTimmingMission(Perno, Year + "/01/12", Year + "/01/12", "10:00", "12:00", 901, 0, "site", "m"));
+
+            Assert.Equal(15, _service.InsertTimmingVacation(Perno, Year + "/01/12", Year + "/01/12", "11:00", "13:00", 902, "h"));
+        }
+
+        [Fact]
         public void AMissionOfSeveralDaysCountsOnEachOfItsDays()
         {
             Assert.Equal(-1, _service.InsertDailyMission(Perno, Year + "/09/10", Year + "/09/12", 901, 0, "site", "m"));

@@ -32,6 +32,7 @@ namespace WinKartWebService.Infrastructure.BAL
         /// 11:The Vacation collide with ServiceDelay
         /// 12:Negative remain for period
         /// 13:Negative remain for month
+        /// 15:The Vacation collide with TimingMission
         /// -1:Record is insertable
         /// 16:Time illegal
         /// 17:Insert failed
@@ -152,6 +153,7 @@ namespace WinKartWebService.Infrastructure.BAL
         /// 11 : There is intersect of ServiceDelay
         /// 12 : Amount of Your vacation greater than Amount of SysProvided
         /// 13 : The amount of timingvacation for Multiple vacations is greater than SysProvided
+        /// 15 : There is intersect of TimingMission
         /// -1 : No problem found
         /// </returns>        
         private static int CheckDuplicateVacation(string perno, decimal? pageno, string beginDate, string endDate, string endTime, string beginTime, string type, Enums.Enums.ShowMessageForNegVac messageType, Enums.Enums.PageMode pageMode, string year, bool allowRegisterEvanNagative, Enums.Enums.CalculationType? calculationType)
@@ -178,9 +180,9 @@ namespace WinKartWebService.Infrastructure.BAL
                     return 12;
                 if (err == Enums.Enums.ErrorSavePage.NegativeForMonth)
                     return 13;
+                if (err == Enums.Enums.ErrorSavePage.TimingMission)
+                    return 15;
 
-                // TimingMission has no mapping, so an overlap with a timed mission falls through
-                // to -1 and the insert goes on.
                 return -1 ;
             }
 
