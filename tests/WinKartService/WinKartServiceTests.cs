@@ -3,6 +3,8 @@ using System.Linq;
 using WinKartWebService.Infrastructure.Common;
 using WinKartWebService.Infrastructure.DAL;
 using Entities = WinKartWebService.Infrastructure.Entities.Entities;
+using ErrorSavePage = WinKartWebService.Infrastructure.Enums.Enums.ErrorSavePage;
+using ServiceDelay = WinKartWebService.Infrastructure.BAL.ServiceDelay;
 using Xunit;
 
 namespace WinKart.Tests
@@ -37,14 +39,15 @@ namespace WinKart.Tests
                 "DELETE FROM " + y + "PrjRule WHERE PERNO = " + p,
                 "INSERT INTO " + y + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP) VALUES (" + p + ", '01/01', '12/30', '9001', 901)",
                 "DELETE FROM " + y + "CalItem WHERE CALCODE = 901"
-            }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork", "DSExtDef", "MSExtDef" }
+            }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork", "DSExtDef", "MSExtDef", "ServLate" }
                 .Select(t => "DELETE FROM " + y + t + " WHERE PERNO = " + p))
-            .Concat(new[] { "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10", "08/10" }.Select(d => string.Format(
+            .Concat(new[] { "01/10", "01/11", "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10", "08/10" }.Select(d => string.Format(
                 "INSERT INTO {0}CalItem (CALCODE, DBEGINDATE, DBEGINTIME, DENDDATE, DENDTIME, EBEGINDATE, EBEGINTIME, EENDDATE, EENDTIME, " +
                 "BBEGINDATE, BBEGINTIME, BENDDATE, BENDTIME, ENDDATE, ENDTIME, HOLIDAY) VALUES (901, '{1}', '08:00', '{1}', '16:00', '{1}', '07:00', " +
                 "'{1}', '20:00', '{1}', '12:00', '{1}', '12:30', '{1}', '23:59', 0)", y, d)))
             .Concat(new[] { "INSERT INTO " + y + "IOInfo (PERNO, BEGINDATE, BEGINTIME, ENDDATE, ENDTIME, DURATION) VALUES (" + p + ", '06/10', '08:00', '06/10', '16:00', 480)",
-                "INSERT INTO " + y + "DayWork (PERNO, DDATE, WORKGROUP, CALCODE, WWORK, HOLIDAY) VALUES (" + p + ", '06/10', 901, 901, 480, 0)" });
+                "INSERT INTO " + y + "DayWork (PERNO, DDATE, WORKGROUP, CALCODE, WWORK, HOLIDAY) VALUES (" + p + ", '06/10', 901, 901, 480, 0)",
+                "INSERT INTO " + y + "ServLate (PAGENO, PERNO, BEGINDATE, BEGINTIME, ENDDATE, ENDTIME) VALUES (9001, " + p + ", '01/10', '08:00', '01/10', '09:00')" });
             using (SqlConnection connection = BrirariaDbConnection.WinkartSqlConnection())
             {
                 connection.Open();
@@ -127,6 +130,16 @@ namespace WinKart.Tests
             Assert.Equal(-1, _service.InsertTimmingMission(Perno, Year + "/01/12", Year + "/01/12", "10:00", "12:00", 901, 0, "site", "m"));
 
             Assert.Equal(15, _service.InsertTimmingVacation(Perno, Year + "/01/12", Year + "/01/12", "11:00", "13:00", 902, "h"));
+        }
+
+        [Fact]
+        public void ADelayMeetsTheDailyMissionOfItsDayButNotAnotherDelayOutsideItsHours()
+        {
+            string pageNo;
+            Assert.Equal(-1, _service.InsertDailyMission(Perno, Year + "/01/11", Year + "/01/11", 901, 0, "site", "m"));
+
+            Assert.Equal(ErrorSavePage.Ok, ServiceDelay.CheckDuplicateServLate(Perno, null, "01/10", "01/10", "15:00", "14:00", Year, out pageNo, "1"));
+            Assert.Equal(ErrorSavePage.DailyMission, ServiceDelay.CheckDuplicateServLate(Perno, null, "01/11", "01/11", "10:00", "09:00", Year, out pageNo, "1"));
         }
 
         [Fact]

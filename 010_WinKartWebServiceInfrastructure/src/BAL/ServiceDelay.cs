@@ -139,8 +139,7 @@ namespace WinKartWebService.Infrastructure.BAL
         }
       }
 
-      // This reads delays by date only, not daily missions, despite the variable name.
-      DataSet dailymissionDs = Get(perno, beginDate, endDate, year);
+      DataSet dailymissionDs = DailyMission.GetAll(perno, beginDate, endDate, year);
       if (dailymissionDs != null && dailymissionDs.Tables.Count > 0)
       {
         for (int index = 0; index < dailymissionDs.Tables[0].Rows.Count; index++)
