@@ -220,7 +220,7 @@ namespace WebKartLib.Infrastructure.DataAL
         }
 
         /// <summary>
-        /// All errors are swallowed; the caller gets no signal that the command failed.
+        /// A failed command throws, so the caller knows the write did not happen.
         /// </summary>
         public static void BrirariaExecuteNonQuery(string queryString)
         {
@@ -236,6 +236,7 @@ namespace WebKartLib.Infrastructure.DataAL
                 catch (Exception ex)
                 {
                     var mesg = ex.Message;
+                    throw;
                 }
             }
         }
