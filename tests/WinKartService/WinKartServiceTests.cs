@@ -41,7 +41,7 @@ namespace WinKart.Tests
                 "DELETE FROM " + y + "CalItem WHERE CALCODE = 901"
             }.Concat(new[] { "IOInfo", "MORKHASI", "DayMor", "Mission", "DayMam", "DayExPrm", "MahExPrm", "DayWork", "DSExtDef", "MSExtDef", "ServLate" }
                 .Select(t => "DELETE FROM " + y + t + " WHERE PERNO = " + p))
-            .Concat(new[] { "01/10", "01/11", "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10", "08/10" }.Select(d => string.Format(
+            .Concat(new[] { "01/10", "01/11", "01/12", "02/10", "02/11", "03/10", "03/11", "04/10", "05/10", "06/10", "08/10" }.Select(d => string.Format(
                 "INSERT INTO {0}CalItem (CALCODE, DBEGINDATE, DBEGINTIME, DENDDATE, DENDTIME, EBEGINDATE, EBEGINTIME, EENDDATE, EENDTIME, " +
                 "BBEGINDATE, BBEGINTIME, BENDDATE, BENDTIME, ENDDATE, ENDTIME, HOLIDAY) VALUES (901, '{1}', '08:00', '{1}', '16:00', '{1}', '07:00', " +
                 "'{1}', '20:00', '{1}', '12:00', '{1}', '12:30', '{1}', '23:59', 0)", y, d)))
@@ -125,11 +125,12 @@ namespace WinKart.Tests
         }
 
         [Fact]
-        public void HourlyLeaveOverAnHourlyMissionIsRefused()
+        public void HourlyAndDailyLeaveOverAnHourlyMissionAreRefused()
         {
             Assert.Equal(-1, _service.InsertTimmingMission(Perno, Year + "/01/12", Year + "/01/12", "10:00", "12:00", 901, 0, "site", "m"));
 
             Assert.Equal(15, _service.InsertTimmingVacation(Perno, Year + "/01/12", Year + "/01/12", "11:00", "13:00", 902, "h"));
+            Assert.Equal(15, _service.InsertDailyVacation(Perno, Year + "/01/12", Year + "/01/12", 901, "d", false));
         }
 
         [Fact]

@@ -180,8 +180,8 @@ namespace WinKartWebService.Infrastructure.BAL
                     messageType, allowAddVacationAfterHoliday, PageType.DailyVacation, pageMode, allowRegisterEvenNagative, calculationType);
 
                 // Mapping: InvalidRuleInfo gives 6, TimingVacation 9, Ok -1, DailyVacation 10,
-                // ServiceDelay 11, DailyMission 8, NegativeForPeriod 12, NegativeForMonth 13, and
-                // BetweenHoliday 14.
+                // ServiceDelay 11, DailyMission 8, NegativeForPeriod 12, NegativeForMonth 13,
+                // BetweenHoliday 14, and TimingMission 15.
                 if (errSaveType == ErrorSavePage.InvalidRuleInfo) return 6;
                 else if (errSaveType == ErrorSavePage.TimingVacation) return 9;
                 else if (errSaveType == ErrorSavePage.Ok) return -1;
@@ -191,6 +191,7 @@ namespace WinKartWebService.Infrastructure.BAL
                 else if (errSaveType == ErrorSavePage.NegativeForPeriod) return 12;   // منفی منظور نشود برای دوره
                 else if (errSaveType == ErrorSavePage.NegativeForMonth) return 13;   // منفی منظور نشود برای ماه
                 else if (errSaveType == ErrorSavePage.BetweenHoliday) return 14;
+                else if (errSaveType == ErrorSavePage.TimingMission) return 15;
                 return -1;
             }
             catch (Exception)
