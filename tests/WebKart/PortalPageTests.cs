@@ -34,7 +34,7 @@ namespace WinKart.Tests
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
                 Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
             // The pages' access as Config's page list sets it.
-            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx", "changepass.aspx" })
+            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx", "changepass.aspx", "addpersontosection.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
         }
 
@@ -129,6 +129,25 @@ namespace WinKart.Tests
             // addPersonToSection gives the manager the pattern; his AdminInfo shows the level.
             Pattern.DedicatePattern(id, Db.Query("SELECT id FROM webSection WHERE perno = @p0", Boss).Rows[0][0].ToString());
             Assert.Contains("<td>تایید درجه دو</td>", Portal.Page("talriVan/AdminInfo.aspx", Boss));
+        }
+
+        // 9181 manages section 918. The administrator clicks his row on the managers' page, then changes it: a person not
+        // found gets the page's error mark, a change of section the done message.
+        [Fact]
+        public void AManagersSectionChangeShowsItsErrorOrDoneMessage()
+        {
+            const string manager = "      9181", page = "talriVan/addPersonToSection.aspx";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Aras', 'Head'); " +
+                "DELETE FROM Section WHERE CODE IN ('918', '919'); INSERT INTO Section (CODE, NAME) VALUES ('918', 'Dyeing'), ('919', 'Weaving'); " +
+                "DELETE FROM " + YearDb + "PrjRule WHERE PERNO = @p0; INSERT INTO " + YearDb + "PrjRule (PERNO, BEGINDATE, ENDDATE, KARTNO, WORKGROUP, SECTION) VALUES (@p0, '01/01', '12/29', '9181', 1, '918'); " +
+                "DELETE FROM webSection WHERE perno = @p0; INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('918', @p0, '')", manager);
+            string list = Portal.Page(page, "brirariaWebKartAdmin");
+            string row = Regex.Match(list, "RowClick\\$\\d+(?=[^<]*>\\s*<td>" + manager + "<)").Value;
+            string detail = Portal.Page(page, "brirariaWebKartAdmin", list.Replace("id=\"__EVENTTARGET\" value=\"\"", "id=\"__EVENTTARGET\" value=\"ctl00$ContentPlaceHolder1$grdSectionsAdmins\"")
+                .Replace("id=\"__EVENTARGUMENT\" value=\"\"", "id=\"__EVENTARGUMENT\" value=\"" + row + "\""));
+            Assert.Contains("lblError\" style=\"color:Red;\">@<", Portal.Page(page, "brirariaWebKartAdmin", detail, "txtPerName2=9189", "btnChangeSection=x"));
+            Assert.Contains("lblError\" style=\"color:Red;\">تغییرات شما اعمال گردید<", Portal.Page(page, "brirariaWebKartAdmin", detail, "ddlSection2=919", "btnChangeSection=x"));
+            Assert.Equal("919", Db.Query("SELECT sectionCode FROM webSection WHERE perno = @p0", manager).Rows[0][0].ToString().Trim());
         }
 
         // 9143 manages section 914 with the group overtime right (52) and opens his group request of 03/10 to 03/12 to edit it.

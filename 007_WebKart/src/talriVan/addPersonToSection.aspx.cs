@@ -345,6 +345,7 @@ namespace WebKart.talriVan
         protected void btnChangeSection_Click(object sender, EventArgs e)
         {
             object sectionCode = null;
+            lblError.Text = string.Empty;
 
             if (ddlSection2.SelectedItem.Value == "0" && !chkWithOutGroup2.Checked)
             {
@@ -383,7 +384,6 @@ namespace WebKart.talriVan
                 lblError.Text = talriVanResource.functionDone;
             }
             pnlAdminDetail.Visible = false;
-            lblError.Text = string.Empty;
             SetSearchParameter();
             grdSectionsAdmins.DataBind();
             LoadAdminsGrid();
