@@ -387,9 +387,7 @@ namespace WebKart.talriVan
                                                 if (WebSetting.ReadWebKartSetting().SaveMissionTime == "1")
                                                 {
                                                     // Response.Redirect ends the response by throwing
-                                                    // ThreadAbortException, which the catch below also
-                                                    // receives. In that case a second redirect to edit
-                                                    // mode is issued.
+                                                    // ThreadAbortException, which the catch below lets pass.
                                                     Response.Redirect("addMissionHour.aspx?pid=" + BrirariaUtility.EncodeContent(ms.Perno) + "&bd=" +
                                                         ms.RealBegiDate + "&ed=" +
                                                         ms.RealEndDate + "&t=" + ms.MissionType + "&Y=" + ms.RealBegiDate.Substring(0, 4));
@@ -399,7 +397,7 @@ namespace WebKart.talriVan
                                                     Response.Redirect("missionList.aspx");
                                                 }
                                             }
-                                            catch (Exception)
+                                            catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
                                             {
                                                 if (WebSetting.ReadWebKartSetting().SaveMissionTime == "1")
                                                 {
