@@ -169,12 +169,16 @@ namespace WebKart.talriVan
 
         /// <summary>
         /// The section list and initial sort are built only on the first request. On postbacks they
-        /// come back from ViewState.
+        /// come back from ViewState, and the search parameters are set again from them, so a grid
+        /// that binds without one of the handlers below queries with this page's values.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
             if (IsPostBack)
+            {
+                SetSearchParameter();
                 return;
+            }
             PageSize = 20;
             SetSortParameterForGrid();
             // A WebKart admin gets every section, with the "0" placeholder first.
