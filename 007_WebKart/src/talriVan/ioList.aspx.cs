@@ -214,8 +214,7 @@ namespace WebKart.talriVan {
                 {
                     var itm = e.Item as GridDataItem;
                     e.Item.Selected = true;
-                    // Year is static, so it is shared by every request in the application; edit
-                    // uses the copy kept in view state.
+                    // Edit uses the copy of Year kept in view state.
                     Year = BrirariaUtility.ConevertFarsiNumberToLatin(itm["CLOCKDATE"].Text).Substring(0, 4);
                     ViewState["Year"] = Year;
                     var date = BrirariaUtility.ConevertFarsiNumberToLatin(itm["CLOCKDATE"].Text).Substring(5, 5);
@@ -586,6 +585,6 @@ namespace WebKart.talriVan {
             SetSearchParameter();
         }
 
-        private static string Year = string.Empty;
+        private string Year = string.Empty;
     }
 }
