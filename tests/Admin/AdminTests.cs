@@ -156,6 +156,16 @@ namespace WinKart.Tests
         }
 
         [Fact]
+        public void ReportRunOfOneUserKeepsTheSelectionOfAnother()
+        {
+            // CustomReports stores each run's employees under the user's number; the report reads them by UserId.
+            Assert.True(WebSelectedPerson.InsertSelectedPerson(Staff, null, false));
+            Assert.True(WebSelectedPerson.InsertSelectedPerson(Sender, null, false));
+
+            Assert.Equal(new[] { Staff }, Db.Query("SELECT Perno FROM WebSelectedPerson WHERE UserId = @p0", Staff).Rows.Cast<DataRow>().Select(r => r["Perno"].ToString()));
+        }
+
+        [Fact]
         public void AddOnModuleInTheBinFolderIsLoadedWithItsResources()
         {
             // An add-on as others hand it in: an IAddOnModule part exported for MEF, in Briraria.WebKart.AddOns.*.dll.

@@ -21,10 +21,9 @@ namespace Briraria.WebKart.Domain
             try
             {
                 System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-                // The DELETE has no WHERE, so it empties the whole table for every user, not just
-                // this one.
                 stringBuilder.Append("DELETE\n ");
                 stringBuilder.Append("FROM " + Dbname + "..WebSelectedPerson \n ");
+                stringBuilder.Append("WHERE UserId = @adminPerno \n ");
                 if (isAdmin)
                 {
                     stringBuilder.Append("INSERT INTO " + Dbname + "..WebSelectedPerson \n ");
