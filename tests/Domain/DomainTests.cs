@@ -147,5 +147,19 @@ namespace WinKart.Tests
             Assert.Equal(new[] { "001:30", "002:00" }, Db.Query("SELECT AMOUNT FROM " + y + "MSExtDef WHERE PERNO = @p0 ORDER BY KIND", Perno)
                 .Rows.Cast<DataRow>().Select(r => r["AMOUNT"].ToString().Trim()));
         }
+
+        [Fact]
+        public void WorkSummaryOfAPeriodAcrossTheNewYearAddsTheDaysOfBothYears()
+        {
+            // A period from Esfand to Farvardin, as SYSTEM's periods may run; each year's days are in that year's database.
+            string last = (int.Parse(Year) - 1).ToString(), y = BrirariaDbConnection.CreatedWinkartDbYearName(Year), l = BrirariaDbConnection.CreatedWinkartDbYearName(last);
+            if (Db.Query("SELECT name FROM sys.databases WHERE name = @p0", l).Rows.Count == 0)
+                Db.Execute("CREATE DATABASE " + l + "; SELECT * INTO " + l + "..DayWork FROM " + y + "..DayWork WHERE 1 = 0; " +
+                    "SELECT * INTO " + l + "..DayMorDt FROM " + y + "..DayMorDt WHERE 1 = 0; SELECT * INTO " + l + "..TimeTab FROM " + y + "..TimeTab WHERE 1 = 0");
+            Db.Execute("DELETE FROM " + l + "..DayWork WHERE PERNO = @p0; DELETE FROM " + y + "..DayWork WHERE PERNO = @p0; " +
+                "INSERT INTO " + l + "..DayWork (PERNO, DDATE, WWORK) VALUES (@p0, '12/20', 400); INSERT INTO " + y + "..DayWork (PERNO, DDATE, WWORK) VALUES (@p0, '01/10', 300)", Perno);
+
+            Assert.Equal("700", DayWork.PersonelWorkDetail3Summary(Perno, last + "/12/16", Year + "/01/15")[17]);
+        }
     }
 }

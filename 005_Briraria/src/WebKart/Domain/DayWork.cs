@@ -352,6 +352,14 @@ namespace Briraria.WebKart.Domain
 
         public static ArrayList PersonelWorkDetail3Summary(string perno, string beginDate, string endDate)
         {
+            if (beginDate.Substring(0, 4) != endDate.Substring(0, 4))
+            {
+                ArrayList first = PersonelWorkDetail3Summary(perno, beginDate, beginDate.Substring(0, 5) + "12/30");
+                ArrayList second = PersonelWorkDetail3Summary(perno, endDate.Substring(0, 5) + "01/01", endDate);
+                for (int i = 0; i < first.Count; i++)
+                    first[i] = first[i] is int ? (object)((int)first[i] + (int)second[i]) : (int.Parse(first[i].ToString()) + int.Parse(second[i].ToString())).ToString();
+                return first;
+            }
             string dbName = BrirariaDbConnection.CreatedWinkartDbYearName(beginDate.Substring(0,4));
 
             perno = long.Parse(perno, NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
