@@ -121,10 +121,6 @@ namespace WebKart.talriVan
 
                         perno = Personels.BrirariaFindPersonByNameORperno(searchkeyword);
 
-                        // The resolved number is kept in session because the print handler reads
-                        // "rp" on a later request, after the field has been reset.
-                        Session.Add("rp", perno);
-
                         // The name lookup runs before the empty check below, so an unknown person
                         // can throw here and reach the catch instead of the notExistingPerson
                         // message.
@@ -186,6 +182,10 @@ namespace WebKart.talriVan
 
 
                     }
+
+                    // The resolved number is kept in session because the print handler reads
+                    // "rp" on a later request, after the field has been reset.
+                    Session.Add("rp", perno);
 
                     DataSet ds = IoInfo.PersonMergeIo(perno, txtbeginDate.Text, txtEndDate.Text);
 

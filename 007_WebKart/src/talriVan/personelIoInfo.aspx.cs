@@ -112,9 +112,6 @@ namespace WebKart.talriVan
                             perno = this.ddlPersons.SelectedItem.Value;
                         else perno = this.txtPerno.Text;
                         this.perno = Personels.BrirariaFindPersonByNameORperno(perno);
-                        // The "rp" key is read by btnPrint_Click, so it must be set before that
-                        // button is used.
-                        Session.Add("rp", this.perno);
                         // The name lookup runs before the empty check, so an unknown person can
                         // throw and reach the catch instead.
                         lblSelectedPersonName.Text = "گزارش ورود و خروج " + Personels.BrirariaPersonelDetail(this.perno, null, null).PersonName;
@@ -148,6 +145,9 @@ namespace WebKart.talriVan
                         }
                     }
 
+                    // The "rp" key is read by btnPrint_Click, so it must be set before that
+                    // button is used.
+                    Session.Add("rp", this.perno);
                     DataSet dsWkGrid = IoInfo.PersonIoInfo(this.perno, this.txtbeginDate.Text, this.txtEndDate.Text);
                     grdIOInfo.DataSource = dsWkGrid;
                     grdIOInfo.DataBind();
