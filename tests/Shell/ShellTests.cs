@@ -55,6 +55,19 @@ namespace WinKart.Tests
             Assert.Equal("اطلاعات مربوط به پایگاه داده درست نیستند.", prompt);
         }
 
+        // The encryption type of 000 in the database Config's database step names is asked of SecurityManager; while the
+        // site's database connects, a visitor who is not 000 gets it only for the site's own database, as he gets no Config.
+        [Fact]
+        public void AVisitorIsToldTheEncryptionTypeOnlyInTheSitesOwnDatabase()
+        {
+            var c = BrirariaDbConnection.loadConfig(Path.Combine(Portal.Root, "007_WebKart", "src", "Web.config"));
+            System.Func<string, string> ask = fields => Portal.Ready().Send("POST", "Handlers/SecurityManager.ashx", "methodName=GetUserEncryptionType",
+                new[] { "Content-Type: application/x-www-form-urlencoded" }, "userName=000&isChangingDb=" + fields);
+            Assert.Contains("\"Success\":true", ask("false"));
+            Assert.Contains("\"Success\":false", ask("true&serverName=" + System.Uri.EscapeDataString(c.ServerName) + "&dbName=" + c.DBName +
+                "&dbUserName=" + c.DBUserName + "&dbPassword=" + System.Uri.EscapeDataString(c.DBPassWord)));
+        }
+
         // The sign-in button after the person has typed the code the captcha image shows.
         static string[] SignIn(string user, string password)
         {

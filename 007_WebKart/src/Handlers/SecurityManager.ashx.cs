@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace WebKart.Handlers
 {
-    public class SecurityManager : IHttpHandler
+    public class SecurityManager : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         private readonly JavaScriptSerializer _json = new JavaScriptSerializer();
         
@@ -74,7 +74,8 @@ namespace WebKart.Handlers
                     UserID = dbUserName,
                     Password = dbPassword
                 }.ConnectionString;
-                if (!BrirariaTestConfiguarationSetting(connectionString))
+                // Config's rule: another database is for the signed-in 000, or for anyone while the site's own cannot be reached.
+                if ((Personels.PersonnelNo != "000" && BrirariaDbConnection.BrirariaTestConnection()) || !BrirariaTestConfiguarationSetting(connectionString))
                 {
                     result.Success = false;
                     result.Message = "اطلاعات مربوط به پایگاه داده درست نیستند.";
