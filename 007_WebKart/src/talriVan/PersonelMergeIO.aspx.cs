@@ -172,6 +172,7 @@ namespace WebKart.talriVan
                         {
 
                             lblError.Text = Properties.talriVanResource.canNotAccessThisPerson;
+                            lblSelectedPersonName.Text = string.Empty;
                             grdIOInfo.DataSource = null;
                             grdIOInfo.DataBind();
 

@@ -139,6 +139,7 @@ namespace WebKart.talriVan
                         if (ddlPersons.FindItemByValue(this.perno) == null || string.IsNullOrEmpty(ddlPersons.FindItemByValue(this.perno).ToString()))
                         {
                             lblError.Text = talriVanResource.canNotAccessThisPerson;
+                            lblSelectedPersonName.Text = string.Empty;
                             grdIOInfo.DataSource = null;
                             grdIOInfo.DataBind();
                             return;
