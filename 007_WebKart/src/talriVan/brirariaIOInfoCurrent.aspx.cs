@@ -33,7 +33,7 @@ namespace WebKart.talriVan
                 if (BrirariaUtility.IsMonth(PersonnelNo))//ماهیانه
                 {
                     this.rdbPM.SelectedValue = "1";
-                    this.ddlPeriod.SelectedValue = Convert.ToInt32(BrirariaUtility.TodayDate()[2].ToString()).ToString();
+                    this.ddlPeriod.SelectedValue = Convert.ToInt32(BrirariaUtility.TodayDate()[1].ToString()).ToString();
                 }
                 else
                 {

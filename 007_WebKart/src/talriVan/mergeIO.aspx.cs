@@ -44,7 +44,7 @@ namespace WebKart.talriVan
                  if(BrirariaUtility.IsMonth(BasePage.PersonnelNo))
                 {
                     this.rdbPM.SelectedValue = "1";
-                    ddlPeriod.SelectedValue = int.Parse(BrirariaUtility.TodayDate()[2].ToString()).ToString();
+                    ddlPeriod.SelectedValue = int.Parse(BrirariaUtility.TodayDate()[1].ToString()).ToString();
                 }
                 else
                 {
