@@ -381,7 +381,7 @@ namespace Briraria.WebKart.Domain
             return IoDetailQuery(" io.PERNO = @perno AND io.CLOCKDATE = @date AND io.CLOCKTIME = @time AND io.IO_TYPE = @ioType ", new SqlParameter[]
                 {
                     new SqlParameter { ParameterName = "perno", Value = (object)perno ?? string.Empty },
-                    new SqlParameter { ParameterName = "date", Value = BrirariaUtility.ConevertFarsiNumberToLatin(date ?? string.Empty) },
+                    new SqlParameter { ParameterName = "date", Value = BrirariaUtility.ConevertFarsiNumberToLatin(year + "/" + date) },
                     new SqlParameter { ParameterName = "time", Value = BrirariaUtility.ConevertFarsiNumberToLatin(time ?? string.Empty) },
                     new SqlParameter { ParameterName = "ioType", Value = (object)ioType ?? string.Empty },
                 }, year);
