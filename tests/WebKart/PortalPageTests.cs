@@ -34,7 +34,7 @@ namespace WinKart.Tests
                 "INSERT INTO webSectionDetail (webSectionID, pageKind, Code, statusCode) SELECT id, 4, -1, 10 FROM webSection WHERE perno = @p0",
                 Manager, Employee, string.Concat(Enumerable.Range(1, 100).Select(i => i == 11 || i == 53 || i == 58 ? '1' : '0')));
             // The pages' access as Config's page list sets it.
-            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx", "changepass.aspx", "addpersontosection.aspx" })
+            foreach (string page in new[] { "iolist.aspx", "extraworkrequest.aspx", "viewpersonextrawork.aspx", "mergeioindate.aspx", "mergeio.aspx", "brirariaioinfocurrent.aspx", "personelmergeio.aspx", "personelioinfo.aspx", "brirariachangethem.aspx", "patternpermission.aspx", "admininfo.aspx", "addonviewerpage.aspx", "addonviewerpageblank.aspx", "addespecificextrawork.aspx", "addextraworkgrouprequest.aspx", "changepass.aspx", "addpersontosection.aspx" })
                 Db.Execute("DELETE FROM pageAccess WHERE Url = @p0; INSERT INTO pageAccess (Url, Title, AdminAllowAccess, ManagerAllowAccess, EmployeeAllowAccess) VALUES (@p0, 'p', 1, 1, 1)", page);
         }
 
@@ -49,7 +49,11 @@ namespace WinKart.Tests
         {
             Db.Execute("INSERT INTO webClockDmp (KARTNO, CLOCKDATE, CLOCKTIME, PERNO, IO_TYPE, status, requestDate, requestTime, lastChangeDate, isTransfer, ClockCode, ComCode) " +
                 "VALUES ('9141', @p1, '07:40', @p0, '1', 0, @p1, '09:00', @p1, 0, 0, 1)", Employee, Year + "/02/03");
-            Assert.Contains(Year + "/02/03</td><td>07:40", Portal.Page("talriVan/ioList.aspx", Employee));
+            string list = Portal.Page("talriVan/ioList.aspx", Employee);
+            Assert.Contains(Year + "/02/03</td><td>07:40", list);
+            // A click on the row opens its detail, where the pending request may be edited.
+            Assert.Contains("btnEdit", Portal.Page("talriVan/ioList.aspx", Employee, list.Replace("id=\"__EVENTTARGET\" value=\"\"", "id=\"__EVENTTARGET\" value=\"ctl00$ContentPlaceHolder1$grdIOrequest\"")
+                .Replace("id=\"__EVENTARGUMENT\" value=\"\"", "id=\"__EVENTARGUMENT\" value=\"" + Regex.Match(list, "RowClick\\$\\d+").Value + "\"")));
         }
 
         [Fact]
@@ -107,6 +111,53 @@ namespace WinKart.Tests
             page = Portal.Page("talriVan/mergeIOInDate.aspx", Manager, page, "txtbeginDate=" + Year + "/05/06", "ddlSections=914", "btnSubmit=x");
             foreach (string row in new[] { "Leila Worker</td><td>914</td><td>08:00</td><td>ورود", "16:30</td><td>خروج" })
                 Assert.Contains(BrirariaUtility.ConevertLatinNumberToFarsi(row), page);
+        }
+
+        // 9144 may see his in/out and his merged in/out of a month (his rights 21 and 23); the pages list his punches, also
+        // when their address names 9140.
+        [Fact]
+        public void TheInOutPagesOfTheMonthShowTheOwnPunches()
+        {
+            const string person = "      9144";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p0, 'Nima', 'Own', @p1); " +
+                "DELETE FROM ClockDmp WHERE PERNO IN (@p0, @p2); INSERT INTO ClockDmp (KARTNO, CLOCKDATE, CLOCKTIME, PERNO, REC, IO_TYPE) VALUES ('9144', @p3, '07:44', @p0, 1, '1'), ('9140', @p3, '07:40', @p2, 1, '1')",
+                person, string.Concat(Enumerable.Range(1, 23).Select(i => i == 21 || i == 23 ? '1' : '0')), Manager, BrirariaUtility.TodayDate()[3].ToString());
+            foreach (string address in new[] { "talriVan/mergeIO.aspx", "talriVan/brirariaIOInfoCurrent.aspx" })
+            {
+                string page = address + "?PID=" + Uri.EscapeDataString(BrirariaUtility.EncodeContent(Manager));
+                page = Portal.Page(page, person, Portal.Page(page, person), "ddlPeriod=" + BrirariaUtility.TodayDate()[7], "btnSubmit=x");
+                Assert.Contains(BrirariaUtility.ConevertLatinNumberToFarsi("07:44"), page);
+                Assert.DoesNotContain(BrirariaUtility.ConevertLatinNumberToFarsi("07:40"), page);
+            }
+        }
+
+        // 9145 sees his in/out by month (his rights 21 and 23): both pages open on the current month.
+        [Fact]
+        public void TheInOutPagesOfTheMonthOpenOnTheCurrentMonth()
+        {
+            const string person = "      9145";
+            Db.Execute("DELETE FROM Person WHERE PERNO = @p0; INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME, userPermission) VALUES (@p0, 'Sina', 'Month', @p1)",
+                person, string.Concat(Enumerable.Range(1, 23).Select(i => i == 21 || i == 23 ? '1' : '0')));
+            foreach (string page in new[] { "talriVan/mergeIO.aspx", "talriVan/brirariaIOInfoCurrent.aspx" })
+                Assert.Contains("<option selected=\"selected\" value=\"" + BrirariaUtility.TodayDate()[7] + "\">", Portal.Page(page, person));
+        }
+
+        // 9146 manages section 914 with the rights to its in/out (17) and merged in/out (54); 9147 has no rule in it, so typing
+        // his number on those pages is refused without his name.
+        [Fact]
+        public void APersonOutsideTheManagersListIsRefusedWithoutHisName()
+        {
+            const string boss = "      9146";
+            Db.Execute("DELETE FROM Person WHERE PERNO IN (@p0, @p1); INSERT INTO Person (PERNO, FIRSTNAME, LASTNAME) VALUES (@p0, 'Hadi', 'Boss'), (@p1, 'Dara', 'Far'); " +
+                "DELETE FROM webSection WHERE perno = @p0; INSERT INTO webSection (sectionCode, perno, adminPermission) VALUES ('914', @p0, @p2)",
+                boss, "      9147", string.Concat(Enumerable.Range(1, 100).Select(i => i == 17 || i == 54 ? '1' : '0')));
+            string today = BrirariaUtility.TodayDate()[3].ToString();
+            foreach (string page in new[] { "talriVan/PersonelMergeIO.aspx", "talriVan/personelIoInfo.aspx" })
+            {
+                string result = Portal.Page(page, boss, Portal.Page(page, boss), "txtPerno=9147", "txtbeginDate=" + today, "txtEndDate=" + today, "btnSubmit=x");
+                Assert.Contains("شما به این موجودی دسترسی ندارید", result);
+                Assert.DoesNotContain("Dara Far", result);
+            }
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace WebKart.talriVan
         {
             try
             {
-                perno = BrirariaUtility.DecodeContent(Request.QueryString["PID"].ToString());
+                perno = Personels.AddressedPerson(BrirariaUtility.DecodeContent(Request.QueryString["PID"].ToString()));
             }
             catch
             {

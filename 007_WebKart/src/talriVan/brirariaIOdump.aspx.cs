@@ -19,7 +19,7 @@ namespace WebKart.talriVan
         {
             try
             {
-                perno = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["PID"].ToString());
+                perno = Personels.AddressedPerson(Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["PID"].ToString()));
             }
             catch
             {

@@ -24,7 +24,7 @@ namespace WebKart.talriVan
         {
             _monthNumber = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["Month"]);
             _year = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["year"]);
-            _perno = Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["perno"]);
+            _perno = Personels.AddressedPerson(Briraria.WebKart.Domain.BrirariaUtility.DecodeContent(Request.QueryString["perno"]));
             if (!(!string.IsNullOrEmpty(_monthNumber) && !string.IsNullOrEmpty(_perno)) || string.IsNullOrEmpty(_year))
                 Response.Redirect("brirariaMonthWork.aspx");
 
@@ -388,7 +388,7 @@ namespace WebKart.talriVan
 
         protected void GetPrintUrl()
         {
-            Session["dp"] = Request.QueryString["perno"];
+            Session["dp"] = BrirariaUtility.EncodeContent(_perno);
             string strUrl = "reports/rpPersonelPeriodWorkDetail.aspx?Y=" + BrirariaUtility.DecodeContent(Request.QueryString["year"]) + "&POM=M&P=" + BrirariaUtility.DecodeContent(Request.QueryString["Month"]);
             hlPrint.NavigateUrl = strUrl;
         }

@@ -14,8 +14,8 @@ namespace WebKart.talriVan
         {
             _period = BrirariaUtility.DecodeContent(Request.QueryString["Period"]);
             _year = BrirariaUtility.DecodeContent(Request.QueryString["year"]);
-            _perno = BrirariaUtility.DecodeContent(Request.QueryString["perno"]);
-            Session["dp"] = Request.QueryString["perno"];
+            _perno = Personels.AddressedPerson(BrirariaUtility.DecodeContent(Request.QueryString["perno"]));
+            Session["dp"] = BrirariaUtility.EncodeContent(_perno);
             if (string.IsNullOrEmpty(_period) || string.IsNullOrEmpty(_perno) || string.IsNullOrEmpty(_year))
                 Response.Redirect("brirariaPeriodWork.aspx", true);
             if (IsPostBack)

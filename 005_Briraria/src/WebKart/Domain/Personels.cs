@@ -448,6 +448,16 @@ namespace Briraria.WebKart.Domain
             return PersonsOfSection(string.Empty, perno, permissionNumber, null);
         }
 
+        /// <summary>
+        /// The person a page's address names, where the signed-in person may open his profile (right 47 over his
+        /// section, as PersonelsShow links to it; the web administrator always); anyone else is given himself.
+        /// </summary>
+        public static string AddressedPerson(string perno)
+        {
+            return string.IsNullOrEmpty(perno) || AccessPersonList(PersonnelNo, 47).Tables[0].Rows.Cast<DataRow>()
+                .Any(r => r["PERNO"].ToString().Trim() == perno.Trim()) ? perno : PersonnelNo;
+        }
+
         public static DataSet AccessPersonListForView(string perno, int permissionNumber)
         {
             return PersonsOfSection(string.Empty, perno, permissionNumber, null);
