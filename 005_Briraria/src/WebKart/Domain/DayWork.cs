@@ -357,7 +357,10 @@ namespace Briraria.WebKart.Domain
                 ArrayList first = PersonelWorkDetail3Summary(perno, beginDate, beginDate.Substring(0, 5) + "12/30");
                 ArrayList second = PersonelWorkDetail3Summary(perno, endDate.Substring(0, 5) + "01/01", endDate);
                 for (int i = 0; i < first.Count; i++)
-                    first[i] = first[i] is int ? (object)((int)first[i] + (int)second[i]) : (int.Parse(first[i].ToString()) + int.Parse(second[i].ToString())).ToString();
+                {
+                    int sum = Convert.ToInt32(first[i]) + Convert.ToInt32(second[i]);
+                    first[i] = first[i] is int ? (object)sum : sum.ToString();
+                }
                 return first;
             }
             string dbName = BrirariaDbConnection.CreatedWinkartDbYearName(beginDate.Substring(0,4));
