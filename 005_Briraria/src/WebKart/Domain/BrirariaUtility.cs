@@ -527,8 +527,8 @@ namespace Briraria.WebKart.Domain
                 int s = Convert.ToInt32(tar[2]);
                 PersianCalendar p = new PersianCalendar();
                 DateTime MyDate = p.ToDateTime(d, m, s, 0, 0, 0, 0);
-                var dateTime = MyDate.AddYears(Sal);
-                dateTime = dateTime.AddMonths(mah);
+                var dateTime = p.AddYears(MyDate, Sal);
+                dateTime = p.AddMonths(dateTime, mah);
                 MyDate = dateTime.AddDays((double) rooz);
                 string yy = p.GetYear(MyDate).ToString("0000");
                 string mm = p.GetMonth(MyDate).ToString("00");
@@ -551,8 +551,8 @@ namespace Briraria.WebKart.Domain
                 int s = Convert.ToInt32(Tarikh.Split('/')[2]);
                 PersianCalendar p = new PersianCalendar();
                 DateTime MyDate = p.ToDateTime(d, m, s, 0, 0, 0, 0);
-                var dateTime = MyDate.AddYears(Sal);
-                dateTime = dateTime.AddMonths(mah);
+                var dateTime = p.AddYears(MyDate, Sal);
+                dateTime = p.AddMonths(dateTime, mah);
                 MyDate = dateTime.AddDays((double) rooz);
                 string yy = p.GetYear(MyDate).ToString("0000");
                 string mm = p.GetMonth(MyDate).ToString("00");
