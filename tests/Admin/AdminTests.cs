@@ -117,6 +117,24 @@ namespace WinKart.Tests
             }
         }
 
+        // adminDefault's warning: the site admin changed his password 25 days ago, under a 30-day limit with 10 days' notice.
+        [Fact]
+        public void TheSiteAdminIsWarnedBeforeHisPasswordExpires()
+        {
+            Db.Execute("UPDATE SYSTEM SET SystemPasswordPolicy = 1, ManagerMaxDayExist = 1, ManagerMaxDayCredit = 30, ManagerDayMessageCredit = 10; " +
+                "UPDATE webkartSetting SET PwdLastChangeDate = @p0", BrirariaUtility.ConvertMiladiToShamsi(System.DateTime.Today.AddDays(-25))[0]);
+            try
+            {
+                string message;
+                Assert.True(SecurityPolicy.GetAlarmExpire("brirariaWebKartAdmin", out message));
+                Assert.Contains(" 5 ", message);
+            }
+            finally
+            {
+                Db.Execute("UPDATE SYSTEM SET SystemPasswordPolicy = NULL, ManagerMaxDayExist = NULL");
+            }
+        }
+
         [Fact]
         public void PermittedSavedReportRunsItsFilterOnTheUsersDays()
         {
