@@ -632,7 +632,7 @@ namespace Briraria.WebKart.Domain
             var ds = BrirariaDbConnection.BrirariaExecuteReader(builder.ToString());
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                if (perno.Trim().ToLower() != "brirariawebkartadmin")
+                if (!Personels.isWebKartAdmin(perno))
                 {
                     p[0] = ds.Tables[0].Rows[0]["MaxDayExist"] == null ? string.Empty : ds.Tables[0].Rows[0]["MaxDayExist"].ToString();
                     p[1] = ds.Tables[0].Rows[0]["MaxDayCredit"] == null ? string.Empty : ds.Tables[0].Rows[0]["MaxDayCredit"].ToString();

@@ -118,7 +118,7 @@ namespace Briraria.WebKart.Domain
         public static bool ExpiredPassword(string perno)
         {
             var lastPasswordChangeDate = string.Empty;
-            if (perno.ToLower() != "brirariawebkartadmin")
+            if (!Personels.isWebKartAdmin(perno))
                 lastPasswordChangeDate = Personels.GetPasswordLastChangeDate(perno);
             else
                 lastPasswordChangeDate = WebSetting.GetPasswordLastChangeDate();
@@ -140,7 +140,7 @@ namespace Briraria.WebKart.Domain
             if (IsActvieSecurity())
             {
                 var lastPasswordChangeDate = string.Empty;
-                if (perno.ToLower().Trim() != "brirariawebkartadmin")
+                if (!Personels.isWebKartAdmin(perno))
                     lastPasswordChangeDate = Personels.GetPasswordLastChangeDate(perno);
                 else
                     lastPasswordChangeDate = WebSetting.GetPasswordLastChangeDate();
